@@ -1,0 +1,39 @@
+namespace Quavevia.Grasshopper
+{
+  using Rhino.Input.Custom;
+
+  /// <summary>
+  /// Object getter that keeps an array of raw class pointers, so the caller must keep them valid.
+  /// </summary>
+  public unsafe class TB_CustomGetObject : GetObject
+  {
+
+    private TbRxClass*[] mObjectClasses;
+
+
+
+    ///
+    /// <summary>
+    /// Creates an input custom object.
+    /// </summary>
+    ///
+    /// <param name="objectClasses">
+    /// A list of the approved object classes.
+    /// </param>
+    ///
+    ///
+    public TB_CustomGetObject(TbRxClass*[] objectClasses)
+    {
+      try
+      {
+        this.mObjectClasses = objectClasses;
+      }
+      catch
+      {
+        // If setup throws, the object is disposed before the exception is rethrown.
+        this.Dispose(true);
+        throw;
+      }
+    }
+  }
+}

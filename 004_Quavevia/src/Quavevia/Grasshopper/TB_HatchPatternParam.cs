@@ -1,0 +1,60 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+using Grasshopper.Kernel.Parameters;
+
+namespace Quavevia.Grasshopper
+{
+    /// <summary>
+    /// A string parameter whose values are hatch pattern names; it stays a Param_String so any text
+    /// source can feed it.
+    /// </summary>
+    public class TB_HatchPatternParam : global::Grasshopper.Kernel.Parameters.Param_String
+    {
+        public TB_HatchPatternParam() : base()
+        {
+            Name = "HatchPattern";
+            NickName = "HchPat";
+            Description = "Represents a list of hatch pattern names.";
+            Category = "Params";
+            SubCategory = "Geometry";
+        }
+
+        public override Guid ComponentGuid
+        {
+            get
+            {
+                Guid result = new Guid("{32C369A8-45DE-4580-AF8F-0C22974E61D2}");
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// Replaces the base single-value menu entry; clicking it runs OnClickSelectValue.
+        /// </summary>
+        protected override ToolStripMenuItem Menu_CustomSingleValueItem()
+        {
+            string text = null;
+            Image image = null;
+            text = "Set one Hatch Pattern";
+            image = null;
+            EventHandler clickHandler = OnClickSelectValue;
+            ToolStripMenuItem result = new ToolStripMenuItem(text, image, clickHandler);
+            return result;
+        }
+
+
+        protected override Bitmap Icon
+        {
+            get
+            {
+                var result = (Bitmap)LocalizedResources.ResourceManager.GetObject("HatchPatternParam");
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+    }
+}

@@ -1,0 +1,74 @@
+namespace Quavevia.Grasshopper
+{
+  using System;
+  using global::Grasshopper.Kernel;
+  using global::Grasshopper.Kernel.Types;
+  using Rhino.Geometry;
+  using Rhino.Geometry.Collections;
+
+  /// <summary>
+  /// Shared base for the geometry parameters here, with a parameterless-constructible goo type T.
+  /// </summary>
+  public abstract class TB_PersistentGeometryParam<T> : GH_PersistentGeometryParam<T>, IDisposable
+    where T : class, IGH_GeometricGoo
+  {
+    protected TB_PersistentGeometryParam(GH_InstanceDescription tag) :
+      base(tag)
+    {
+    }
+
+    protected TB_PersistentGeometryParam(GH_InstanceDescription tag, bool bIsListParam) :
+      base(tag, bIsListParam)
+    {
+    }
+
+    protected override T InstantiateT()
+    {
+      // Needs T to have a public parameterless constructor, or this throws at run time.
+      T r_obj = (T)Activator.CreateInstance(typeof(T));
+      GC.KeepAlive(this);
+      return r_obj;
+    }
+
+    public override void AddedToDocument(GH_Document pDocument)
+    {
+      base.AddedToDocument(pDocument);
+    }
+
+    public override void RemovedFromDocument(GH_Document pDocument)
+    {
+      base.RemovedFromDocument(pDocument);
+    }
+
+    private void DisposeManaged()
+    {
+      DisposeNative();
+    }
+
+    private void DisposeNative()
+    {
+    }
+
+    /// <summary>
+    /// Both disposal paths end in DisposeNative, which currently does nothing.
+    /// </summary>
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+    {
+      if (disposing)
+      {
+        DisposeManaged();
+      }
+      else
+      {
+        DisposeNative();
+      }
+    }
+
+    public void Dispose()
+    {
+      this.Dispose(true);
+      GC.SuppressFinalize(this);
+      GC.KeepAlive(this);
+    }
+  }
+}

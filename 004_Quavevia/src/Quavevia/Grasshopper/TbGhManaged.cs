@@ -1,0 +1,10 @@
+namespace Quavevia.Grasshopper
+{
+	/// <summary>
+	/// Holds no members.
+	/// </summary>
+	public class TbGhManaged
+	{
+
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Drawing;
+using Grasshopper.Kernel;
+using Quavevia;
+using Quavevia.Grasshopper;
+
+namespace Lands.Grasshopper.Components
+{
+  public class GarlaViaParterreOptionCreate : GarlaViaComponent
+  {
+    public override Guid ComponentGuid
+    {
+      // Saved definitions refer to this component by its Guid, which must stay fixed.
+      get { return new Guid("{84088339-799C-4381-89E5-E9EBD5CFCEB5}"); }
+    }
+
+    override protected Bitmap Icon
+    {
+      get { return Module1.GetResourceBitmap("GarlaViaParterreOption"); }
+    }
+  }
+}

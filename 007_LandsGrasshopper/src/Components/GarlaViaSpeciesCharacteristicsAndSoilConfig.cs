@@ -1,0 +1,91 @@
+using System;
+using System.Reflection;
+
+using Grasshopper.Kernel;
+using Rhino.Geometry;
+
+using Lands.Grasshopper.Types;
+
+namespace Lands.Grasshopper.Components
+{
+    /// <summary>
+    /// Splits a species characteristic option into twelve boolean outputs.
+    /// </summary>
+    public class GarlaViaSpecieCharacteristicOptionComponents : GarlaViaComponent
+    {
+        public override Guid ComponentGuid { get { return new Guid("1626768D-501E-4886-A1D0-2FC27ACB0326"); } }
+
+        /// <summary>
+        /// Outputs 0 to 11 follow the constructor's parameter order in
+        /// GarlaViaSpecieCharacteristicOption; the output parameters must stay in that same order.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GarlaViaSpecieCharacteristicOption lSpecieCharacteristicOption = null;
+            // If reading input 0 fails, the method returns before setting any output, so none of
+            // the twelve flags is produced.
+            if (!GetDataOption(DA, 0, ref lSpecieCharacteristicOption)) return;
+
+            SetDataBoolean(DA, 0, lSpecieCharacteristicOption.fragrant());
+            SetDataBoolean(DA, 1, lSpecieCharacteristicOption.attractsBirds());
+            SetDataBoolean(DA, 2, lSpecieCharacteristicOption.narrowStreets());
+            SetDataBoolean(DA, 3, lSpecieCharacteristicOption.poorSoil());
+            SetDataBoolean(DA, 4, lSpecieCharacteristicOption.attractiveFruit());
+            SetDataBoolean(DA, 5, lSpecieCharacteristicOption.attractiveBark());
+            SetDataBoolean(DA, 6, lSpecieCharacteristicOption.screen());
+            SetDataBoolean(DA, 7, lSpecieCharacteristicOption.autumnColorChange());
+            SetDataBoolean(DA, 8, lSpecieCharacteristicOption.edibleFruit());
+            SetDataBoolean(DA, 9, lSpecieCharacteristicOption.resistantToVandalism());
+            SetDataBoolean(DA, 10, lSpecieCharacteristicOption.interiors());
+            SetDataBoolean(DA, 11, lSpecieCharacteristicOption.requiresPruning());
+        }
+
+        protected override System.Drawing.Bitmap Icon { get { return Lands.Grasshopper.Module1.GetResourceBitmap(MethodInfo.GetCurrentMethod().DeclaringType.Name); } }
+    }
+
+    /// <summary>
+    /// The fixed ComponentGuid identifies this component in saved definitions.
+    /// </summary>
+    public class GarlaViaSpeciesComponents : GarlaViaComponent
+    {
+        public override System.Guid ComponentGuid { get { return new Guid("FD75BDEB-D5EC-4107-9370-91BA6D1A9301"); } }
+
+        protected override System.Drawing.Bitmap Icon { get { return Lands.Grasshopper.Module1.GetResourceBitmap(MethodInfo.GetCurrentMethod().DeclaringType.Name); } }
+
+    }
+
+    /// <summary>
+    /// Splits a species soil option into thirteen boolean outputs.
+    /// </summary>
+    public class GarlaViaSpecieSoilOptionComponents : GarlaViaComponent
+    {
+        public override Guid ComponentGuid { get { return new Guid("1FF981B6-7999-4437-902A-0629A8F249D5"); } }
+
+        /// <summary>
+        /// Outputs 0 to 12 follow the constructor's parameter order in GarlaViaSpecieSoilOption; adding
+        /// a soil flag means adding an output at the matching index.
+        /// </summary>
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GarlaViaSpecieSoilOption lSpecieSoilOption = null;
+            // If reading input 0 fails, the method returns before setting any output.
+            if (!GetDataOption(DA, 0, ref lSpecieSoilOption)) return;
+
+            SetDataBoolean(DA, 0, lSpecieSoilOption.acidSoil());
+            SetDataBoolean(DA, 1, lSpecieSoilOption.claySoil());
+            SetDataBoolean(DA, 2, lSpecieSoilOption.sandySoil());
+            SetDataBoolean(DA, 3, lSpecieSoilOption.drySoil());
+            SetDataBoolean(DA, 4, lSpecieSoilOption.basicSoil());
+            SetDataBoolean(DA, 5, lSpecieSoilOption.fertileSoil());
+            SetDataBoolean(DA, 6, lSpecieSoilOption.freshSoil());
+            SetDataBoolean(DA, 7, lSpecieSoilOption.humicSoil());
+            SetDataBoolean(DA, 8, lSpecieSoilOption.moistSoil());
+            SetDataBoolean(DA, 9, lSpecieSoilOption.neutralSoil());
+            SetDataBoolean(DA, 10, lSpecieSoilOption.permeableSoil());
+            SetDataBoolean(DA, 11, lSpecieSoilOption.deepSoil());
+            SetDataBoolean(DA, 12, lSpecieSoilOption.siliceousSoil());
+        }
+
+        protected override System.Drawing.Bitmap Icon { get { return Lands.Grasshopper.Module1.GetResourceBitmap(MethodInfo.GetCurrentMethod().DeclaringType.Name); } }
+    }
+}
