@@ -43,7 +43,7 @@ namespace EarthGeodataImporter
 
             Application.EnableVisualStyles();
             
-            if (EeEnvironment.Mode == ImportMode.Modal)
+            if (EeEnvironment.Mode == ImportMode.Normal)
             {
                 EeMainForm mainForm = new EeMainForm();
                 // Wraps the raw handle passed on the command line so the dialog is owned by the

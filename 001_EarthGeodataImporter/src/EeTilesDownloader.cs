@@ -135,15 +135,15 @@ namespace EarthGeodataImporter
                     {
                         case TileType.Static:
                             tileName = Path.Combine(dirXPath, yCoord + staticTileStyle + ".png");
-                            tileUrl = "https:" + $"//api.mapbox.com/styles/v1/mapbox/{staticTileStyle}/tiles/{zoom}/{xCoord}/{yCoord}?access_token={mMapboxToken}";
+                            tileUrl = Properties.Settings.Default.MapApiBaseUrl + $"/styles/v1/mapbox/{staticTileStyle}/tiles/{zoom}/{xCoord}/{yCoord}?access_token={mMapboxToken}";
                             break;
                         case TileType.VectorStreets:
                             tileName = Path.Combine(dirXPath, yCoord + "v8");
-                            tileUrl = "https:" + $"//api.mapbox.com/v4/mapbox.mapbox-streets-{"v8"}/{zoom}/{xCoord}/{yCoord}.mvt?access_token={mMapboxToken}";
+                            tileUrl = Properties.Settings.Default.MapApiBaseUrl + $"/v4/mapbox.mapbox-streets-{"v8"}/{zoom}/{xCoord}/{yCoord}.mvt?access_token={mMapboxToken}";
                             break;
                         case TileType.TerrainRGB:
                             tileName = Path.Combine(dirXPath, yCoord + ".pngraw.png");
-                            tileUrl = "https:" + $"//api.mapbox.com/v4/mapbox.terrain-rgb/{zoom}/{xCoord}/{yCoord}.pngraw?access_token={mMapboxToken}";
+                            tileUrl = Properties.Settings.Default.MapApiBaseUrl + $"/v4/mapbox.terrain-rgb/{zoom}/{xCoord}/{yCoord}.pngraw?access_token={mMapboxToken}";
                             break;
                     }
 
@@ -240,15 +240,15 @@ namespace EarthGeodataImporter
                 {
                     case TileType.Static:
                         tileName = Path.Combine(dirXPath, yCoord + staticTileStyle + ".png");
-                        tileUrl = "https:" + $"//api.mapbox.com/styles/v1/mapbox/{staticTileStyle}/tiles/{zoom}/{xCoord}/{yCoord}?access_token={mMapboxToken}";
+                        tileUrl = Properties.Settings.Default.MapApiBaseUrl + $"/styles/v1/mapbox/{staticTileStyle}/tiles/{zoom}/{xCoord}/{yCoord}?access_token={mMapboxToken}";
                         break;
                     case TileType.VectorStreets:
                         tileName = Path.Combine(dirXPath, yCoord + "v8");
-                        tileUrl = "https:" + $"//api.mapbox.com/v4/mapbox.mapbox-streets-{"v8"}/{zoom}/{xCoord}/{yCoord}.mvt?access_token={mMapboxToken}";
+                        tileUrl = Properties.Settings.Default.MapApiBaseUrl + $"/v4/mapbox.mapbox-streets-{"v8"}/{zoom}/{xCoord}/{yCoord}.mvt?access_token={mMapboxToken}";
                         break;
                     case TileType.TerrainRGB:
                         tileName = Path.Combine(dirXPath, yCoord + ".pngraw.png");
-                        tileUrl = "https:" + $"//api.mapbox.com/v4/mapbox.terrain-rgb/{zoom}/{xCoord}/{yCoord}.pngraw?access_token={mMapboxToken}";
+                        tileUrl = Properties.Settings.Default.MapApiBaseUrl + $"/v4/mapbox.terrain-rgb/{zoom}/{xCoord}/{yCoord}.pngraw?access_token={mMapboxToken}";
                         break;
                 }
 

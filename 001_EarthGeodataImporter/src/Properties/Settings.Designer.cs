@@ -12,5 +12,14 @@ namespace EarthGeodataImporter.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://api.mapbox.com")]
+        public string MapApiBaseUrl {
+            get {
+                return ((string)(this["MapApiBaseUrl"]));
+            }
+        }
     }
 }
