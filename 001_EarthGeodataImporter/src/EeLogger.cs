@@ -10,6 +10,7 @@ namespace EarthGeodataImporter
     {
         //Singleton Instance
         private static EeLogger mInstance;
+        private static readonly object mWriteLock = new object(); // parallel downloads log at once
 
         //Private members
         private string mLogFilePath;
@@ -99,6 +100,7 @@ namespace EarthGeodataImporter
             {
                 // The file is opened and closed for every message, so nothing is lost if the
                 // process dies, at the cost of speed.
+                lock (mWriteLock)
                 using (StreamWriter sw = File.AppendText(logPath))
                 {
                     sw.WriteLine(typedMessage);
