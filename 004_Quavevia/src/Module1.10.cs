@@ -44,7 +44,7 @@ internal partial class Module1
 			GH_Surface gH_Surface2 = gH_Surface;
 			if (gH_Surface2 != null)
 			{
-				gH_GeometricGoo_Value_ = ((GH_GeometricGoo<Surface>)gH_Surface2).Value;
+				gH_GeometricGoo_Value_ = ((GH_GeometricGoo<Brep>)gH_Surface2).Value;
 			}
 			else
 			{
@@ -587,7 +587,7 @@ internal partial class Module1
 
 	internal static unsafe ErrorStatus AssignObject(xc* b, EntityBox* pObject, [MarshalAs(UnmanagedType.U1)] bool bAutoDelete)
 	{
-		ErrorStatus result = pjv((TbRfPointer*)b, (TbRxObject*)pObject, bAutoDelete);
+		ErrorStatus result = (ErrorStatus)pjv((TbRfPointer*)b, (TbRxObject*)pObject, bAutoDelete);
 		return result;
 	}
 

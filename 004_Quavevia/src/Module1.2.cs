@@ -456,7 +456,7 @@ internal unsafe partial class Module1 {
     internal static void DisposeRfPointer(RfObjectPointer* b) {
                 // Hands cleanup of the pointer to the native release routine. The object is not
                 // freed here.
-                ReleasePointer(((TbRfPointer*)b));
+                ReleasePointer(((NativeBlock49*)b));
     }
     internal static TbRxClass* GetPointerRxClass(RfObjectPointer* b) {
         TbRxClass* __rhcs_retVal;

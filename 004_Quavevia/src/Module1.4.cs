@@ -955,7 +955,7 @@ internal partial class Module1
     {
         // The base is constructed before the id is stored, so the id written at offset 0 is not
         // overwritten.
-        ConstructExact((std.qh*)b, default);
+        ConstructExact((std.NativeBlock60*)b, default);
         AssignObjectIdToQr((std.NativeBlock27*)b, PassThroughObjectId2(_This_arg));
         return b;
     }

@@ -653,7 +653,7 @@ internal partial class Module1
 
 	internal unsafe static GH_NumberSlider GetNumberSlider(GhRxImpNumberSlider* self)
 	{
-		return GetParam((NativeHandle79*)self);
+		return (GH_NumberSlider)GetParam((NativeHandle79*)self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -726,7 +726,7 @@ internal partial class Module1
 
 	internal unsafe static GH_DialKnob GetDialKnob(GhRxImpDialKnob* self)
 	{
-		return GetParamForNumberRef((NativeHandle76*)self);
+		return (GH_DialKnob)GetParamForNumberRef((NativeHandle76*)self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -794,7 +794,7 @@ internal partial class Module1
 
 	internal unsafe static GH_BooleanToggle GetBooleanToggle(GhRxImpBooleanToggle* self)
 	{
-		return GetParamForBoolean((NativeHandle64*)self);
+		return (GH_BooleanToggle)GetParamForBoolean((NativeHandle64*)self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -833,7 +833,7 @@ internal partial class Module1
 
 	internal unsafe static GH_DigitScroller GetDigitScroller(GhRxImpDigitScroller* self)
 	{
-		return GetParamForNumber((NativeHandle77*)self);
+		return (GH_DigitScroller)GetParamForNumber((NativeHandle77*)self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -878,7 +878,7 @@ internal partial class Module1
 
 	internal unsafe static GH_ValueList GetValueList(GhRxImpValueList* self)
 	{
-		return GetParamForGeneric((NativeHandle72*)self);
+		return (GH_ValueList)GetParamForGeneric((NativeHandle72*)self);
 	}
 
 	internal unsafe static TbRxClass* GetValueListClass(GhRxImpValueList* self)
@@ -955,7 +955,7 @@ internal partial class Module1
 
 	internal unsafe static GH_MultiDimensionalSlider GetMultiDimSlider(GhRxImpMultiDimensionalSlider* self)
 	{
-		return GetParamForPoint((NativeHandle81*)self);
+		return (GH_MultiDimensionalSlider)GetParamForPoint((NativeHandle81*)self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1074,7 +1074,7 @@ internal partial class Module1
 
 	internal unsafe static void ReleasePairContainer(std.NativeBlock39* self)
 	{
-		ClearNativeEntries((std.NativeBlock63*)self);
+		ClearNativeEntries((std.qd*)self);
 	}
 
 	internal unsafe static void ReleaseSetNode(std.NativeBlock37* self)

@@ -128,13 +128,13 @@ internal partial class Module1 {
         // Values outside kItemMapping..kGridMapping are rejected without touching the parameter.
         // For a value in range, the assignment runs inside the comparison, and both branches of
         // the inner conditional give kRxOk.
-        return mapping < GhRxParam.Mapping.kItemMapping || mapping > GhRxParam.Mapping.kGridMapping ? Belvavia.ErrorStatus.kRxInvalidInput : (oab(b).DataMapping = mapping) == mapping ? Belvavia.ErrorStatus.kRxOk : Belvavia.ErrorStatus.kRxOk;
+        return mapping < GhRxParam.Mapping.kItemMapping || mapping > GhRxParam.Mapping.kGridMapping ? Belvavia.ErrorStatus.kRxInvalidInput : (oab(b).DataMapping = (GH_DataMapping)mapping) == (GH_DataMapping)mapping ? Belvavia.ErrorStatus.kRxOk : Belvavia.ErrorStatus.kRxOk;
     }
 
     /// <summary>
     /// Returns the parameter's current mapping unchanged, with no range check.
     /// </summary>
-    internal static unsafe GhRxParam.Mapping ExtrusionGetDataMapping(NativeHandle68* b) => oab(b).DataMapping;
+    internal static unsafe GhRxParam.Mapping ExtrusionGetDataMapping(NativeHandle68* b) => (GhRxParam.Mapping)oab(b).DataMapping;
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ExtrusionIsRcpAware(NativeHandle68* b) => (object)oab(b) is IRcpAwareObject;
@@ -224,11 +224,11 @@ internal partial class Module1 {
             return Belvavia.ErrorStatus.kRxInvalidInput;
         // Mapping is stored only after the range check passes, so an invalid value leaves the
         // existing mapping unchanged.
-        oaf(b).DataMapping = mapping;
+        oaf(b).DataMapping = (GH_DataMapping)mapping;
         return Belvavia.ErrorStatus.kRxOk;
     }
 
-    internal static unsafe GhRxParam.Mapping HatchGetDataMapping(NativeHandle73* b) => oaf(b).DataMapping;
+    internal static unsafe GhRxParam.Mapping HatchGetDataMapping(NativeHandle73* b) => (GhRxParam.Mapping)oaf(b).DataMapping;
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HatchIsRcpAware(NativeHandle73* b) => (object)oaf(b) is IRcpAwareObject;
@@ -297,11 +297,11 @@ internal partial class Module1 {
     {
         if (mapping < GhRxParam.Mapping.kItemMapping || mapping > GhRxParam.Mapping.kGridMapping)
             return Belvavia.ErrorStatus.kRxInvalidInput;
-        oaj(b).DataMapping = mapping;
+        oaj(b).DataMapping = (GH_DataMapping)mapping;
         return Belvavia.ErrorStatus.kRxOk;
     }
 
-    internal static unsafe GhRxParam.Mapping TextGetDataMapping(NativeBlock04* b) => oaj(b).DataMapping;
+    internal static unsafe GhRxParam.Mapping TextGetDataMapping(NativeBlock04* b) => (GhRxParam.Mapping)oaj(b).DataMapping;
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool TextIsRcpAware(NativeBlock04* b) => (object)oaj(b) is IRcpAwareObject;
@@ -368,11 +368,11 @@ internal partial class Module1 {
     {
         if (mapping < GhRxParam.Mapping.kItemMapping || mapping > GhRxParam.Mapping.kGridMapping)
             return Belvavia.ErrorStatus.kRxInvalidInput;
-        oao(b).DataMapping = mapping;
+        oao(b).DataMapping = (GH_DataMapping)mapping;
         return Belvavia.ErrorStatus.kRxOk;
     }
 
-    internal static unsafe GhRxParam.Mapping GeometryGroupGetDataMapping(NativeHandle70* b) => oao(b).DataMapping;
+    internal static unsafe GhRxParam.Mapping GeometryGroupGetDataMapping(NativeHandle70* b) => (GhRxParam.Mapping)oao(b).DataMapping;
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GeometryGroupIsRcpAware(NativeHandle70* b) => (object)oao(b) is IRcpAwareObject;
@@ -431,11 +431,11 @@ internal partial class Module1 {
     {
         if (mapping < GhRxParam.Mapping.kItemMapping || mapping > GhRxParam.Mapping.kGridMapping)
             return Belvavia.ErrorStatus.kRxInvalidInput;
-        oaq(b).DataMapping = mapping;
+        oaq(b).DataMapping = (GH_DataMapping)mapping;
         return Belvavia.ErrorStatus.kRxOk;
     }
 
-    internal static unsafe GhRxParam.Mapping PlaneGetDataMapping(NativeHandle80* b) => oaq(b).DataMapping;
+    internal static unsafe GhRxParam.Mapping PlaneGetDataMapping(NativeHandle80* b) => (GhRxParam.Mapping)oaq(b).DataMapping;
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool PlaneIsRcpAware(NativeHandle80* b) => (object)oaq(b) is IRcpAwareObject;
@@ -503,11 +503,11 @@ internal partial class Module1 {
     {
         if (mapping < GhRxParam.Mapping.kItemMapping || mapping > GhRxParam.Mapping.kGridMapping)
             return Belvavia.ErrorStatus.kRxInvalidInput;
-        oau(b).DataMapping = mapping;
+        oau(b).DataMapping = (GH_DataMapping)mapping;
         return Belvavia.ErrorStatus.kRxOk;
     }
 
-    internal static unsafe GhRxParam.Mapping SurfaceGetDataMapping(NativeBlock03* b) => oau(b).DataMapping;
+    internal static unsafe GhRxParam.Mapping SurfaceGetDataMapping(NativeBlock03* b) => (GhRxParam.Mapping)oau(b).DataMapping;
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool SurfaceIsRcpAware(NativeBlock03* b) => (object)oau(b) is IRcpAwareObject;

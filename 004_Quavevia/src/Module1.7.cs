@@ -55,13 +55,13 @@ internal unsafe partial class Module1
         if ((int)mapping < 0 || (int)mapping > 2)
             return ErrorStatus.eInvalidInput;
 
-        GetSubDParam(p).DataMapping = mapping;
+        GetSubDParam(p).DataMapping = (GH_DataMapping)mapping;
         return 0;
     }
 
     internal static GhRxParam.Mapping GetSubDMapping(NativeBlock02* p)
     {
-        var mapping = GetSubDParam(p).DataMapping;
+        var mapping = (GhRxParam.Mapping)GetSubDParam(p).DataMapping;
         return mapping;
     }
 
@@ -260,13 +260,13 @@ internal unsafe partial class Module1
         if ((int)mapping < 0 || (int)mapping > 2)
             return ErrorStatus.eInvalidInput;
 
-        GetMeshParam(p).DataMapping = mapping;
+        GetMeshParam(p).DataMapping = (GH_DataMapping)mapping;
         return 0;
     }
 
     internal static GhRxParam.Mapping GetMeshMapping(NativeHandle75* p)
     {
-        var mapping = GetMeshParam(p).DataMapping;
+        var mapping = (GhRxParam.Mapping)GetMeshParam(p).DataMapping;
         return mapping;
     }
 
@@ -422,13 +422,13 @@ internal unsafe partial class Module1
         if ((int)mapping < 0 || (int)mapping > 2)
             return ErrorStatus.eInvalidInput;
 
-        GetBrepParam(p).DataMapping = mapping;
+        GetBrepParam(p).DataMapping = (GH_DataMapping)mapping;
         return 0;
     }
 
     internal static GhRxParam.Mapping GetBrepMapping(NativeHandle66* p)
     {
-        var mapping = GetBrepParam(p).DataMapping;
+        var mapping = (GhRxParam.Mapping)GetBrepParam(p).DataMapping;
         return mapping;
     }
 
@@ -576,13 +576,13 @@ internal unsafe partial class Module1
         if ((int)mapping < 0 || (int)mapping > 2)
             return ErrorStatus.eInvalidInput;
 
-        GetBoxParam(p).DataMapping = mapping;
+        GetBoxParam(p).DataMapping = (GH_DataMapping)mapping;
         return 0;
     }
 
     internal static GhRxParam.Mapping GetBoxMapping(NativeHandle65* p)
     {
-        var mapping = GetBoxParam(p).DataMapping;
+        var mapping = (GhRxParam.Mapping)GetBoxParam(p).DataMapping;
         return mapping;
     }
 
@@ -729,13 +729,13 @@ internal unsafe partial class Module1
         if ((int)mapping < 0 || (int)mapping > 2)
             return ErrorStatus.eInvalidInput;
 
-        GetCurveParam(p).DataMapping = mapping;
+        GetCurveParam(p).DataMapping = (GH_DataMapping)mapping;
         return 0;
     }
 
     internal static GhRxParam.Mapping GetCurveMapping(NativeHandle67* p)
     {
-        var mapping = GetCurveParam(p).DataMapping;
+        var mapping = (GhRxParam.Mapping)GetCurveParam(p).DataMapping;
         return mapping;
     }
 
@@ -883,13 +883,13 @@ internal unsafe partial class Module1
         if ((int)mapping < 0 || (int)mapping > 2)
             return ErrorStatus.eInvalidInput;
 
-        GetGeometricParam(p).DataMapping = mapping;
+        GetGeometricParam(p).DataMapping = (GH_DataMapping)mapping;
         return 0;
     }
 
     internal static GhRxParam.Mapping GetGeometricMapping(NativeHandle69* p)
     {
-        var mapping = GetGeometricParam(p).DataMapping;
+        var mapping = (GhRxParam.Mapping)GetGeometricParam(p).DataMapping;
         return mapping;
     }
 
@@ -1042,13 +1042,13 @@ internal unsafe partial class Module1
         if ((int)mapping < 0 || (int)mapping > 2)
             return ErrorStatus.eInvalidInput;
 
-        GetParamForPoint(p).DataMapping = mapping;
+        GetParamForPoint(p).DataMapping = (GH_DataMapping)mapping;
         return 0;
     }
 
     internal static GhRxParam.Mapping GetGenericMapping(NativeHandle81* p)
     {
-        var mapping = GetParamForPoint(p).DataMapping;
+        var mapping = (GhRxParam.Mapping)GetParamForPoint(p).DataMapping;
         return mapping;
     }
 

@@ -668,7 +668,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void DisposeBuffer(BufferHandle* e)
 	{
-		FreeMemory(*(long*)e);
+		FreeMemory(*(void**)e);
 	}
 
 	/// <summary>
@@ -687,7 +687,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void DisposeCurveBuffer(CurveBufferHandle* e)
 	{
-		FreeMemory(*(long*)e);
+		FreeMemory(*(void**)e);
 	}
 
 	/// <summary>

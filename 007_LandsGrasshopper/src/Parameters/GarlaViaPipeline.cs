@@ -8,11 +8,8 @@ using Grasshopper.Kernel;
 using Rhino.Geometry;
 using Rhino.Display;
 using GH_IO.Serialization;
-using TbLa.Topology;
 using Quavevia.Grasshopper.Types;
 
-using TbRh = Quavevia.Rhino;
-using VT = Quavevia.Topology;
 using Rhino;
 using Rhino.Commands;
 using Rhino.DocObjects;
@@ -787,7 +784,7 @@ namespace Lands.Grasshopper.Parameters
             }
         }
 
-        public override Bitmap Icon
+        protected override Bitmap Icon
         {
             get
             {

@@ -111,7 +111,7 @@ namespace Quavevia.Grasshopper
     /// <summary>
     /// Icon representing this Parameter
     /// </summary>
-    public override System.Drawing.Bitmap Icon
+    protected override System.Drawing.Bitmap Icon
     {
       get
       {

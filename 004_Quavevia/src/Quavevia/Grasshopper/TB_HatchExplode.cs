@@ -87,7 +87,7 @@ namespace Quavevia.Grasshopper
             SetDataCurveList(DA, 1, bounds);
             // Output order must match the registration order: 0 Boundaries, 1 Inner, 2 Lines, 3
             // Options.
-            DA.SetLinesOutput(2, hatch.Wires);
+            Module1.SetLinesOutput(DA, 2, hatch.Wires);
             SetDataOption(DA, 3, hatch.Option());
             GC.KeepAlive(this);
         }

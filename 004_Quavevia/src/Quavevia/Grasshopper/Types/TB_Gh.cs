@@ -309,6 +309,7 @@ namespace Quavevia.Grasshopper.Types
         /// </summary>
         public ulong ReferenceHandle
         {
+            get { var b = mReferenceID.ToByteArray(); return BitConverter.ToUInt32(b, 0) | (ulong)BitConverter.ToUInt16(b, 4) << 32 | (ulong)BitConverter.ToUInt16(b, 6) << 48; }
             set
             {
                 // Packs the 64-bit handle into a Guid: the low 32 bits go to the first field, bits
@@ -420,7 +421,7 @@ namespace Quavevia.Grasshopper.Types
         }
     }
 
-    public class TB_Block : TB_NamedObject, IGH_BakeAwareData
+    public partial class TB_Block : TB_NamedObject, IGH_BakeAwareData
     {
         public unsafe TB_Block(UInt64 handle, char* pName) : base(handle, pName)
         {
@@ -776,7 +777,7 @@ namespace Quavevia.Grasshopper.Types
         #endregion
     }
     
-    public class TB_BlockReference : TB_Entity
+    public partial class TB_BlockReference : TB_Entity
     { 
         protected List<Rhino.Geometry.Curve> mWires = null;
         protected List<TB_TextAttribs> mTexts = null;

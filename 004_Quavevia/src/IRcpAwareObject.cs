@@ -1,0 +1,4 @@
+// Marks parameters that take part in the engine's recipe (RCP) handling.
+public interface IRcpAwareObject
+{
+}

@@ -1,0 +1,609 @@
+// Stands in for the native half of the plug-in's mixed-mode assembly: the opaque native types its managed code passes by pointer (TbDbObjectId and TbRxClass come public from the base plug-in).
+
+internal struct _GUID { }
+internal struct _RTL_CRITICAL_SECTION { }
+internal struct AcUtString { }
+internal struct adc { }
+internal struct ade { }
+internal struct adh { }
+internal struct adi { }
+internal struct adj { }
+internal struct adk { }
+internal struct adl { }
+internal struct adm { }
+internal struct adn { }
+internal struct ado { }
+internal struct adp { }
+internal struct adq { }
+internal struct adr { }
+internal struct ads { }
+internal struct adt { }
+internal struct adu { }
+internal struct adv { }
+internal struct adw { }
+internal struct adx { }
+internal struct ady { }
+internal struct adz { }
+internal struct aea { }
+internal struct aeb { }
+internal struct aec { }
+internal struct aed { }
+internal struct aee { }
+internal struct aef { }
+internal struct aeg { }
+internal struct aeh { }
+internal struct aei { }
+internal struct aej { }
+internal struct aek { }
+internal struct ael { }
+internal struct aem { }
+internal struct aen { }
+internal struct aeo { }
+internal struct aep { }
+internal struct aeq { }
+internal struct aer { }
+internal struct aes { }
+internal struct aet { }
+internal struct aeu { }
+internal struct aev { }
+internal struct aew { }
+internal struct aex { }
+internal struct aey { }
+internal struct aez { }
+internal struct afa { }
+internal struct afd { }
+internal struct afe { }
+internal struct aff { }
+internal struct afg { }
+internal struct afh { }
+internal struct afi { }
+internal struct afj { }
+internal struct afk { }
+internal struct afl { }
+internal struct afm { }
+internal struct afn { }
+internal struct afo { }
+internal struct afp { }
+internal struct afq { }
+internal struct afr { }
+internal struct afs { }
+internal struct aft { }
+internal struct afu { }
+internal struct afv { }
+internal struct afw { }
+internal struct afx { }
+internal struct afy { }
+internal struct afz { }
+internal struct air { }
+internal struct ais { }
+internal struct ait { }
+internal struct aiu { }
+internal struct aiv { }
+internal struct aiw { }
+internal struct BufferHandle { }
+internal struct CachedStringSlot { }
+internal struct CArBase { }
+internal struct CArPlant { }
+internal struct CArToolkit { }
+internal struct cld { }
+internal struct CurveBufferHandle { }
+internal struct DefaultSlot { }
+internal struct DefaultSlotAae { }
+internal struct DefaultSlotAaf { }
+internal struct DefaultSlotAag { }
+internal struct DefaultSlotAah { }
+internal struct DefaultSlotAai { }
+internal struct DefaultSlotAaj { }
+internal struct DefaultSlotAak { }
+internal struct DefaultSlotAal { }
+internal struct DefaultSlotAam { }
+internal struct DefaultSlotAan { }
+internal struct DefaultSlotAao { }
+internal struct DefaultSlotAap { }
+internal struct DefaultSlotAar { }
+internal struct DefaultSlotAas { }
+internal struct DefaultSlotAat { }
+internal struct DefaultSlotAau { }
+internal struct DefaultSlotAav { }
+internal struct DefaultSlotAaw { }
+internal struct DefaultSlotAax { }
+internal struct DefaultSlotAay { }
+internal struct DefaultSlotAaz { }
+internal struct DefaultSlotAba { }
+internal struct DefaultSlotAbb { }
+internal struct DefaultSlotAbc { }
+internal struct DefaultSlotAbd { }
+internal struct DefaultSlotAbe { }
+internal struct DefaultSlotAbf { }
+internal struct DefaultSlotAbg { }
+internal struct DefaultSlotAbh { }
+internal struct DefaultSlotAbi { }
+internal struct DefaultSlotAbj { }
+internal struct DefaultSlotAbk { }
+internal struct DefaultSlotAbl { }
+internal struct DefaultSlotAbm { }
+internal struct DefaultSlotAbn { }
+internal struct DefaultSlotAbo { }
+internal struct DefaultSlotAbp { }
+internal struct DefaultSlotAbq { }
+internal struct DefaultSlotAbr { }
+internal struct DefaultSlotAbs { }
+internal struct DefaultSlotAbt { }
+internal struct DefaultSlotAbu { }
+internal struct DefaultSlotAbv { }
+internal struct DefaultSlotAbw { }
+internal struct DefaultSlotAbx { }
+internal struct DefaultSlotAby { }
+internal struct DefaultSlotAbz { }
+internal struct DefaultSlotAca { }
+internal struct DefaultSlotAcb { }
+internal struct DefaultSlotAcc { }
+internal struct DefaultSlotAcd { }
+internal struct DefaultSlotAce { }
+internal struct DefaultSlotAcf { }
+internal struct DefaultSlotAcg { }
+internal struct DefaultSlotAch { }
+internal struct DefaultSlotAci { }
+internal struct DefaultSlotAcj { }
+internal struct DefaultSlotAck { }
+internal struct DefaultSlotAcl { }
+internal struct DefaultSlotAcm { }
+internal struct DefaultSlotAcn { }
+internal struct DefaultSlotAco { }
+internal struct DefaultSlotAcp { }
+internal struct DefaultSlotAcq { }
+internal struct DefaultSlotAcr { }
+internal struct DefaultSlotAcs { }
+internal struct DefaultSlotAct { }
+internal struct DefaultSlotAcu { }
+internal struct DefaultSlotAcv { }
+internal struct DefaultSlotAcw { }
+internal struct DefaultSlotAcx { }
+internal struct DefaultSlotAcy { }
+internal struct DefaultSlotAcz { }
+internal struct DefaultSlotAda { }
+internal struct DefaultSlotAdb { }
+internal struct EntityPointerArray { }
+internal struct g { }
+internal struct GarlaViaApplication { }
+internal struct h { }
+internal struct IUnknown { }
+internal struct MessageId2000 { }
+internal struct MessageId2001 { }
+internal struct MessageId2002 { }
+internal struct MessageId2003 { }
+internal struct MessageId2004 { }
+internal struct MessageId2005 { }
+internal struct MessageId2006 { }
+internal struct MessageId2007 { }
+internal struct MessageId2008 { }
+internal struct MessageId2009 { }
+internal struct MessageId2010 { }
+internal struct MessageId2011 { }
+internal struct MessageId2012 { }
+internal struct MessageId2013 { }
+internal struct MessageId2014 { }
+internal struct MessageId2015 { }
+internal struct MessageId2016 { }
+internal struct MessageId2017 { }
+internal struct MessageId2018 { }
+internal struct MessageId2019 { }
+internal struct MessageId202 { }
+internal struct MessageId2020 { }
+internal struct MessageId2021 { }
+internal struct MessageId2022 { }
+internal struct MessageId2023 { }
+internal struct MessageId2024 { }
+internal struct MessageId2025 { }
+internal struct MessageId2026 { }
+internal struct MessageId2027 { }
+internal struct MessageId2033 { }
+internal struct MessageId2034 { }
+internal struct MessageId2035 { }
+internal struct MessageId2036 { }
+internal struct MessageId2037 { }
+internal struct MessageId2038 { }
+internal struct MessageId2039 { }
+internal struct MessageId2040 { }
+internal struct MessageId2041 { }
+internal struct MessageId2042 { }
+internal struct MessageId2043 { }
+internal struct MessageId2044 { }
+internal struct MessageId2045 { }
+internal struct MessageId2046 { }
+internal struct MessageId2500 { }
+internal struct MessageId2501 { }
+internal struct MessageId2502 { }
+internal struct MessageId2503 { }
+internal struct MessageId2504 { }
+internal struct MessageId2505 { }
+internal struct MessageId2506 { }
+internal struct MessageId2507 { }
+internal struct MessageId2508 { }
+internal struct MessageId2509 { }
+internal struct MessageId2510 { }
+internal struct MessageId2511 { }
+internal struct MessageId2512 { }
+internal struct MessageId2513 { }
+internal struct MessageId2514 { }
+internal struct MessageId2515 { }
+internal struct MessageId2550 { }
+internal struct MessageId2551 { }
+internal struct MessageId2552 { }
+internal struct MessageId2553 { }
+internal struct MessageId2554 { }
+internal struct MessageId2555 { }
+internal struct MessageId2556 { }
+internal struct MessageId2557 { }
+internal struct MessageId2600 { }
+internal struct MessageId2601 { }
+internal struct MessageId2603 { }
+internal struct MessageId2604 { }
+internal struct MessageId2605 { }
+internal struct MessageId2606 { }
+internal struct MessageId2607 { }
+internal struct MessageIdUnnumbered { }
+internal struct MethodHandleRef { }
+internal struct NativeHandle { }
+internal struct ON_3dPoint { }
+internal struct ON_Color { }
+internal struct ON_Curve { }
+internal struct SettingHandle123 { }
+internal struct SettingHandle124 { }
+internal struct SettingHandle125 { }
+internal struct SettingHandle1257 { }
+internal struct SettingHandle1258 { }
+internal struct SettingHandle1259 { }
+internal struct SettingHandle126 { }
+internal struct SettingHandle1260 { }
+internal struct SettingHandle1261 { }
+internal struct SettingHandle127 { }
+internal struct SettingHandle1301 { }
+internal struct SettingHandle1358 { }
+internal struct SettingHandle1359 { }
+internal struct SettingHandle1360 { }
+internal struct SettingHandle1361 { }
+internal struct SettingHandle1362 { }
+internal struct SettingHandle1363 { }
+internal struct SettingHandle1364 { }
+internal struct SettingHandle1365 { }
+internal struct SettingHandle1366 { }
+internal struct SettingHandle1367 { }
+internal struct SettingHandle1368 { }
+internal struct SettingHandle1369 { }
+internal struct SettingHandle1370 { }
+internal struct SettingHandle1371 { }
+internal struct SettingHandle1372 { }
+internal struct SettingHandle1373 { }
+internal struct SettingHandle1374 { }
+internal struct SettingHandle1388 { }
+internal struct SettingHandle1389 { }
+internal struct SettingHandle1390 { }
+internal struct SettingHandle2708 { }
+internal struct SettingHandle2709 { }
+internal struct SettingHandle2710 { }
+internal struct SettingHandle2711 { }
+internal struct SettingHandle2712 { }
+internal struct SettingHandle700 { }
+internal struct SettingHandle701 { }
+internal struct SettingHandle702 { }
+internal struct SettingHandle703 { }
+internal struct SettingHandle704 { }
+internal struct SettingHandle705 { }
+internal struct SettingHandle706 { }
+internal struct SettingHandle707 { }
+internal struct SettingHandle708 { }
+internal struct SettingHandle709 { }
+internal struct SettingHandle710 { }
+internal struct SettingHandle711 { }
+internal struct SettingHandle712 { }
+internal struct SettingHandle713 { }
+internal struct SettingHandle714 { }
+internal struct SettingHandle750 { }
+internal struct SettingHandle751 { }
+internal struct SettingHandle752 { }
+internal struct SettingHandle753 { }
+internal struct SettingHandle754 { }
+internal struct SettingHandle755 { }
+internal struct SettingHandle756 { }
+internal struct SettingHandle757 { }
+internal struct SettingHandle758 { }
+internal struct SettingHandle759 { }
+internal struct SettingHandle760 { }
+internal struct SettingHandle800 { }
+internal struct SettingHandle801 { }
+internal struct SettingHandle802 { }
+internal struct SettingHandle803 { }
+internal struct SettingHandle804 { }
+internal struct SettingHandle805 { }
+internal struct SettingHandle806 { }
+internal struct SettingHandle807 { }
+internal struct SettingHandle808 { }
+internal struct SettingHandle809 { }
+internal struct SettingHandle810 { }
+internal struct StringSlot1002 { }
+internal struct StringSlot1003 { }
+internal struct StringSlot1004 { }
+internal struct StringSlot1011 { }
+internal struct StringSlot1012 { }
+internal struct StringSlot1034 { }
+internal struct StringSlot1035 { }
+internal struct StringSlot1036 { }
+internal struct StringSlot104 { }
+internal struct StringSlot105 { }
+internal struct StringSlot106 { }
+internal struct StringSlot107 { }
+internal struct StringSlot108 { }
+internal struct StringSlot109 { }
+internal struct StringSlot110 { }
+internal struct StringSlot1103 { }
+internal struct StringSlot1104 { }
+internal struct StringSlot1105 { }
+internal struct StringSlot111 { }
+internal struct StringSlot1120 { }
+internal struct StringSlot1121 { }
+internal struct StringSlot1122 { }
+internal struct StringSlot1123 { }
+internal struct StringSlot1217 { }
+internal struct StringSlot131 { }
+internal struct StringSlot200 { }
+internal struct StringSlot201 { }
+internal struct StringSlot203 { }
+internal struct StringSlot204 { }
+internal struct StringSlot205 { }
+internal struct StringSlot206 { }
+internal struct StringSlot207 { }
+internal struct StringSlot208 { }
+internal struct StringSlot209 { }
+internal struct StringSlot210 { }
+internal struct StringSlot211 { }
+internal struct StringSlot212 { }
+internal struct StringSlot213 { }
+internal struct StringSlot214 { }
+internal struct StringSlot217 { }
+internal struct StringSlot218 { }
+internal struct StringSlot219 { }
+internal struct StringSlot220 { }
+internal struct StringSlot221 { }
+internal struct StringSlot222 { }
+internal struct StringSlot223 { }
+internal struct StringSlot224 { }
+internal struct StringSlot225 { }
+internal struct StringSlot226 { }
+internal struct StringSlot227 { }
+internal struct StringSlot228 { }
+internal struct StringSlot229 { }
+internal struct StringSlot230 { }
+internal struct StringSlot231 { }
+internal struct StringSlot232 { }
+internal struct StringSlot250 { }
+internal struct StringSlot251 { }
+internal struct StringSlot252 { }
+internal struct StringSlot253 { }
+internal struct StringSlot254 { }
+internal struct StringSlot255 { }
+internal struct StringSlot256 { }
+internal struct StringSlot257 { }
+internal struct StringSlot258 { }
+internal struct StringSlot259 { }
+internal struct StringSlot260 { }
+internal struct StringSlot261 { }
+internal struct StringSlot262 { }
+internal struct StringSlot263 { }
+internal struct StringSlot264 { }
+internal struct StringSlot265 { }
+internal struct StringSlot266 { }
+internal struct StringSlot2900 { }
+internal struct StringSlot2901 { }
+internal struct StringSlot2902 { }
+internal struct StringSlot2903 { }
+internal struct StringSlot2904 { }
+internal struct StringSlot2905 { }
+internal struct StringSlot2906 { }
+internal struct StringSlot2907 { }
+internal struct StringSlot2913 { }
+internal struct StringSlot2914 { }
+internal struct StringSlot2915 { }
+internal struct StringSlot2950 { }
+internal struct StringSlot2951 { }
+internal struct StringSlot2952 { }
+internal struct StringSlot2954 { }
+internal struct StringSlot2957 { }
+internal struct StringSlot2958 { }
+internal struct StringSlot2959 { }
+internal struct StringSlot2960 { }
+internal struct StringSlot2961 { }
+internal struct StringSlot2962 { }
+internal struct StringSlot2963 { }
+internal struct StringSlot300 { }
+internal struct StringSlot3000 { }
+internal struct StringSlot3001 { }
+internal struct StringSlot3002 { }
+internal struct StringSlot3003 { }
+internal struct StringSlot3004 { }
+internal struct StringSlot3005 { }
+internal struct StringSlot3007 { }
+internal struct StringSlot3008 { }
+internal struct StringSlot3009 { }
+internal struct StringSlot301 { }
+internal struct StringSlot3010 { }
+internal struct StringSlot303 { }
+internal struct StringSlot304 { }
+internal struct StringSlot305 { }
+internal struct StringSlot306 { }
+internal struct StringSlot307 { }
+internal struct StringSlot308 { }
+internal struct StringSlot309 { }
+internal struct StringSlot310 { }
+internal struct StringSlot311 { }
+internal struct StringSlot312 { }
+internal struct StringSlot313 { }
+internal struct StringSlot314 { }
+internal struct StringSlot315 { }
+internal struct StringSlot316 { }
+internal struct StringSlot452 { }
+internal struct StringSlot501 { }
+internal struct StringSlot502 { }
+internal struct StringSlot511 { }
+internal struct tagVARIANT { }
+internal struct TbApDocument { }
+internal struct TbCmTransparency { }
+internal struct TbDbCurve { }
+internal struct TbDbDatabase { }
+internal struct TbDbDimData { }
+internal struct TbDbDimension { }
+internal struct TbDbEntity { }
+internal struct TbDbGripData { }
+internal struct TbDbHandle { }
+internal struct TbDbHostApplicationServices { }
+internal struct TbDbStub { }
+internal struct TbDbUUID { }
+internal struct TbGeBrepSolid { }
+internal struct TbGeCurve3d { }
+internal struct TbGeEntity3d { }
+internal struct TbGeExternalEntity3d { }
+internal struct TbGePoint3d { }
+internal struct TbGeScale3d { }
+internal struct TbGeVector3d { }
+internal struct TbRxClassDetailsPE { }
+internal struct TbString { }
+internal struct TextResource { }
+internal struct TextResource100 { }
+internal struct TextResource101 { }
+internal struct TextResource102 { }
+internal struct TextResource103 { }
+internal struct TextResource119 { }
+internal struct TextResource120 { }
+internal struct TextResource121 { }
+internal struct TextResource122 { }
+internal struct TextResource128 { }
+internal struct TextResource129 { }
+internal struct TextResource2028 { }
+internal struct TextResource2029 { }
+internal struct TextResource2030 { }
+internal struct TextResource2031 { }
+internal struct TextResource2032 { }
+internal struct TextResource2200 { }
+internal struct TextResource2201 { }
+internal struct TextResource2400 { }
+internal struct TextResource2401 { }
+internal struct TextResource2402 { }
+internal struct TextResource2403 { }
+internal struct TextResource2404 { }
+internal struct TextResource550 { }
+internal struct TextResource551 { }
+internal struct TextResource552 { }
+internal struct TextResource553 { }
+internal struct TextResource554 { }
+internal struct TextResource555 { }
+internal struct TextResource556 { }
+internal struct TextResource557 { }
+internal struct TextResource558 { }
+internal struct TextResource559 { }
+internal struct TextResource560 { }
+internal struct TextResource561 { }
+internal struct TextResource562 { }
+internal struct TextResource563 { }
+internal struct TextResource564 { }
+internal struct TextResource600 { }
+internal struct TextResource601 { }
+internal struct TextResource602 { }
+internal struct TextResource603 { }
+internal struct TextResource604 { }
+internal struct TextResource605 { }
+internal struct TextResource606 { }
+internal struct TextResource607 { }
+internal struct TextResource608 { }
+internal struct TextResource609 { }
+internal struct TextResource610 { }
+internal struct TextResource611 { }
+internal struct TextResource612 { }
+internal struct TextResource650 { }
+internal struct TextResource651 { }
+internal struct TextResource652 { }
+internal struct TextResource653 { }
+internal struct TextResource654 { }
+internal struct TextResource655 { }
+internal struct TextResource656 { }
+internal struct TextResource657 { }
+internal struct TextResource658 { }
+internal struct TextResource659 { }
+internal struct TextResource660 { }
+internal struct TextResource661 { }
+internal struct TextResource662 { }
+internal struct TextResource663 { }
+
+namespace std {
+    internal struct _Iterator_base12 { }
+    internal struct amd { }
+    internal struct ayf { }
+    internal struct ayg { }
+    internal struct bad_alloc { }
+    internal struct bad_array_new_length { }
+    internal struct bad_cast { }
+    internal struct bad_variant_access { }
+    internal struct exception { }
+    internal struct exception_ptr { }
+}
+namespace ATL {
+    internal struct CAtlException { }
+    internal struct CAtlReleaseManagedClassFactories { }
+    internal struct CAtlStringMgr { }
+    internal struct CComBSTR { }
+    internal struct CComCriticalSection { }
+    internal struct CComVariant { }
+    internal struct CHandle { }
+    internal struct CNilStringData { }
+    internal struct IAtlStringMgr { }
+    internal struct aiz { }
+    internal struct ajb { }
+    internal struct ajd { }
+    internal struct ajf { }
+    internal struct ajh { }
+    internal struct ajj { }
+    internal struct ajl { }
+    internal struct ajn { }
+    internal struct ajp { }
+    internal struct ajr { }
+    internal struct ajt { }
+    internal struct ajv { }
+    internal struct ajx { }
+    internal struct ajz { }
+    internal struct akb { }
+    internal struct akd { }
+    internal struct akf { }
+    internal struct akh { }
+    internal struct akj { }
+    internal struct akl { }
+    internal struct akn { }
+    internal struct akp { }
+    internal struct akr { }
+    internal struct akt { }
+    internal struct aky { }
+    internal struct akz { }
+    internal struct arx { }
+    internal struct awd { }
+    internal struct awf { }
+}
+namespace ATL.ATLImplementationDetails { internal struct CAtlStringMgrStaticInitializer { } }
+namespace LA {
+    internal struct Contour { }
+    internal struct EarthMoving { }
+    internal struct Version { }
+}
+namespace TbDbSymbolUtilities {
+    internal struct Services { }
+}
+namespace bd { internal struct __clr_placement_new_t { } }
+namespace NativeAllocatorOne { internal struct __clr_placement_new_t { } }
+namespace NativeAllocatorTwo { internal struct __clr_placement_new_t { } }
+namespace PlacementArena1 { internal struct __clr_placement_new_t { } }
+namespace PlacementArena2 { internal struct __clr_placement_new_t { } }
+namespace PlacementArena3 { internal struct __clr_placement_new_t { } }
+namespace PlacementArena4 { internal struct __clr_placement_new_t { } }
+namespace PlacementArgsA { internal struct __clr_placement_new_t { } }
+namespace PlacementArgsB { internal struct __clr_placement_new_t { } }
+namespace PlacementArgsC { internal struct __clr_placement_new_t { } }
+namespace co { internal struct __clr_placement_new_t { } }
+namespace Lands.Grasshopper.Types { internal struct TbDbWorkingDatabase { } }
+namespace Tibo { public enum ErrorStatus { eOk } }

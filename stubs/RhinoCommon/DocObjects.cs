@@ -1,0 +1,134 @@
+// Stand-in for the CAD host's managed SDK (RhinoCommon): document objects, their attributes,
+// layers and the event arguments of the document's events.
+using System;
+using System.Collections.Generic;
+using Rhino.Geometry;
+
+namespace Rhino.DocObjects
+{
+    [Flags]
+    public enum ObjectType : uint
+    {
+        None = 0,
+        Point = 1,
+        Curve = 4,
+        Surface = 8,
+        Brep = 0x10,
+        Mesh = 0x20,
+        SubD = 0x40000,
+        Extrusion = 0x40000000,
+        AnyObject = 0xFFFFFFFF,
+    }
+
+    public class ObjectAttributes
+    {
+        private Dictionary<string, string> m_userStrings = new Dictionary<string, string>();
+
+        public Guid ObjectId { get; set; }
+        public string Name { get; set; }
+        public int LayerIndex { get; set; }
+        public string GetUserString(string key)
+        {
+            string value;
+            return key != null && m_userStrings.TryGetValue(key, out value) ? value : null;
+        }
+
+        public bool SetUserString(string key, string value)
+        {
+            if (string.IsNullOrEmpty(key))
+            {
+                return false;
+            }
+            if (string.IsNullOrEmpty(value))
+            {
+                m_userStrings.Remove(key);
+            }
+            else
+            {
+                m_userStrings[key] = value;
+            }
+            return true;
+        }
+
+        public ObjectAttributes Duplicate()
+        {
+            ObjectAttributes copy = (ObjectAttributes)MemberwiseClone();
+            copy.m_userStrings = new Dictionary<string, string>(m_userStrings);
+            return copy;
+        }
+    }
+
+    public class RhinoObject
+    {
+        internal RhinoObject(RhinoDoc doc, GeometryBase geometry, ObjectAttributes attributes)
+        {
+            Document = doc;
+            Geometry = geometry;
+            Attributes = attributes;
+        }
+
+        public Guid Id => Attributes.ObjectId;
+        public RhinoDoc Document { get; }
+        public GeometryBase Geometry { get; internal set; }
+        public ObjectAttributes Attributes { get; internal set; }
+        public ObjectType ObjectType => Geometry == null ? ObjectType.None : Geometry.ObjectType;
+        public bool IsDeleted { get; internal set; }
+        // Objects of the open model itself; worksession reference models would have other numbers.
+        public uint WorksessionReferenceSerialNumber => 0;
+    }
+
+    public class Layer
+    {
+        public string Name { get; set; }
+        public int Index { get; internal set; } = -1;
+        public Guid Id { get; internal set; } = Guid.NewGuid();
+        public bool IsVisible { get; set; } = true;
+    }
+
+    public class RhinoObjectEventArgs : EventArgs
+    {
+        internal RhinoObjectEventArgs(RhinoObject obj)
+        {
+            TheObject = obj;
+        }
+
+        public RhinoObject TheObject { get; }
+    }
+
+    public class RhinoModifyObjectAttributesEventArgs : EventArgs
+    {
+        internal RhinoModifyObjectAttributesEventArgs(RhinoObject obj, ObjectAttributes oldAttributes, ObjectAttributes newAttributes)
+        {
+            RhinoObject = obj;
+            OldAttributes = oldAttributes;
+            NewAttributes = newAttributes;
+        }
+
+        public RhinoObject RhinoObject { get; }
+        public ObjectAttributes OldAttributes { get; }
+        public ObjectAttributes NewAttributes { get; }
+    }
+
+    public enum LayerTableEventType
+    {
+        Added = 0,
+        Modified = 3,
+    }
+
+    public class LayerTableEventArgs : EventArgs
+    {
+        internal LayerTableEventArgs(RhinoDoc doc, LayerTableEventType eventType, int layerIndex, Layer oldState)
+        {
+            Document = doc;
+            EventType = eventType;
+            LayerIndex = layerIndex;
+            OldState = oldState;
+        }
+
+        public RhinoDoc Document { get; }
+        public LayerTableEventType EventType { get; }
+        public int LayerIndex { get; }
+        public Layer NewState => LayerIndex >= 0 && LayerIndex < Document.Layers.Count ? Document.Layers[LayerIndex] : null;
+        public Layer OldState { get; }
+    }
+}
