@@ -135,6 +135,27 @@ namespace Grasshopper.Kernel
             return false;
         }
 
+        // The geometry object behind a value: curves for lines, polylines, circles and arcs.
+        public static Rhino.Geometry.GeometryBase ToGeometryBase(object data)
+        {
+            switch (data is IGH_Goo goo ? goo.ScriptVariable() : data)
+            {
+                case Rhino.Geometry.GeometryBase g:
+                    return g;
+                case Rhino.Geometry.Point3d p:
+                    return new Rhino.Geometry.Point(p);
+                case Rhino.Geometry.Line l:
+                    return new Rhino.Geometry.LineCurve(l);
+                case Rhino.Geometry.Polyline pl:
+                    return new Rhino.Geometry.PolylineCurve(pl);
+                case Rhino.Geometry.Circle c:
+                    return new Rhino.Geometry.ArcCurve(c);
+                case Rhino.Geometry.Arc a:
+                    return new Rhino.Geometry.ArcCurve(a);
+            }
+            return null;
+        }
+
         public static IGH_Goo ToGoo(object data)
         {
             switch (data)
@@ -163,6 +184,8 @@ namespace Grasshopper.Kernel
                     return new GH_Plane(pl);
                 case Rhino.Geometry.Circle ci:
                     return new GH_Circle(ci);
+                case Rhino.Geometry.Polyline pl:
+                    return new GH_Curve(new Rhino.Geometry.PolylineCurve(pl));
                 case Rhino.Geometry.Curve cu:
                     return new GH_Curve(cu);
                 case Rhino.Geometry.Brep br:

@@ -244,7 +244,7 @@ internal struct MessageId2606 { }
 internal struct MessageId2607 { }
 internal struct MessageIdUnnumbered { }
 internal struct MethodHandleRef { }
-internal struct NativeHandle { }
+public struct NativeHandle { }
 internal struct ON_3dPoint { }
 internal struct ON_Color { }
 internal struct ON_Curve { }

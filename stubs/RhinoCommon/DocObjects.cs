@@ -15,6 +15,8 @@ namespace Rhino.DocObjects
         Surface = 8,
         Brep = 0x10,
         Mesh = 0x20,
+        InstanceReference = 0x1000,
+        Hatch = 0x10000,
         SubD = 0x40000,
         Extrusion = 0x40000000,
         AnyObject = 0xFFFFFFFF,

@@ -26,7 +26,7 @@ namespace Rhino
         public bool Reference { get; }
     }
 
-    public class RhinoDoc
+    public partial class RhinoDoc
     {
         private static readonly Dictionary<string, RhinoDoc> s_open = new Dictionary<string, RhinoDoc>(StringComparer.OrdinalIgnoreCase);
         private readonly Stack<UndoRecord> m_undo = new Stack<UndoRecord>();

@@ -1,3 +1,4 @@
+using Lands.Grasshopper.Parameters;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -9,6 +10,28 @@ namespace Lands.Grasshopper.Components
 {
   public class GarlaViaForestOptionComponents : GarlaViaComponent
   {
+    public GarlaViaForestOptionComponents() : base("GarlaViaForestOptionComponents", "GarlaViaForestOptionComponents", "GarlaViaForestOptionComponents", "Lands.Grasshopper", "GarlaViaForestOption")
+    {
+    }
+
+    protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+    {
+      pManager.AddParameter(new GarlaViaForestOptionParam(), "GarlaViaForestOption", "GarlaViaForestOption", "GarlaViaForestOption", GH_ParamAccess.item);
+    }
+
+    protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+    {
+      pManager.AddParameter(new GarlaViaPlantOptionParam(), "plantOption", "plantOption", "plantOption", GH_ParamAccess.list);
+      pManager.AddIntegerParameter("distributionMethod", "distributionMethod", "distributionMethod", GH_ParamAccess.item);
+      pManager.AddIntegerParameter("numUnits", "numUnits", "numUnits", GH_ParamAccess.item);
+      pManager.AddNumberParameter("separation", "separation", "separation", GH_ParamAccess.item);
+      pManager.AddNumberParameter("arraySizeA", "arraySizeA", "arraySizeA", GH_ParamAccess.item);
+      pManager.AddNumberParameter("arraySizeB", "arraySizeB", "arraySizeB", GH_ParamAccess.item);
+      pManager.AddIntegerParameter("arraySpacing", "arraySpacing", "arraySpacing", GH_ParamAccess.item);
+      pManager.AddNumberParameter("arrayRotation", "arrayRotation", "arrayRotation", GH_ParamAccess.item);
+      pManager.AddNumberParameter("arrayVariation", "arrayVariation", "arrayVariation", GH_ParamAccess.item);
+    }
+
     public override Guid ComponentGuid
     {
       get { return new Guid("{3390BFDE-1416-446C-81DE-6BB97864165D}"); }

@@ -1,3 +1,4 @@
+using Lands.Grasshopper.Parameters;
 using System;
 using System.Drawing;
 using Grasshopper.Kernel;
@@ -8,6 +9,25 @@ namespace Lands.Grasshopper.Components
 {
   public class GarlaViaParterreOptionComponents : GarlaViaComponent
   {
+    public GarlaViaParterreOptionComponents() : base("GarlaViaParterreOptionComponents", "GarlaViaParterreOptionComponents", "GarlaViaParterreOptionComponents", "Lands.Grasshopper", "GarlaViaParterreOption")
+    {
+    }
+
+    protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+    {
+      pManager.AddParameter(new GarlaViaParterreOptionParam(), "GarlaViaParterreOption", "GarlaViaParterreOption", "GarlaViaParterreOption", GH_ParamAccess.item);
+    }
+
+    protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+    {
+    }
+
+    protected override void SolveInstance(IGH_DataAccess DA)
+    {
+      GarlaViaParterreOption option = null;
+      GetDataOption(DA, 0, ref option);
+    }
+
     public override Guid ComponentGuid
     {
       // Saved definitions find this component by its Guid, so it must not change.

@@ -1,3 +1,4 @@
+using Lands.Grasshopper.Parameters;
 using Grasshopper.Kernel;
 
                 using System;
@@ -20,6 +21,21 @@ namespace Lands.Grasshopper.Components
     /// </summary>
     public class GarlaViaPathOptionComponents : GarlaViaComponent
     {
+        public GarlaViaPathOptionComponents() : base("GarlaViaPathOptionComponents", "GarlaViaPathOptionComponents", "GarlaViaPathOptionComponents", "Lands.Grasshopper", "GarlaViaPathOption")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaPathOptionParam(), "GarlaViaPathOption", "GarlaViaPathOption", "GarlaViaPathOption", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddNumberParameter("detail", "detail", "detail", GH_ParamAccess.item);
+            pManager.AddIntegerParameter("justification", "justification", "justification", GH_ParamAccess.item);
+        }
+
         public override Guid ComponentGuid
         {
             get { return new Guid("{CCB504A7-E2BB-4316-9A22-A4BA09EB1798}"); }

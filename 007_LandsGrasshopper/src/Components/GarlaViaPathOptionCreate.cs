@@ -1,3 +1,4 @@
+using Lands.Grasshopper.Parameters;
 using System;
 
 using System.Drawing;
@@ -14,11 +15,37 @@ using Quavevia.Grasshopper;
 namespace Lands.Grasshopper.Components
 {
     /// <summary>
-    /// Component that builds a path option set; its parameters and solving come from the base
-    /// class.
+    /// Component that builds a path option set.
     /// </summary>
     public class GarlaViaPathOptionCreate : GarlaViaComponent
     {
+        public GarlaViaPathOptionCreate() : base("GarlaViaPathOptionCreate", "GarlaViaPathOptionCreate", "GarlaViaPathOptionCreate", "Lands.Grasshopper", "GarlaViaPathOption")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddNumberParameter("detail", "detail", "detail", GH_ParamAccess.item);
+            pManager.AddIntegerParameter("justification", "justification", "justification", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaPathOptionParam(), "GarlaViaPathOption", "GarlaViaPathOption", "GarlaViaPathOption", GH_ParamAccess.item);
+        }
+
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            // Inputs follow the outputs of the twin component; the option is made only when every required one was read.
+            bool read = true;
+            double detail = 0;
+            read &= GetDataNumber(DA, 0, &detail);
+            int justification = 0;
+            read &= GetDataInteger(DA, 1, int.MinValue, int.MaxValue, &justification);
+            if (!read) return;
+            DA.SetData(0, new GarlaViaPathOption(detail, justification));
+        }
+
         /// <summary>
         /// Saved files look this component up by this id, so it must stay fixed.
         /// </summary>

@@ -1,3 +1,4 @@
+using Lands.Grasshopper.Parameters;
 using System;
 
 using System.Drawing;
@@ -18,6 +19,23 @@ namespace Lands.Grasshopper.Components
     /// </summary>
     public class GarlaViaPipeOptionComponents : GarlaViaComponent
     {
+        public GarlaViaPipeOptionComponents() : base("GarlaViaPipeOptionComponents", "GarlaViaPipeOptionComponents", "GarlaViaPipeOptionComponents", "Lands.Grasshopper", "GarlaViaPipeOption")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaPipeOptionParam(), "GarlaViaPipeOption", "GarlaViaPipeOption", "GarlaViaPipeOption", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddNumberParameter("section", "section", "section", GH_ParamAccess.item);
+            pManager.AddNumberParameter("pressure", "pressure", "pressure", GH_ParamAccess.item);
+            pManager.AddTextParameter("material", "material", "material", GH_ParamAccess.item);
+            pManager.AddTextParameter("description", "description", "description", GH_ParamAccess.item);
+        }
+
         public override Guid ComponentGuid
         {
             get { return new Guid("{F53BE09F-A1E9-49D9-BD41-A980DAA8864F}"); }

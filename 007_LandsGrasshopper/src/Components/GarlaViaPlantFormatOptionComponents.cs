@@ -1,3 +1,4 @@
+using Lands.Grasshopper.Parameters;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using Lands.Grasshopper.Types;
@@ -14,6 +15,21 @@ namespace Lands.Grasshopper.Components
     /// </summary>
     public class GarlaViaPlantFormatOptionComponents : GarlaViaComponent
     {
+        public GarlaViaPlantFormatOptionComponents() : base("GarlaViaPlantFormatOptionComponents", "GarlaViaPlantFormatOptionComponents", "GarlaViaPlantFormatOptionComponents", "Lands.Grasshopper", "GarlaViaPlantFormatOption")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaPlantFormatOptionParam(), "GarlaViaPlantFormatOption", "GarlaViaPlantFormatOption", "GarlaViaPlantFormatOption", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddTextParameter("calibre", "calibre", "calibre", GH_ParamAccess.item);
+            pManager.AddTextParameter("presentation", "presentation", "presentation", GH_ParamAccess.item);
+        }
+
         public override Guid ComponentGuid
         {
             get { return new Guid("{EE8DD21A-52E5-478F-86FC-4DEE4B474831}"); }

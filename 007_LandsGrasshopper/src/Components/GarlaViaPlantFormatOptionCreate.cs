@@ -1,3 +1,4 @@
+using Lands.Grasshopper.Parameters;
 using System;
 
 using System.Drawing;
@@ -18,6 +19,21 @@ namespace Lands.Grasshopper.Components
     /// </summary>
     public class GarlaViaPlantFormatOptionCreate : GarlaViaComponent
     {
+        public GarlaViaPlantFormatOptionCreate() : base("GarlaViaPlantFormatOptionCreate", "GarlaViaPlantFormatOptionCreate", "GarlaViaPlantFormatOptionCreate", "Lands.Grasshopper", "GarlaViaPlantFormatOption")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddTextParameter("calibre", "calibre", "calibre", GH_ParamAccess.item);
+            pManager.AddTextParameter("presentation", "presentation", "presentation", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaPlantFormatOptionParam(), "GarlaViaPlantFormatOption", "GarlaViaPlantFormatOption", "GarlaViaPlantFormatOption", GH_ParamAccess.item);
+        }
+
         public override Guid ComponentGuid
         {
             get { return new Guid("{B8DD81EC-C146-4C41-BAC7-4C9144F5B824}"); }

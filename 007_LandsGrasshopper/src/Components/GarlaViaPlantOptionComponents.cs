@@ -1,3 +1,4 @@
+using Lands.Grasshopper.Parameters;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using Lands.Grasshopper.Types;
@@ -10,10 +11,29 @@ using Quavevia.Grasshopper.Types;
 namespace Lands.Grasshopper.Components
 {
     /// <summary>
-    /// Component for plant option sets whose behaviour all comes from the base class.
+    /// Component that takes a plant option set apart.
     /// </summary>
     public class GarlaViaPlantOptionComponents : GarlaViaComponent
     {
+        public GarlaViaPlantOptionComponents() : base("GarlaViaPlantOptionComponents", "GarlaViaPlantOptionComponents", "GarlaViaPlantOptionComponents", "Lands.Grasshopper", "GarlaViaPlantOption")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaPlantOptionParam(), "GarlaViaPlantOption", "GarlaViaPlantOption", "GarlaViaPlantOption", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+        }
+
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GarlaViaPlantOption option = null;
+            GetDataOption(DA, 0, ref option);
+        }
+
         /// <summary>
         /// Saved files look this component up by this id, so it must stay fixed.
         /// </summary>

@@ -1,3 +1,4 @@
+using Lands.Grasshopper.Parameters;
 using System;
 
 using System.Drawing;
@@ -14,11 +15,28 @@ using Quavevia.Grasshopper;
 namespace Lands.Grasshopper.Components
 {
     /// <summary>
-    /// Component that builds a plant option set; its parameters and solving come from the base
-    /// class.
+    /// Component that builds a plant option set.
     /// </summary>
     public class GarlaViaPlantOptionCreate : GarlaViaComponent
     {
+        public GarlaViaPlantOptionCreate() : base("GarlaViaPlantOptionCreate", "GarlaViaPlantOptionCreate", "GarlaViaPlantOptionCreate", "Lands.Grasshopper", "GarlaViaPlantOption")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaPlantOptionParam(), "GarlaViaPlantOption", "GarlaViaPlantOption", "GarlaViaPlantOption", GH_ParamAccess.item);
+        }
+
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            DA.SetData(0, new GarlaViaPlantOption());
+        }
+
         /// <summary>
         /// Fixed id that saved definitions use to find this component; keep it stable.
         /// </summary>

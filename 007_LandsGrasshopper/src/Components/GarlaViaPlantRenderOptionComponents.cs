@@ -1,3 +1,4 @@
+using Lands.Grasshopper.Parameters;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using Lands.Grasshopper.Types;
@@ -14,6 +15,21 @@ namespace Lands.Grasshopper.Components
     /// </summary>
     public class GarlaViaPlantRenderOptionComponents : GarlaViaComponent
     {
+        public GarlaViaPlantRenderOptionComponents() : base("GarlaViaPlantRenderOptionComponents", "GarlaViaPlantRenderOptionComponents", "GarlaViaPlantRenderOptionComponents", "Lands.Grasshopper", "GarlaViaPlantRenderOption")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaPlantRenderOptionParam(), "GarlaViaPlantRenderOption", "GarlaViaPlantRenderOption", "GarlaViaPlantRenderOption", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddIntegerParameter("season", "season", "season", GH_ParamAccess.item);
+            pManager.AddIntegerParameter("foliageDensity", "foliageDensity", "foliageDensity", GH_ParamAccess.item);
+        }
+
         public override Guid ComponentGuid
         {
             get { return new Guid("{46279EE8-DCCA-417A-AD04-8B346089CB7E}"); }

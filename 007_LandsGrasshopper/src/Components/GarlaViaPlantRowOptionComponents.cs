@@ -1,3 +1,4 @@
+using Lands.Grasshopper.Parameters;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using Lands.Grasshopper.Types;
@@ -14,6 +15,26 @@ namespace Lands.Grasshopper.Components
     /// </summary>
     public class GarlaViaPlantRowOptionComponents : GarlaViaComponent
     {
+        public GarlaViaPlantRowOptionComponents() : base("GarlaViaPlantRowOptionComponents", "GarlaViaPlantRowOptionComponents", "GarlaViaPlantRowOptionComponents", "Lands.Grasshopper", "GarlaViaPlantRowOption")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaPlantRowOptionParam(), "GarlaViaPlantRowOption", "GarlaViaPlantRowOption", "GarlaViaPlantRowOption", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaPlantOptionParam(), "plantOption", "plantOption", "plantOption", GH_ParamAccess.list);
+            pManager.AddIntegerParameter("numUnits", "numUnits", "numUnits", GH_ParamAccess.item);
+            pManager.AddNumberParameter("separation", "separation", "separation", GH_ParamAccess.item);
+            pManager.AddIntegerParameter("alignment", "alignment", "alignment", GH_ParamAccess.item);
+            pManager.AddNumberParameter("offset", "offset", "offset", GH_ParamAccess.item);
+            pManager.AddIntegerParameter("distribution", "distribution", "distribution", GH_ParamAccess.item);
+            pManager.AddIntegerParameter("combineElems", "combineElems", "combineElems", GH_ParamAccess.item);
+        }
+
         public override Guid ComponentGuid
         {
             get { return new Guid("{2A8E0DD1-7056-4B8E-9C04-C2FD618D048A}"); }

@@ -1,3 +1,5 @@
+using Quavevia.Grasshopper;
+using Lands.Grasshopper.Parameters;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using Lands.Grasshopper.Types;
@@ -15,6 +17,26 @@ namespace Lands.Grasshopper.Components
     /// </summary>
     public class GarlaViaRowOptionComponents : GarlaViaComponent
     {
+        public GarlaViaRowOptionComponents() : base("GarlaViaRowOptionComponents", "GarlaViaRowOptionComponents", "GarlaViaRowOptionComponents", "Lands.Grasshopper", "GarlaViaRowOption")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaRowOptionParam(), "GarlaViaRowOption", "GarlaViaRowOption", "GarlaViaRowOption", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddParameter(new TB_BlockParam(), "blocks", "blocks", "blocks", GH_ParamAccess.list);
+            pManager.AddIntegerParameter("numUnits", "numUnits", "numUnits", GH_ParamAccess.item);
+            pManager.AddNumberParameter("separation", "separation", "separation", GH_ParamAccess.item);
+            pManager.AddIntegerParameter("alignment", "alignment", "alignment", GH_ParamAccess.item);
+            pManager.AddNumberParameter("offset", "offset", "offset", GH_ParamAccess.item);
+            pManager.AddIntegerParameter("distribution", "distribution", "distribution", GH_ParamAccess.item);
+            pManager.AddIntegerParameter("combineElements", "combineElements", "combineElements", GH_ParamAccess.item);
+        }
+
         public override Guid ComponentGuid
         {
             get { return new Guid("{62273fd2-79e1-427f-852c-d989ad1d4f62}"); }

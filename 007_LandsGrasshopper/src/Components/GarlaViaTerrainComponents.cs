@@ -8,50 +8,6 @@ using System.Drawing;
 
 namespace Lands.Grasshopper.Components
 {
-    public class GarlaViaTerrainOptionCreate:GarlaViaComponent
-    {
-        /// <summary>
-        /// The GUID is how Grasshopper matches a saved definition to this component, so it must
-        /// never change once files have been saved with it.
-        /// </summary>
-        public override Guid ComponentGuid { get { return new Guid("{835D349D-5E94-458C-B39B-54685318FEC7}"); } }
-        /// <summary>
-        /// The icon is looked up by resource name, so renaming the resource breaks the icon but not
-        /// the component.
-        /// </summary>
-        protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GarlaViaTerrainOptionCreate"); } }
-    }
-
-    public class GarlaViaTerrainOptionComponents : GarlaViaComponent
-    {
-        public override Guid ComponentGuid { get { return new Guid("{7396970F-14D9-45BE-B616-7630ABE26FD4}"); } }
-
-        protected override void SolveInstance(IGH_DataAccess DA)
-        {
-            GarlaViaTerrainOption goo = null;
-            // When no option can be read the method returns before setting any output, so every
-            // output stays empty for this solve.
-            if (!GetDataOption<GarlaViaTerrainOption>(DA, 0, ref goo)) return;
-
-            SetDataNumber(DA, 0, goo.cellXSize());
-            SetDataNumber(DA, 1, goo.cellYSize());
-            SetDataNumber(DA, 2, goo.gridRotation());
-            SetDataInteger(DA, 3, goo.smoothnessLevel());
-            SetDataNumber(DA, 4, goo.simplifyTolerance());
-            // Output 5 is only set when the option has a base; otherwise it stays empty rather
-            // than carrying a meaningless height.
-            if (goo.hasBase())
-            {
-                SetDataNumber(DA, 5, goo.baseHeight());
-            }
-            // Output index 6 stays fixed even when output 5 is skipped, so downstream wires keep
-            // their meaning.
-            SetDataNumber(DA, 6, goo.contourDistance());
-        }
-
-        protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GarlaViaTerrainOptionComponents"); } }
-    }
-
     /// <summary>
     /// Derives from GarlaViaBakeComponent rather than GarlaViaComponent, unlike the option components in
     /// this file.

@@ -31,30 +31,4 @@ namespace Lands.Grasshopper.Components
 
         protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GarlaViaZoneComponents"); } }
     }
-
-    public class GarlaViaZoneOptionCreate:GarlaViaComponent
-    {
-        public override Guid ComponentGuid { get { return new Guid("{bcf32399-7e49-4b81-84e8-5c47be2eac02}"); } }
-        protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GarlaViaZoneOptions"); } }
-    }
-    public class GarlaViaZoneOptionComponents : GarlaViaComponent
-    {
-        public override Guid ComponentGuid { get { return new Guid("{883082e2-e14d-4034-b0cf-112179e01334}"); } }
-
-        protected override void SolveInstance(IGH_DataAccess DA)
-        {
-            GarlaViaZoneOption goo = null;
-            if (!GetDataOption(DA, 0, ref goo)) return;
-
-            // Hatch and text options go straight through DA.SetData rather than a typed helper.
-            DA.SetData(0, goo.hatchOption());
-            DA.SetData(1, goo.textOption());
-            // The alignment enum is sent as its integer value, so reordering the enum changes what
-            // downstream components receive.
-            SetDataInteger(DA, 2, (int)goo.textAlign());
-            SetDataBoolean(DA, 3, goo.includeArea());
-        }
-
-        protected override System.Drawing.Bitmap Icon { get { return Module1.GetResourceBitmap("GarlaViaZoneOptionsComponents"); } }
-    }
 }

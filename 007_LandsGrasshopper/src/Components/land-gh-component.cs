@@ -7,6 +7,7 @@ using Rhino.DocObjects;
 using Rhino.Geometry;
 using Quavevia;
 using Lands.Grasshopper.Types;
+using static Lands.Grasshopper.Types.GarlaViaObject;
 
 namespace Lands.Grasshopper.Components
 {

@@ -9,6 +9,7 @@ namespace Lands.Grasshopper.Parameters
 {
   public class GarlaViaForestOptionParam : TB_PersistentParam<GarlaViaForestOption>
   {
+    public GarlaViaForestOptionParam() : base(new GH_InstanceDescription("GarlaViaForestOptionParam", "GarlaViaForestOptionParam", "GarlaViaForestOptionParam", "Params", "Landscaping objects"), false) { }
     /// <summary>
     /// Saved definitions identify this option parameter by its Guid, so it must not change.
     /// </summary>

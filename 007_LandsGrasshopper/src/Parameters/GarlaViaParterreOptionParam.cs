@@ -9,6 +9,7 @@ namespace Lands.Grasshopper.Parameters
 {
   public class GarlaViaParterreOptionParam : TB_PersistentParam<GarlaViaParterreOption>
   {
+    public GarlaViaParterreOptionParam() : base(new GH_InstanceDescription("GarlaViaParterreOptionParam", "GarlaViaParterreOptionParam", "GarlaViaParterreOptionParam", "Params", "Landscaping objects"), false) { }
     /// <summary>
     /// Saved definitions refer to this parameter by its Guid, so it must stay fixed.
     /// </summary>

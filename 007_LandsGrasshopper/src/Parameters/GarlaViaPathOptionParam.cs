@@ -22,6 +22,7 @@ namespace Lands.Grasshopper.Parameters
     /// </summary>
     public class GarlaViaPathOptionParam : TB_PersistentParam<GarlaViaPathOption>
     {
+        public GarlaViaPathOptionParam() : base(new GH_InstanceDescription("GarlaViaPathOptionParam", "GarlaViaPathOptionParam", "GarlaViaPathOptionParam", "Params", "Landscaping objects"), false) { }
         /// <summary>
         /// Grasshopper matches saved files to this type by this id, so it must never change once
         /// files exist.

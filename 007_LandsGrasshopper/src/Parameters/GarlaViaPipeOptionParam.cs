@@ -21,6 +21,7 @@ namespace Lands.Grasshopper.Parameters
     /// </summary>
     public class GarlaViaPipeOptionParam : TB_PersistentParam<GarlaViaPipeOption>
     {
+        public GarlaViaPipeOptionParam() : base(new GH_InstanceDescription("GarlaViaPipeOptionParam", "GarlaViaPipeOptionParam", "GarlaViaPipeOptionParam", "Params", "Landscaping objects"), false) { }
         /// <summary>
         /// Saved definitions depend on this id; changing it breaks loading of existing files.
         /// </summary>

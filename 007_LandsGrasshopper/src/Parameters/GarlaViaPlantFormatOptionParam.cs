@@ -22,6 +22,7 @@ namespace Lands.Grasshopper.Parameters
     /// </summary>
     public class GarlaViaPlantFormatOptionParam : TB_PersistentParam<GarlaViaPlantFormatOption>
     {
+        public GarlaViaPlantFormatOptionParam() : base(new GH_InstanceDescription("GarlaViaPlantFormatOptionParam", "GarlaViaPlantFormatOptionParam", "GarlaViaPlantFormatOptionParam", "Params", "Landscaping objects"), false) { }
         /// <summary>
         /// Saved definitions depend on this id; changing it breaks loading of existing files.
         /// </summary>

@@ -9,6 +9,7 @@ namespace Lands.Grasshopper.Parameters
 {
   public class GarlaViaPlantOptionParam : TB_PersistentParam<GarlaViaPlantOption>
   {
+    public GarlaViaPlantOptionParam() : base(new GH_InstanceDescription("GarlaViaPlantOptionParam", "GarlaViaPlantOptionParam", "GarlaViaPlantOptionParam", "Params", "Landscaping objects"), false) { }
     /// <summary>
     /// Saved definitions identify this plant option parameter by its Guid, so it must not change.
     /// </summary>

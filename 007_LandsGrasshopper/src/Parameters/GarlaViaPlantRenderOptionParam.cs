@@ -22,6 +22,7 @@ namespace Lands.Grasshopper.Parameters
     /// </summary>
     public class GarlaViaPlantRenderOptionParam : TB_PersistentParam<GarlaViaPlantRenderOption>
     {
+        public GarlaViaPlantRenderOptionParam() : base(new GH_InstanceDescription("GarlaViaPlantRenderOptionParam", "GarlaViaPlantRenderOptionParam", "GarlaViaPlantRenderOptionParam", "Params", "Landscaping objects"), false) { }
         /// <summary>
         /// Existing files refer to this id, so it must not change.
         /// </summary>

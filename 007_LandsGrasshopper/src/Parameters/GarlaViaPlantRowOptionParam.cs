@@ -21,6 +21,7 @@ namespace Lands.Grasshopper.Parameters
     /// </summary>
     public class GarlaViaPlantRowOptionParam : TB_PersistentParam<GarlaViaPlantRowOption>
     {
+        public GarlaViaPlantRowOptionParam() : base(new GH_InstanceDescription("GarlaViaPlantRowOptionParam", "GarlaViaPlantRowOptionParam", "GarlaViaPlantRowOptionParam", "Params", "Landscaping objects"), false) { }
         /// <summary>
         /// Saved files look this parameter up by this id, so it must stay fixed.
         /// </summary>

@@ -21,6 +21,7 @@ namespace Lands.Grasshopper.Parameters
     /// </summary>
     public class GarlaViaRowOptionParam : TB_PersistentParam<GarlaViaRowOption>
     {
+        public GarlaViaRowOptionParam() : base(new GH_InstanceDescription("GarlaViaRowOptionParam", "GarlaViaRowOptionParam", "GarlaViaRowOptionParam", "Params", "Landscaping objects"), false) { }
         /// <summary>
         /// Saved files look this parameter up by this id, so it must stay fixed.
         /// </summary>

@@ -21,6 +21,7 @@ namespace Lands.Grasshopper.Parameters
     /// </summary>
     public class GarlaViaShrubOptionParam : TB_PersistentParam<GarlaViaShrubOption>
     {
+        public GarlaViaShrubOptionParam() : base(new GH_InstanceDescription("GarlaViaShrubOptionParam", "GarlaViaShrubOptionParam", "GarlaViaShrubOptionParam", "Params", "Landscaping objects"), false) { }
         /// <summary>
         /// Saved files look this parameter up by this id, so it must stay fixed.
         /// </summary>

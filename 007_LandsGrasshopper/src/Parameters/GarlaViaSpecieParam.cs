@@ -13,6 +13,7 @@ namespace Lands.Grasshopper.Parameters
 {
   public class GarlaViaSpecieParam : TB_PersistentParam<Types.GarlaViaSpecie>, IGH_BakeAwareObject
   {
+    public GarlaViaSpecieParam() : base(new GH_InstanceDescription("GarlaViaSpecieParam", "GarlaViaSpecieParam", "GarlaViaSpecieParam", "Params", "Landscaping objects"), false) { }
     public override Guid ComponentGuid
     {
       get { return new Guid("{C18A7575-5663-474F-B414-9AB6A14108D6}"); }

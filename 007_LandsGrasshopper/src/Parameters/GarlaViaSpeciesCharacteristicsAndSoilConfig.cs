@@ -1,3 +1,4 @@
+using Grasshopper.Kernel;
 using System;
 using System.Reflection;
 
@@ -14,6 +15,7 @@ namespace Lands.Grasshopper.Parameters
     /// </summary>
     public class GarlaViaSpecieCharacteristicOptionParam : TB_PersistentParam<GarlaViaSpecieCharacteristicOption>
     {
+        public GarlaViaSpecieCharacteristicOptionParam() : base(new GH_InstanceDescription("GarlaViaSpecieCharacteristicOptionParam", "GarlaViaSpecieCharacteristicOptionParam", "GarlaViaSpecieCharacteristicOptionParam", "Params", "Landscaping objects"), false) { }
         public override Guid ComponentGuid { get { return new Guid("D65AE29C-22DA-43B2-8E5C-F535F1DC6477"); } }
         protected override System.Drawing.Bitmap Icon { get { return Lands.Grasshopper.Module1.GetResourceBitmap(MethodInfo.GetCurrentMethod().DeclaringType.Name); } }
     }
@@ -24,6 +26,7 @@ namespace Lands.Grasshopper.Parameters
     /// </summary>
     public class GarlaViaSpecieSoilOptionParam : TB_PersistentParam<GarlaViaSpecieSoilOption>
     {
+        public GarlaViaSpecieSoilOptionParam() : base(new GH_InstanceDescription("GarlaViaSpecieSoilOptionParam", "GarlaViaSpecieSoilOptionParam", "GarlaViaSpecieSoilOptionParam", "Params", "Landscaping objects"), false) { }
         public override Guid ComponentGuid { get { return new Guid("72D00A31-8DB8-4F6D-AC12-758110C3C0C6"); } }
         protected override System.Drawing.Bitmap Icon { get { return Lands.Grasshopper.Module1.GetResourceBitmap(MethodInfo.GetCurrentMethod().DeclaringType.Name); } }
     }

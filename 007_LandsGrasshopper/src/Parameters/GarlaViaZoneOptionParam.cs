@@ -1,3 +1,4 @@
+using Grasshopper.Kernel;
 using Lands.Grasshopper.Types;
 using System;
 using System.Drawing;
@@ -7,6 +8,7 @@ namespace Lands.Grasshopper.Parameters
 {
     public class GarlaViaZoneOptionParam : TB_PersistentParam<GarlaViaZoneOption>
     {
+        public GarlaViaZoneOptionParam() : base(new GH_InstanceDescription("GarlaViaZoneOptionParam", "GarlaViaZoneOptionParam", "GarlaViaZoneOptionParam", "Params", "Landscaping objects"), false) { }
         /// <summary>
         /// Saved definitions find this parameter by its GUID, so it must stay the same.
         /// </summary>

@@ -32,7 +32,7 @@ namespace Lands.Grasshopper.Types
     /// <summary>
     /// The shared class descriptor is built once per type, before any instance exists.
     /// </summary>
-    static GarlaViaSpecie()
+    static unsafe GarlaViaSpecie()
     {
       Class = Module1.CreateSpecieClass();
     }

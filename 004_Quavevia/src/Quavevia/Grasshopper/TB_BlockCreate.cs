@@ -61,6 +61,21 @@ namespace Quavevia.Grasshopper
 
 
 
+    protected override unsafe void SolveInstance (IGH_DataAccess DA)
+    {
+      System.Collections.Generic.List<global::Grasshopper.Kernel.Types.IGH_GeometricGoo> geometry = null;
+      string name = null;
+      Point3d origin;
+      if (!GetDataGeometryList(DA, 0, ref geometry) || !GetDataStringNonEmpty(DA, 1, ref name) || !GetDataPoint(DA, 2, &origin))
+        return;
+      // The definition goes into the document's block table, replacing one of the same name.
+      RhinoDoc.ActiveDoc.InstanceDefinitions.Add(name, string.Empty, origin, System.Linq.Enumerable.Select(geometry, g => global::Grasshopper.Kernel.GH_Convert.ToGeometryBase(g)));
+      Types.TB_Block block = new Types.TB_Block { Name = name };
+      block.LoadObject(RhinoDoc.ActiveDoc);
+      SetDataBlock(DA, 0, block);
+      GC.KeepAlive(this);
+    }
+
     #region Icon
     /// <summary>
     /// Provides an Icon for the component.

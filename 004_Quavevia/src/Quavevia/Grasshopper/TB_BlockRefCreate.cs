@@ -1,7 +1,6 @@
 using System;
 using Grasshopper.Kernel;
 using Rhino.Geometry;
-using Quavevia.Grasshopper.Goo;
 using Quavevia.Grasshopper.Types;
 using System.Drawing;
 
@@ -49,6 +48,18 @@ namespace Quavevia.Grasshopper
 		}
 
 		#endregion // Input/Output
+
+		protected override unsafe void SolveInstance( IGH_DataAccess DA )
+		{
+			TB_Block block = null;
+			Point3d point;
+			Vector3d normal = Vector3d.ZAxis;
+			double rotation = 0.0;
+			Vector3d scale = new Vector3d( 1, 1, 1 );
+			if ( !GetDataBlock( DA, 0, ref block ) || !GetDataPoint( DA, 1, &point ) || !DA.GetData( 2, ref normal ) || !GetDataAngle( DA, 3, &rotation ) || !DA.GetData( 4, ref scale ) )
+				return;
+			DA.SetData( 0, new TB_BlockReference( block, point, normal, rotation, scale ) );
+		}
 
 		protected override Bitmap Icon
 		{

@@ -19,6 +19,12 @@ namespace Quavevia.Grasshopper
             return false;
         }
 
+        // A unit circle on the world XY plane as the parameter's persistent value.
+        protected void SetDefaultClosedCurve(IGH_Param param)
+        {
+            (param as GH_PersistentParam<GH_Curve>)?.SetPersistentData(new GH_Curve(new ArcCurve(new Circle(Point3d.Origin, 1.0))));
+        }
+
         protected bool GetDataWithParam<T>(IGH_DataAccess DA, int pos, ref GH_PersistentParam<T> pOutputParam, ref T pData, bool optional)
         where T : class, IGH_Goo
         {

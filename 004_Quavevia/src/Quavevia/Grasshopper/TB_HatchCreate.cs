@@ -58,6 +58,16 @@ namespace Quavevia.Grasshopper
             GC.KeepAlive(this);
         }
 
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            System.Collections.Generic.List<Curve> boundaries = null;
+            TB_HatchOption option = null;
+            if (!GetDataCurvePlanarClosedList(DA, 0, ref boundaries) || !GetDataOption(DA, 1, ref option))
+                return;
+            DA.SetData(0, new TB_Hatch(boundaries, option));
+            GC.KeepAlive(this);
+        }
+
         protected override Bitmap Icon
         {
             get

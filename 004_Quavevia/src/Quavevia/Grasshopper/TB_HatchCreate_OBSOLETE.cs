@@ -64,6 +64,18 @@ namespace Quavevia.Grasshopper
             GC.KeepAlive(this);
         }
 
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            Curve boundary = null;
+            string pattern = null;
+            double angle = 0.0;
+            double scale = 0.0;
+            if (!GetDataCurvePlanarClosed(DA, 0, ref boundary) || !GetDataString(DA, 1, ref pattern) || !GetDataAngle(DA, 2, &angle) || !GetDataNumberPositive(DA, 3, &scale))
+                return;
+            DA.SetData(0, new TB_Hatch(new[] { boundary }, new TB_HatchOption(pattern, angle, scale)));
+            GC.KeepAlive(this);
+        }
+
         protected override Bitmap Icon
         {
             get

@@ -66,6 +66,17 @@ namespace Quavevia.Grasshopper
             GC.KeepAlive(this);
         }
 
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            string pattern = null;
+            double angle = 0.0;
+            double scale = 0.0;
+            if (!GetDataString(DA, 0, ref pattern) || !GetDataAngle(DA, 1, &angle) || !GetDataNumberPositive(DA, 2, &scale))
+                return;
+            SetDataOption(DA, 0, new TB_HatchOption(pattern, angle, scale));
+            GC.KeepAlive(this);
+        }
+
         protected override Bitmap Icon
         {
             get

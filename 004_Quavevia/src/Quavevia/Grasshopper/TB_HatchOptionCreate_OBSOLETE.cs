@@ -69,6 +69,18 @@ namespace Quavevia.Grasshopper
             GC.KeepAlive(this);
         }
 
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            string pattern = null;
+            double angle = 0.0;
+            double scale = 0.0;
+            Color color = Color.Transparent;
+            if (!GetDataString(DA, 0, ref pattern) || !GetDataAngle(DA, 1, &angle) || !GetDataNumberPositive(DA, 2, &scale) || !DA.GetData(3, ref color))
+                return;
+            SetDataOption(DA, 0, new TB_HatchOption(pattern, angle, scale, color));
+            GC.KeepAlive(this);
+        }
+
         protected override Bitmap Icon
         {
             get

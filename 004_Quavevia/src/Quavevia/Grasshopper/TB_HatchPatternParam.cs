@@ -47,6 +47,17 @@ namespace Quavevia.Grasshopper
         }
 
 
+        // Offers the pattern names of the document's table; a name that is not in it is refused.
+        protected override global::Grasshopper.Kernel.GH_GetterResult Prompt_Singular(ref global::Grasshopper.Kernel.Types.GH_String value)
+        {
+            Rhino.DocObjects.Tables.HatchPatternTable patterns = Rhino.RhinoDoc.ActiveDoc.HatchPatterns;
+            string text = null;
+            if (!Rhino.UI.Dialogs.ShowEditBox(Name, string.Join(", ", System.Linq.Enumerable.Select(patterns, p => p.Name)), patterns[0].Name, false, out text) || patterns.FindName(text) == null)
+                return global::Grasshopper.Kernel.GH_GetterResult.cancel;
+            value = new global::Grasshopper.Kernel.Types.GH_String(patterns.FindName(text).Name);
+            return global::Grasshopper.Kernel.GH_GetterResult.success;
+        }
+
         protected override Bitmap Icon
         {
             get

@@ -77,6 +77,30 @@ namespace Quavevia.Grasshopper
             GC.KeepAlive(this);
         }
 
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            IGH_GeometricGoo geometry = null;
+            string[] values = new string[4];
+            if (!GetDataGeometry(DA, 0, ref geometry))
+                return;
+            for (int i = 0; i < values.Length; i++)
+                if (!GetDataString(DA, i + 1, ref values[i]))
+                    return;
+            GeometryBase result = GH_Convert.ToGeometryBase(geometry)?.Duplicate();
+            if (result == null)
+                return;
+            values[0] = Module1.IfcTypeName(values[0]);
+            // Each value is kept as a text property of the object, named by its input's description.
+            for (int i = 0; i < values.Length; i++)
+            {
+                IGH_Param input = Params.Input[i + 1];
+                result.SetUserString(input.Description, values[i]);
+                Module1.SetGeometryProperty(result, Module1.GetClassByType(0), false, input.Description, NickName, input.Name);
+            }
+            DA.SetData(0, result);
+            GC.KeepAlive(this);
+        }
+
         protected override Bitmap Icon
         {
             get

@@ -30,6 +30,24 @@ namespace Quavevia.Grasshopper
       return r_obj;
     }
 
+    // Picks one object of the parameter's class from the document and references it.
+    protected override unsafe GH_GetterResult Prompt_Singular(ref T value)
+    {
+      Types.TB_Entity entity = InstantiateT() as Types.TB_Entity;
+      if (entity == null)
+        return base.Prompt_Singular(ref value);
+      using (TB_CustomGetObject go = new TB_CustomGetObject(new TbRxClass*[] { entity.ObjectClass }))
+      {
+        if (go.Get() != Rhino.Input.GetResult.Object)
+          return GH_GetterResult.cancel;
+        entity.ReferenceID = go.Object(0).ObjectId;
+      }
+      if (!entity.LoadGeometry(Rhino.RhinoDoc.ActiveDoc))
+        return GH_GetterResult.cancel;
+      value = (T)(object)entity;
+      return GH_GetterResult.success;
+    }
+
     public override void AddedToDocument(GH_Document pDocument)
     {
       base.AddedToDocument(pDocument);

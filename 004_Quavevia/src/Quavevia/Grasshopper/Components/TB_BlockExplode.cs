@@ -59,6 +59,17 @@ namespace Quavevia.Grasshopper.Components
 
 
 
+    protected override void SolveInstance(IGH_DataAccess DA)
+    {
+      Types.TB_Block block = null;
+      if (!GetDataBlock(DA, 0, ref block))
+        return;
+      SetDataString(DA, 0, block.Name);
+      SetDataPoint(DA, 1, block.BasePoint);
+      DA.SetDataList(2, block.Geometry);
+      GC.KeepAlive(this);
+    }
+
     #region Icon
     /// <summary>
     /// Provides an Icon for the component.

@@ -1,0 +1,310 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using GH_IO.Serialization;
+using Grasshopper.Kernel;
+using Grasshopper.Kernel.Types;
+using Quavevia.Grasshopper;
+using Quavevia.Grasshopper.Components;
+using Quavevia.Grasshopper.Types;
+using Rhino;
+using Rhino.Geometry;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Quavevia.Grasshopper.Tests
+{
+    // Each test builds a document the way the host does: components added, values set, wired, solved.
+    public class JobTests
+    {
+        readonly GH_Document doc = new GH_Document();
+
+        public JobTests()
+        {
+            RhinoDoc.ActiveDoc = new RhinoDoc();
+            Rhino.UI.Dialogs.Answers.Clear();
+        }
+
+        T Add<T>() where T : IGH_DocumentObject, new()
+        {
+            T obj = new T();
+            doc.AddObject(obj, false);
+            return obj;
+        }
+
+        static void Set(IGH_Param p, params object[] values) => p.GetType().GetMethod("SetPersistentData").Invoke(p, new object[] { values });
+        static void Set(GH_Component c, int input, params object[] values) => Set(c.Params.Input[input], values);
+        static void Wire(GH_Component to, int input, GH_Component from, int output) => to.Params.Input[input].AddSource(from.Params.Output[output]);
+        static List<IGH_Goo> Out(IGH_Param p) => p.VolatileData.AllData(true).ToList();
+        static List<IGH_Goo> Out(GH_Component c, int output) => Out(c.Params.Output[output]);
+        static object Value(GH_Component c, int output) => Out(c, output).Single().ScriptVariable();
+        static string Errors(IGH_ActiveObject c) => string.Join("|", c.RuntimeMessages(GH_RuntimeMessageLevel.Error));
+        static PolylineCurve Square(double a, double b) => new PolylineCurve(new[] { new Point3d(a, a, 0), new Point3d(b, a, 0), new Point3d(b, b, 0), new Point3d(a, b, 0), new Point3d(a, a, 0) });
+
+        static void Click(IGH_DocumentObject obj, string text)
+        {
+            using (ToolStripDropDown menu = new ToolStripDropDown())
+            {
+                obj.AppendMenuItems(menu);
+                menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text == text).PerformClick();
+            }
+        }
+
+        TB_HatchOptionCreate Options(string pattern, double angle, double scale)
+        {
+            TB_HatchOptionCreate o = Add<TB_HatchOptionCreate>();
+            Set(o, 0, pattern);
+            Set(o, 1, angle);
+            Set(o, 2, scale);
+            return o;
+        }
+
+        TB_BlockCreate Block(string name, Point3d origin, params object[] geometry)
+        {
+            TB_BlockCreate b = Add<TB_BlockCreate>();
+            Set(b, 0, geometry);
+            Set(b, 1, name);
+            Set(b, 2, origin);
+            return b;
+        }
+
+        [Fact]
+        public void Q1_CreateHatch_SplitsLoopsAndClipsPatternLinesToThem()
+        {
+            TB_HatchCreate h = Add<TB_HatchCreate>();
+            Set(h, 0, Square(0, 10), Square(4, 6), Square(4.5, 5.5));
+            Wire(h, 1, Options("Hatch1", 0, 1), 0);
+            doc.NewSolution(false);
+            TB_Hatch hatch = (TB_Hatch)Out(h, 0).Single();
+            List<Curve> outer = null, inner = null;
+            hatch.BoundaryCurves(ref outer, ref inner);
+            Assert.Equal(new[] { 2, 1 }, new[] { outer.Count, inner.Count });
+            Assert.Equal(new BoundingBox(Point3d.Origin, new Point3d(10, 10, 0)).ToString(), hatch.Boundingbox.ToString());
+            Assert.NotEmpty(hatch.Wires);
+            foreach (Line l in hatch.Wires)
+            {
+                Point3d m = l.PointAt(0.5);
+                Assert.Equal(1.0, Math.Abs(l.Direction.X / l.Direction.Y), 6);
+                Assert.False(m.X > 4 && m.X < 6 && m.Y > 4 && m.Y < 6 && !(m.X > 4.5 && m.X < 5.5 && m.Y > 4.5 && m.Y < 5.5));
+            }
+        }
+
+        [Fact]
+        public void Q2_ObsoleteCreateHatch_TakesPatternRotationAndScaleAsInputs()
+        {
+            TB_HatchCreate_OBSOLETE h = Add<TB_HatchCreate_OBSOLETE>();
+            Set(h, 0, new Circle(new Point3d(5, 5, 0), 4));
+            Set(h, 1, "grid");
+            Set(h, 2, Math.PI / 6);
+            Set(h, 3, 2.0);
+            doc.NewSolution(false);
+            TB_Hatch hatch = (TB_Hatch)Out(h, 0).Single();
+            Assert.Equal(new object[] { "grid", Math.PI / 6, 2.0 }, new object[] { hatch.Option().patternName(), hatch.Option().patternAngle(), hatch.Option().patternScale() });
+            Assert.Equal(6, hatch.Wires.Length);
+            Assert.All(hatch.Wires, l => Assert.Equal(4.0, l.From.DistanceTo(new Point3d(5, 5, 0)), 1));
+        }
+
+        [Fact]
+        public void Q3_HatchExplode_GivesBoundariesInnerLinesAndOptions()
+        {
+            TB_HatchCreate h = Add<TB_HatchCreate>();
+            Set(h, 0, Square(0, 10), Square(4, 6));
+            Wire(h, 1, Options("Grid", 0, 2), 0);
+            TB_HatchExplode e = Add<TB_HatchExplode>();
+            Wire(e, 0, h, 0);
+            doc.NewSolution(false);
+            Assert.Equal(new[] { 1, 1 }, new[] { Out(e, 0).Count, Out(e, 1).Count });
+            Assert.Equal(((TB_Hatch)Out(h, 0)[0]).Wires.Length, Out(e, 2).Count);
+            Assert.Equal("Grid", ((TB_HatchOption)Out(e, 3).Single()).patternName());
+        }
+
+        [Fact]
+        public void Q4_Q6_HatchOptions_RoundTripThroughDeconstruct()
+        {
+            TB_HatchOptionComponents d = Add<TB_HatchOptionComponents>();
+            Wire(d, 0, Options("Hatch2", 0.25, 3), 0);
+            doc.NewSolution(false);
+            Assert.Equal(new object[] { "Hatch2", 0.25, 3.0 }, new[] { Value(d, 0), Value(d, 1), Value(d, 2) });
+        }
+
+        [Fact]
+        public void Q5_Q7_ObsoleteHatchOptions_CarryTheColour()
+        {
+            TB_HatchOptionCreate_OBSOLETE o = Add<TB_HatchOptionCreate_OBSOLETE>();
+            Set(o, 0, "Hatch1");
+            Set(o, 3, Color.Red);
+            TB_HatchOptionComponents_OBSOLETE d = Add<TB_HatchOptionComponents_OBSOLETE>();
+            Wire(d, 0, o, 0);
+            doc.NewSolution(false);
+            Assert.Equal(new object[] { "Hatch1", 0.0, 1.0 }, new[] { Value(d, 0), Value(d, 1), Value(d, 2) });
+            Assert.Equal(Color.Red.ToArgb(), ((Color)Value(d, 3)).ToArgb());
+        }
+
+        [Fact]
+        public void Q8_Q9_BlockDefinition_GoesIntoTheDocumentAndDecomposes()
+        {
+            TB_BlockExplode x = Add<TB_BlockExplode>();
+            Wire(x, 0, Block("Table", new Point3d(5, 5, 0), Square(0, 10), new Circle(new Point3d(5, 5, 0), 2)), 0);
+            doc.NewSolution(false);
+            Assert.Equal(new object[] { "Table", new Point3d(5, 5, 0) }, new[] { Value(x, 0), Value(x, 1) });
+            Assert.Equal(2, Out(x, 2).Count);
+            Assert.Equal("Table", RhinoDoc.ActiveDoc.InstanceDefinitions.Single().Name);
+        }
+
+        [Fact]
+        public void Q10_Q11_BlockInstance_PlacesTheBlockByPointNormalRotationAndScale()
+        {
+            TB_BlockRefCreate i = Add<TB_BlockRefCreate>();
+            Wire(i, 0, Block("Table", new Point3d(5, 5, 0), Square(0, 10)), 0);
+            Set(i, 1, new Point3d(100, 0, 0));
+            Set(i, 3, Math.PI / 2);
+            Set(i, 4, new Vector3d(2, 1, 1));
+            TB_BlockRefComponents k = Add<TB_BlockRefComponents>();
+            Wire(k, 0, i, 0);
+            doc.NewSolution(false);
+            Assert.Equal(new object[] { "Table", new Point3d(100, 0, 0), Vector3d.ZAxis, Math.PI / 2, new Vector3d(2, 1, 1) }, new[] { Out(k, 0).Single().ToString(), Value(k, 1), Value(k, 2), Value(k, 3), Value(k, 4) });
+            // The 10 x 10 square about its base point, stretched 2x along X, then turned a quarter.
+            Assert.Equal(new BoundingBox(new Point3d(95, -10, 0), new Point3d(105, 10, 0)).ToString(), ((TB_BlockReference)Out(i, 0)[0]).Boundingbox.ToString());
+        }
+
+        [Fact]
+        public void Q12_IfcTag_WritesTypeNameDescriptionAndTagAsTextProperties()
+        {
+            TB_IfcTag t = Add<TB_IfcTag>();
+            Set(t, 0, new Circle(Point3d.Origin, 1));
+            Set(t, 1, "4");
+            Set(t, 2, "Main door");
+            Set(t, 4, "D-01");
+            doc.NewSolution(false);
+            GeometryBase g = (GeometryBase)Value(t, 0);
+            Assert.Equal(new[] { "IfcDoor", "Main door", null, "D-01" }, new[] { "Ifc Type", "Ifc Name", "Ifc Description", "Ifc Tag" }.Select(g.GetUserString));
+            Assert.Equal(new[] { "4", "Ifc Tag", "IfcTag", "TbRxTextString", "ByObject" }, new[] { "__GH_NumProperties__", "__GH_PropName_3__", "__GH_PropCateg_3__", "__GH_PropType_3__", "__GH_PropScope_3__" }.Select(g.GetUserString));
+        }
+
+        [Fact]
+        public void Q13_Parameters_ReferenceDocumentObjectsOfTheirClassAndReloadThem()
+        {
+            TB_HatchCreate h = Add<TB_HatchCreate>();
+            Set(h, 0, Square(0, 4));
+            TB_BlockRefCreate i = Add<TB_BlockRefCreate>();
+            Wire(i, 0, Block("Dot", Point3d.Origin, new Circle(Point3d.Origin, 1)), 0);
+            doc.NewSolution(false);
+            List<Guid> ids = new List<Guid>();
+            h.BakeGeometry(RhinoDoc.ActiveDoc, ids);
+            i.BakeGeometry(RhinoDoc.ActiveDoc, ids);
+            TB_HatchParam hp = Add<TB_HatchParam>();
+            RhinoDoc.ActiveDoc.SelectedObjects.Add(ids[1]);
+            Click(hp, "Set one TB_Hatch");
+            Assert.Empty(hp.PersistentData.AllData(true));
+            RhinoDoc.ActiveDoc.SelectedObjects.Add(ids[0]);
+            Click(hp, "Set one TB_Hatch");
+            TB_BlockParam bp = Add<TB_BlockParam>();
+            Rhino.UI.Dialogs.Answers.Enqueue("dot");
+            Click(bp, "Set one TB_Block");
+            GH_Chunk chunk = new GH_Chunk("Param", 0);
+            hp.Write(chunk);
+            TB_HatchParam copy = Add<TB_HatchParam>();
+            copy.Read(chunk);
+            doc.NewSolution(true);
+            Assert.Equal(ids[0], ((TB_Hatch)Out(copy).Single()).ReferenceID);
+            Assert.Equal(4, ((TB_Hatch)Out(copy).Single()).BoundaryCurvesAll()[0].GetBoundingBox(true).Max.X);
+            Assert.Equal("Dot", Out(bp).Single().ToString());
+        }
+
+        [Fact]
+        public void Q14_HatchPatternAndEnumParameters_SetTheirValueFromTheMenu()
+        {
+            TB_HatchPatternParam pp = Add<TB_HatchPatternParam>();
+            Rhino.UI.Dialogs.Answers.Enqueue("none such");
+            Click(pp, "Set one Hatch Pattern");
+            Assert.Empty(pp.PersistentData.AllData(true));
+            Rhino.UI.Dialogs.Answers.Enqueue("grid");
+            Click(pp, "Set one Hatch Pattern");
+            Param_Enum en = Add<Param_Enum>();
+            en.AddNamedValue("Second", 2, null);
+            Click(en, "Second");
+            doc.NewSolution(false);
+            Assert.Equal("Grid", Out(pp).Single().ToString());
+            Assert.Equal(2, ((GH_Integer)Out(en).Single()).Value);
+        }
+
+        [Fact]
+        public void Q15_BakeComponents_AddTheirOutputsToTheDocument()
+        {
+            TB_HatchCreate h = Add<TB_HatchCreate>();
+            Set(h, 0, Square(0, 4), Square(6, 8));
+            Wire(h, 1, Options("Hatch2", 0, 1), 0);
+            TB_IfcTag t = Add<TB_IfcTag>();
+            Set(t, 0, Square(0, 1));
+            doc.NewSolution(false);
+            List<Guid> ids = new List<Guid>();
+            h.BakeGeometry(RhinoDoc.ActiveDoc, ids);
+            t.BakeGeometry(RhinoDoc.ActiveDoc, ids);
+            Hatch baked = (Hatch)RhinoDoc.ActiveDoc.Objects.Find(ids[0]).Geometry;
+            Assert.Equal(new object[] { 3, "Hatch2" }, new object[] { RhinoDoc.ActiveDoc.Objects.Count, RhinoDoc.ActiveDoc.HatchPatterns[baked.PatternIndex].Name });
+            Assert.Equal("IfcBuildingElementProxy", RhinoDoc.ActiveDoc.Objects.Find(ids[1]).Geometry.GetUserString("Ifc Type"));
+        }
+
+        class Advanced : TB_Component
+        {
+            public Advanced() : base("Advanced", "Adv", "", "", "") { }
+            public override Guid ComponentGuid => new Guid("{0F5E3A4B-6C1D-4E2F-8A9B-1C2D3E4F5A6B}");
+            protected override void RegisterInputParamsBasic(GH_InputParamManager pManager) => pManager.AddNumberParameter("A", "A", "", GH_ParamAccess.item, 1.0);
+            protected override void RegisterInputParamsAdvanced(GH_InputParamManager pManager) => pManager.AddNumberParameter("B", "B", "", GH_ParamAccess.item, 2.0);
+            protected override void RegisterOutputParams(GH_OutputParamManager pManager) => pManager.AddNumberParameter("S", "S", "", GH_ParamAccess.item);
+            protected override void SolveInstance(IGH_DataAccess DA) { }
+        }
+
+        [Fact]
+        public void Q16_ShowAdvancedOptions_AddsTheInputsAndIsSavedWithTheDefinition()
+        {
+            Advanced a = Add<Advanced>();
+            Assert.Single(a.Params.Input);
+            GH_Chunk hidden = new GH_Chunk("Object", 0);
+            a.Write(hidden);
+            Click(a, "Show advanced options");
+            Assert.Equal(2, a.Params.Input.Count);
+            GH_Chunk shown = new GH_Chunk("Object", 0);
+            a.Write(shown);
+            Assert.Equal(new[] { false, true }, new[] { hidden.GetBoolean("AdvancedInputsVisible"), shown.GetBoolean("AdvancedInputsVisible") });
+            Advanced b = Add<Advanced>();
+            b.Read(shown);
+            Click(b, "Show advanced options");
+            Assert.Single(b.Params.Input);
+        }
+
+        [Fact]
+        public void Boundaries_MustBePlanarAndClosed_ScaleMustBePositive()
+        {
+            TB_HatchCreate open = Add<TB_HatchCreate>();
+            Set(open, 0, Square(0, 1), new PolylineCurve(new[] { Point3d.Origin, new Point3d(1, 0, 0), new Point3d(1, 1, 0) }));
+            TB_HatchCreate bent = Add<TB_HatchCreate>();
+            Set(bent, 0, new PolylineCurve(new[] { Point3d.Origin, new Point3d(1, 0, 0), new Point3d(1, 1, 1), new Point3d(0, 1, 0), Point3d.Origin }));
+            TB_HatchCreate_OBSOLETE single = Add<TB_HatchCreate_OBSOLETE>();
+            Set(single, 0, new Line(Point3d.Origin, new Point3d(1, 0, 0)));
+            TB_HatchOptionCreate zero = Options("Solid", 0, 0);
+            doc.NewSolution(false);
+            Assert.All(new GH_Component[] { open, bent, single, zero }, c => Assert.Empty(Out(c, 0)));
+            Assert.Equal("Parameter 'B' must be a list of valid planar closed curves.", Errors(open));
+            Assert.Equal(Errors(open), Errors(bent));
+            Assert.Equal("Parameter 'B' must be a planar closed curve.", Errors(single));
+            Assert.Equal("Parameter 'S' with invalid value. Should be positive.", Errors(zero));
+        }
+
+        [Fact]
+        public void Defaults_UnitCircleAndSolidOption_GiveAHatchWithoutLines()
+        {
+            TB_HatchCreate h = Add<TB_HatchCreate>();
+            doc.NewSolution(false);
+            TB_Hatch hatch = (TB_Hatch)Out(h, 0).Single();
+            Assert.Equal(new object[] { "SOLID", 0.0, 1.0, 0 }, new object[] { hatch.Option().patternName(), hatch.Option().patternAngle(), hatch.Option().patternScale(), hatch.Wires.Length });
+            Assert.Equal(new BoundingBox(new Point3d(-1, -1, 0), new Point3d(1, 1, 0)).ToString(), hatch.Boundingbox.ToString());
+            TB_HatchOption cast = new TB_HatchOption("Grid", 1, 2);
+            Assert.True(cast.CastFrom(new GH_String("Hatch1")));
+            Assert.Equal(new object[] { "Hatch1", 0.0, 1.0 }, new object[] { cast.patternName(), cast.patternAngle(), cast.patternScale() });
+        }
+    }
+}
