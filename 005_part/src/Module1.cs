@@ -58,114 +58,76 @@ internal partial class Module1
 	/// Returns the GUID of a mesh by value rather than a pointer, so nothing here has to be freed
 	/// by the caller.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern _GUID LA_GetTerrainBaseMesh(_GUID* p0);
+	internal unsafe static partial _GUID LA_GetTerrainBaseMesh(_GUID* p0);
 
 	/// <summary>
 	/// Index-based calls like this expect an index from 0 to LA_GetTerrainDivisionCount - 1.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern _GUID LA_GetTerrainDivisionMeshAt(_GUID* p0, int p1);
+	internal unsafe static partial _GUID LA_GetTerrainDivisionMeshAt(_GUID* p0, int p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern _GUID LA_GetTerrainMesh(_GUID* p0);
+	internal unsafe static partial _GUID LA_GetTerrainMesh(_GUID* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool LA_TerrainRemoveDivisionAt(_GUID* p0, int p1);
+	internal unsafe static partial bool LA_TerrainRemoveDivisionAt(_GUID* p0, int p1);
 
 	/// <summary>
 	/// Returns a native curve pointer. Pass its address to ToCurve, which turns a null result into
 	/// a null Curve.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern ON_Curve* LA_GetTerrainDivisionCurveAt(_GUID* p0, int p1);
+	internal unsafe static partial ON_Curve* LA_GetTerrainDivisionCurveAt(_GUID* p0, int p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int LA_GetTerrainDivisionCount(_GUID* p0);
+	internal unsafe static partial int LA_GetTerrainDivisionCount(_GUID* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool LA_TerrainDivide(_GUID* p0, ON_Curve* p1);
+	internal unsafe static partial bool LA_TerrainDivide(_GUID* p0, ON_Curve* p1);
 
 	/// <summary>
 	/// Earthmoving indices range from 0 to LA_GetTerrainEarthmovingCount - 1. The same indices are
 	/// used by the path width, slope angle and curve getters and setters.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool LA_TerrainRemoveEarthmovingAt(_GUID* p0, int p1);
+	internal unsafe static partial bool LA_TerrainRemoveEarthmovingAt(_GUID* p0, int p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static extern bool LA_SetTerrainPathWidthAt(_GUID* p0, int p1, double p2);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern double LA_GetTerrainPathWidthAt(_GUID* p0, int p1);
+	internal unsafe static partial double LA_GetTerrainPathWidthAt(_GUID* p0, int p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static extern bool LA_SetTerrainSlopeAngleAt(_GUID* p0, int p1, double p2);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern double LA_GetTerrainSlopeAngleAt(_GUID* p0, int p1);
+	internal unsafe static partial double LA_GetTerrainSlopeAngleAt(_GUID* p0, int p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern ON_Curve* LA_GetTerrainEarthmovingCurveAt(_GUID* p0, int p1);
+	internal unsafe static partial ON_Curve* LA_GetTerrainEarthmovingCurveAt(_GUID* p0, int p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern LA.EarthMoving LA_GetTerrainEarthmovingAt(_GUID* p0, int p1);
+	internal unsafe static partial LA.EarthMoving LA_GetTerrainEarthmovingAt(_GUID* p0, int p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int LA_GetTerrainEarthmovingCount(_GUID* p0);
+	internal unsafe static partial int LA_GetTerrainEarthmovingCount(_GUID* p0);
 
 	/// <summary>
 	/// Adds a path along a curve. A null curve pointer is passed straight through to the native
 	/// side.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool LA_TerrainAddPath(_GUID* p0, ON_Curve* p1, double p2, double p3, [MarshalAs(UnmanagedType.U1)] bool p4);
+	internal unsafe static partial bool LA_TerrainAddPath(_GUID* p0, ON_Curve* p1, double p2, double p3, [MarshalAs(UnmanagedType.U1)] bool p4);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool LA_TerrainAddCutAndFill(_GUID* p0, ON_Curve* p1, double p2, [MarshalAs(UnmanagedType.U1)] bool p3);
+	internal unsafe static partial bool LA_TerrainAddCutAndFill(_GUID* p0, ON_Curve* p1, double p2, [MarshalAs(UnmanagedType.U1)] bool p3);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool LA_TerrainAddHole(_GUID* p0, ON_Curve* p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+	internal unsafe static partial bool LA_TerrainAddHole(_GUID* p0, ON_Curve* p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool LA_TerrainRemoveBoundary(_GUID* p0);
+	internal unsafe static partial bool LA_TerrainRemoveBoundary(_GUID* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool LA_SetTerrainBoundary(_GUID* p0, ON_Curve* p1);
+	internal unsafe static partial bool LA_SetTerrainBoundary(_GUID* p0, ON_Curve* p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern ON_Curve* LA_GetTerrainBoundary(_GUID* p0);
+	internal unsafe static partial ON_Curve* LA_GetTerrainBoundary(_GUID* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -176,17 +138,11 @@ internal partial class Module1
 	/// The first argument is caller-supplied storage for the point array. The returned pointer is
 	/// read with PointArrayCount and PointArrayAt, or converted with ToPoint3dArray.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern g* LA_GetTerrainLevelPoints(g* p0, _GUID* p1);
+	internal unsafe static partial g* LA_GetTerrainLevelPoints(g* p0, _GUID* p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int PointArrayCount(g* A0);
+	internal unsafe static partial int PointArrayCount(g* A0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern ON_3dPoint* PointArrayAt(g* A0, int A1);
+	internal unsafe static partial ON_3dPoint* PointArrayAt(g* A0, int A1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -206,13 +162,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static extern bool LA_TerrainAddLevelCurve(_GUID* p0, ON_Curve* p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern ON_Curve* LA_GetTerrainLevelCurveAt(_GUID* p0, int p1);
+	internal unsafe static partial ON_Curve* LA_GetTerrainLevelCurveAt(_GUID* p0, int p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int LA_GetTerrainLevelCurveCount(_GUID* p0);
+	internal unsafe static partial int LA_GetTerrainLevelCurveCount(_GUID* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -263,10 +215,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static extern bool LA_SetTerrainIndexContours(_GUID* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool LA_SetTerrainContourInterval(_GUID* p0, double p1);
+	internal unsafe static partial bool LA_SetTerrainContourInterval(_GUID* p0, double p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -318,111 +268,75 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static extern bool LA_IsTerrainIndexContoursOn(_GUID* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern double LA_GetTerrainContourInterval(_GUID* p0);
+	internal unsafe static partial double LA_GetTerrainContourInterval(_GUID* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int LA_GetTerrainContourCount(_GUID* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool LA_SetTerrainBaseHeight(_GUID* p0, double p1);
+	internal unsafe static partial bool LA_SetTerrainBaseHeight(_GUID* p0, double p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool LA_SetTerrainBase(_GUID* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+	internal unsafe static partial bool LA_SetTerrainBase(_GUID* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static extern bool LA_SetTerrainUseGridToModel(_GUID* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool LA_SetTerrainSimplifyTolerance(_GUID* p0, int p1);
+	internal unsafe static partial bool LA_SetTerrainSimplifyTolerance(_GUID* p0, int p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool LA_SetTerrainSimplify(_GUID* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+	internal unsafe static partial bool LA_SetTerrainSimplify(_GUID* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool LA_SetTerrainSmoothPasses(_GUID* p0, int p1);
+	internal unsafe static partial bool LA_SetTerrainSmoothPasses(_GUID* p0, int p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool LA_SetTerrainSmooth(_GUID* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+	internal unsafe static partial bool LA_SetTerrainSmooth(_GUID* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool LA_SetTerrainGridRotation(_GUID* p0, double p1);
+	internal unsafe static partial bool LA_SetTerrainGridRotation(_GUID* p0, double p1);
 
 	/// <summary>
 	/// Cell size is set as separate X and Y values, which are read back with LA_GetTerrainCellSizeX
 	/// and LA_GetTerrainCellSizeY.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool LA_SetTerrainCellSize(_GUID* p0, double p1, double p2);
+	internal unsafe static partial bool LA_SetTerrainCellSize(_GUID* p0, double p1, double p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static extern bool LA_SetTerrainGriddedSurface(_GUID* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern double LA_GetTerrainBaseHeight(_GUID* p0);
+	internal unsafe static partial double LA_GetTerrainBaseHeight(_GUID* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool LA_IsTerrainBaseOn(_GUID* p0);
+	internal unsafe static partial bool LA_IsTerrainBaseOn(_GUID* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static extern bool LA_IsTerrainUseGridToModelOn(_GUID* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int LA_GetTerrainSimplifyTolerance(_GUID* p0);
+	internal unsafe static partial int LA_GetTerrainSimplifyTolerance(_GUID* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool LA_IsTerrainSimplifyOn(_GUID* p0);
+	internal unsafe static partial bool LA_IsTerrainSimplifyOn(_GUID* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int LA_GetTerrainSmoothPasses(_GUID* p0);
+	internal unsafe static partial int LA_GetTerrainSmoothPasses(_GUID* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool LA_IsTerrainSmoothOn(_GUID* p0);
+	internal unsafe static partial bool LA_IsTerrainSmoothOn(_GUID* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern double LA_GetTerrainGridRotation(_GUID* p0);
+	internal unsafe static partial double LA_GetTerrainGridRotation(_GUID* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern double LA_GetTerrainCellSizeY(_GUID* p0);
+	internal unsafe static partial double LA_GetTerrainCellSizeY(_GUID* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern double LA_GetTerrainCellSizeX(_GUID* p0);
+	internal unsafe static partial double LA_GetTerrainCellSizeX(_GUID* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -433,47 +347,33 @@ internal partial class Module1
 	/// A point array built here must be released with PointArrayDestroy once the native call that
 	/// uses it has returned.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern g* PointArrayConstruct(g* A0);
+	internal unsafe static partial g* PointArrayConstruct(g* A0);
 
 	/// <summary>
 	/// Appends the point held in native storage. Fill that storage first with ToOnPoint.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void PointArrayAppend(g* A0, ON_3dPoint* A1);
+	internal unsafe static partial void PointArrayAppend(g* A0, ON_3dPoint* A1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern ON_3dPoint* PointConstruct(ON_3dPoint* A0, double A1, double A2, double A3);
+	internal unsafe static partial ON_3dPoint* PointConstruct(ON_3dPoint* A0, double A1, double A2, double A3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern g* PointArrayConstruct(g* A0, g* A1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void PointArrayDestroy(g* A0);
+	internal unsafe static partial void PointArrayDestroy(g* A0);
 
 	/// <summary>
 	/// Creates a terrain from a point array. The overload further down takes a curve array instead.
 	/// Both return the new object's GUID by value.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern _GUID LA_AddTerrain(g* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+	internal unsafe static partial _GUID LA_AddTerrain(g* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern h* CurveArrayConstruct(h* p0);
+	internal unsafe static partial h* CurveArrayConstruct(h* p0);
 
 	/// <summary>
 	/// Takes the address of a curve pointer, matching the ON_Curve** form used by ToCurve.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void CurveArrayAppend(h* p0, ON_Curve** p1);
+	internal unsafe static partial void CurveArrayAppend(h* p0, ON_Curve** p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -489,18 +389,12 @@ internal partial class Module1
 	/// <summary>
 	/// A curve array built with CurveArrayConstruct is released through this call.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void CurveArrayDestroy(h* p0);
+	internal unsafe static partial void CurveArrayDestroy(h* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern _GUID LA_AddTerrain(h* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+	internal unsafe static partial _GUID LA_AddTerrain(h* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool LA_IsTerrain(_GUID* p0);
+	internal unsafe static partial bool LA_IsTerrain(_GUID* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]

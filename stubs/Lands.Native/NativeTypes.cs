@@ -1,6 +1,7 @@
 // Stands in for the native half of the plug-in's mixed-mode assembly: the opaque native types its managed code passes by pointer (TbDbObjectId and TbRxClass come public from the base plug-in).
+using System.Runtime.InteropServices;
 
-internal struct _GUID { }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _GUID { }
 internal struct _RTL_CRITICAL_SECTION { }
 internal struct AcUtString { }
 internal struct adc { }
@@ -164,9 +165,9 @@ internal struct DefaultSlotAcz { }
 internal struct DefaultSlotAda { }
 internal struct DefaultSlotAdb { }
 internal struct EntityPointerArray { }
-internal struct g { }
+[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct g { }
 internal struct GarlaViaApplication { }
-internal struct h { }
+[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct h { }
 internal struct IUnknown { }
 internal struct MessageId2000 { }
 internal struct MessageId2001 { }
@@ -245,7 +246,7 @@ internal struct MessageId2607 { }
 internal struct MessageIdUnnumbered { }
 internal struct MethodHandleRef { }
 public struct NativeHandle { }
-internal struct ON_3dPoint { }
+[StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ON_3dPoint { }
 internal struct ON_Color { }
 internal struct ON_Curve { }
 internal struct SettingHandle123 { }
@@ -588,7 +589,7 @@ namespace ATL {
 namespace ATL.ATLImplementationDetails { internal struct CAtlStringMgrStaticInitializer { } }
 namespace LA {
     internal struct Contour { }
-    internal struct EarthMoving { }
+    internal enum EarthMoving { CutAndFill, Path, Hole }
     internal struct Version { }
 }
 namespace TbDbSymbolUtilities {

@@ -214,6 +214,41 @@ namespace Quavevia.Grasshopper.Tests
             Assert.Equal("Dot", Out(bp).Single().ToString());
         }
 
+        class Picker : TB_ContextualEntityParam<TB_Entity>
+        {
+            public Picker() : base("Picker", "Pick", "", "", "") { }
+            public override Guid ComponentGuid => new Guid("{5B1C7E2A-3D4F-4A6B-9C8D-7E6F5A4B3C2D}");
+            public bool Delete => DeleteInput;
+        }
+
+        [Fact]
+        public void Q13_ContextualParameter_PicksByClassFilterAndKeepsItsSettings()
+        {
+            TB_HatchCreate h = Add<TB_HatchCreate>();
+            TB_BlockRefCreate i = Add<TB_BlockRefCreate>();
+            Wire(i, 0, Block("Dot", Point3d.Origin, new Circle(Point3d.Origin, 1)), 0);
+            doc.NewSolution(false);
+            List<Guid> ids = new List<Guid>();
+            h.BakeGeometry(RhinoDoc.ActiveDoc, ids);
+            i.BakeGeometry(RhinoDoc.ActiveDoc, ids);
+            RhinoDoc.ActiveDoc.SelectedObjects.AddRange(ids);
+            Picker p = Add<Picker>();
+            p.AtMost = 5;
+            Assert.True(p.AutoAssignContextualData(new GH_ParameterContext()));
+            Assert.Equal(2, p.ContextualData.Count());
+            Click(p, "TB_Hatch");
+            Click(p, "Delete input after solve");
+            Rhino.UI.Dialogs.Answers.Enqueue("Pick blocks");
+            Click(p, "Prompt…");
+            Assert.True(p.AutoAssignContextualData(new GH_ParameterContext()));
+            Assert.Equal(ids[1], ((TB_Entity)p.ContextualData.Single()).ReferenceID);
+            GH_Chunk chunk = new GH_Chunk("Param", 0);
+            p.Write(chunk);
+            Picker copy = Add<Picker>();
+            copy.Read(chunk);
+            Assert.Equal(new object[] { "Pick blocks", 5, true, 2L }, new object[] { copy.ImpliedPrompt, copy.AtMost, copy.Delete, chunk.GetInt64("AllowedClassSetMask") & 3 });
+        }
+
         [Fact]
         public void Q14_HatchPatternAndEnumParameters_SetTheirValueFromTheMenu()
         {

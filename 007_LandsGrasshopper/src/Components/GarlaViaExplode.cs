@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using Grasshopper.Kernel;
 using Rhino.Geometry;
+using Lands.Grasshopper.Parameters;
+using Lands.Grasshopper.Types;
 
 namespace Lands.Grasshopper.Components
 {
@@ -10,6 +14,42 @@ namespace Lands.Grasshopper.Components
   /// </summary>
   public class GarlaViaExplode : GarlaViaComponent
   {
+    public GarlaViaExplode() : base("GarlaViaExplode", "GarlaViaExplode", "GarlaViaExplode", "Lands.Grasshopper", "GarlaViaObject")
+    {
+    }
+
+    protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+    {
+      pManager.AddParameter(new GarlaViaObjectParamImp(), "GarlaViaObject", "GarlaViaObject", "GarlaViaObject", GH_ParamAccess.item);
+    }
+
+    protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+    {
+      pManager.AddParameter(new GarlaViaObjectParamImp(), "Parts", "Parts", "Parts", GH_ParamAccess.list);
+      pManager.AddCurveParameter("Curves", "Curves", "Curves", GH_ParamAccess.list);
+      pManager.AddPointParameter("Points", "Points", "Points", GH_ParamAccess.list);
+      pManager.AddGenericParameter("Option", "Option", "Option", GH_ParamAccess.item);
+    }
+
+    /// <summary>
+    /// Any landscape object: the objects it is made of (kept by the engine and handed out by id),
+    /// its curves, its points and its option.
+    /// </summary>
+    override protected unsafe void SolveInstance(IGH_DataAccess DA)
+    {
+      GarlaViaObject wpObject = null;
+      if (!GetDataLaObject(DA, 0, ref wpObject))
+      {
+        return;
+      }
+      NativeHandle* wpParts = Module1.NewObjectIdArray(wpObject.Parts().Select(p => Module1.AddLandsObject(p, new Guid[0])).ToList());
+      SetDataObjectList(DA, 0, wpParts);
+      Module1.ReleaseObjectIdArray(wpParts);
+      SetDataCurveList(DA, 1, wpObject.Curves());
+      SetDataPointList(DA, 2, wpObject.Points());
+      SetDataOption(DA, 3, wpObject.Option());
+    }
+
     public override Guid ComponentGuid
     {
       // Saved definitions locate the component by this Guid, so it must stay the same.

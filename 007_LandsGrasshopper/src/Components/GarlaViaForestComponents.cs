@@ -1,3 +1,7 @@
+using Grasshopper.Kernel.Types;
+using Rhino.Geometry;
+using System.Collections.Generic;
+using Lands.Grasshopper.Parameters;
 using System;
 using System.Drawing;
 using Grasshopper.Kernel;
@@ -8,6 +12,22 @@ namespace Lands.Grasshopper.Components
 {
   public class GarlaViaForestComponents : GarlaViaComponent
   {
+    public GarlaViaForestComponents() : base("GarlaViaForestComponents", "GarlaViaForestComponents", "GarlaViaForestComponents", "Lands.Grasshopper", "GarlaViaForest")
+    {
+    }
+
+    protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+    {
+      pManager.AddParameter(new GarlaViaForestParam(), "GarlaViaForest", "GarlaViaForest", "GarlaViaForest", GH_ParamAccess.item);
+    }
+
+    protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+    {
+      pManager.AddCurveParameter("PathCurve", "PathCurve", "PathCurve", GH_ParamAccess.item);
+      pManager.AddPointParameter("Positions", "Positions", "Positions", GH_ParamAccess.list);
+      pManager.AddParameter(new GarlaViaForestOptionParam(), "Option", "Option", "Option", GH_ParamAccess.item);
+    }
+
     public override Guid ComponentGuid
     {
       get { return new Guid("{168EC10D-DAC8-4DD6-9C8D-EDCDDDF785BD}"); }

@@ -1,3 +1,7 @@
+using Grasshopper.Kernel.Types;
+using Rhino.Geometry;
+using System.Collections.Generic;
+using Lands.Grasshopper.Parameters;
 using System;
 using System.Drawing;
 using Grasshopper.Kernel;
@@ -8,6 +12,21 @@ namespace Lands.Grasshopper.Components
 {
   public class GarlaViaParterreComponents : GarlaViaComponent
   {
+    public GarlaViaParterreComponents() : base("GarlaViaParterreComponents", "GarlaViaParterreComponents", "GarlaViaParterreComponents", "Lands.Grasshopper", "GarlaViaParterre")
+    {
+    }
+
+    protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+    {
+      pManager.AddParameter(new GarlaViaParterreParam(), "GarlaViaParterre", "GarlaViaParterre", "GarlaViaParterre", GH_ParamAccess.item);
+    }
+
+    protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+    {
+      pManager.AddCurveParameter("PathCurve", "PathCurve", "PathCurve", GH_ParamAccess.item);
+      pManager.AddParameter(new GarlaViaParterreOptionParam(), "Option", "Option", "Option", GH_ParamAccess.item);
+    }
+
     public override Guid ComponentGuid
     {
       get { return new Guid("{8A4C6A2F-8669-4D34-B376-7ADC733BBA8A}"); }

@@ -1,3 +1,7 @@
+using Lands.Grasshopper.Types;
+using Grasshopper.Kernel.Types;
+using System.Collections.Generic;
+using Lands.Grasshopper.Parameters;
 using System;
 using System.Drawing;
 using Grasshopper.Kernel;
@@ -10,6 +14,31 @@ namespace Lands.Grasshopper.Components
   /// </summary>
   public class GarlaViaParterreCreate : GarlaViaBakeComponent
   {
+    public GarlaViaParterreCreate() : base("GarlaViaParterreCreate", "GarlaViaParterreCreate", "GarlaViaParterreCreate", "Lands.Grasshopper", "GarlaViaParterre")
+    {
+    }
+
+    protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+    {
+      pManager.AddCurveParameter("PathCurve", "PathCurve", "PathCurve", GH_ParamAccess.item);
+      pManager.AddParameter(new GarlaViaParterreOptionParam(), "Option", "Option", "Option", GH_ParamAccess.item);
+    }
+
+    protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+    {
+      pManager.AddParameter(new GarlaViaParterreParam(), "GarlaViaParterre", "GarlaViaParterre", "GarlaViaParterre", GH_ParamAccess.item);
+    }
+
+    protected override void SolveInstance(IGH_DataAccess DA)
+    {
+      // Inputs follow the outputs of the twin component; the object is made only when every one was read.
+      Curve pathCurve = null;
+      GarlaViaParterreOption option = null;
+      if (!GetDataCurveClosed(DA, 0, ref pathCurve) || !GetDataOption(DA, 1, ref option))
+        return;
+      DA.SetData(0, new GarlaViaParterre(pathCurve, option));
+    }
+
     //---------------------------------------
     // Component Attributes
     //---------------------------------------

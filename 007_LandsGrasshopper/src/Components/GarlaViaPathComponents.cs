@@ -1,3 +1,7 @@
+using Grasshopper.Kernel.Types;
+using Rhino.Geometry;
+using System.Collections.Generic;
+using Lands.Grasshopper.Parameters;
 using System;
 using System.Drawing;
 using Grasshopper.Kernel;
@@ -8,6 +12,22 @@ namespace Lands.Grasshopper.Components
 {
   public class GarlaViaPathComponents : GarlaViaComponent
   {
+    public GarlaViaPathComponents() : base("GarlaViaPathComponents", "GarlaViaPathComponents", "GarlaViaPathComponents", "Lands.Grasshopper", "GarlaViaPath")
+    {
+    }
+
+    protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+    {
+      pManager.AddParameter(new GarlaViaPathParam(), "GarlaViaPath", "GarlaViaPath", "GarlaViaPath", GH_ParamAccess.item);
+    }
+
+    protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+    {
+      pManager.AddCurveParameter("ProfileCurve", "ProfileCurve", "ProfileCurve", GH_ParamAccess.item);
+      pManager.AddCurveParameter("PathCurve", "PathCurve", "PathCurve", GH_ParamAccess.item);
+      pManager.AddParameter(new GarlaViaPathOptionParam(), "Option", "Option", "Option", GH_ParamAccess.item);
+    }
+
     public override Guid ComponentGuid
     {
       get { return new Guid("{B514FA27-2730-407F-BE34-0C385F727328}"); }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using Lands.Grasshopper.Parameters;
 using System;
 
 using System.Drawing;
@@ -18,6 +20,21 @@ namespace Lands.Grasshopper.Components
     /// </summary>
     public class GarlaViaPipeComponents : GarlaViaComponent
     {
+        public GarlaViaPipeComponents() : base("GarlaViaPipeComponents", "GarlaViaPipeComponents", "GarlaViaPipeComponents", "Lands.Grasshopper", "GarlaViaPipe")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaPipeParam(), "GarlaViaPipe", "GarlaViaPipe", "GarlaViaPipe", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddGenericParameter("PointsAndSprinklers", "PointsAndSprinklers", "PointsAndSprinklers", GH_ParamAccess.list);
+            pManager.AddParameter(new GarlaViaPipeOptionParam(), "Option", "Option", "Option", GH_ParamAccess.item);
+        }
+
         public override Guid ComponentGuid
         {
             get { return new Guid("{A8145A11-9544-41A7-B601-DE9D904D1ECF}"); }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using Lands.Grasshopper.Parameters;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using Lands.Grasshopper.Types;
@@ -14,6 +16,21 @@ namespace Lands.Grasshopper.Components
     /// </summary>
     public class GarlaViaPlantComponents : GarlaViaComponent
     {
+        public GarlaViaPlantComponents() : base("GarlaViaPlantComponents", "GarlaViaPlantComponents", "GarlaViaPlantComponents", "Lands.Grasshopper", "GarlaViaPlant")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaPlantParam(), "GarlaViaPlant", "GarlaViaPlant", "GarlaViaPlant", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddPointParameter("Position", "Position", "Position", GH_ParamAccess.item);
+            pManager.AddParameter(new GarlaViaPlantOptionParam(), "Option", "Option", "Option", GH_ParamAccess.item);
+        }
+
         public override Guid ComponentGuid
         {
             get { return new Guid("{C86916CD-848B-4639-BE37-6131ACD9AF21}"); }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using Lands.Grasshopper.Parameters;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using Lands.Grasshopper.Types;
@@ -14,6 +16,22 @@ namespace Lands.Grasshopper.Components
     /// </summary>
     public class GarlaViaPlantRowComponents : GarlaViaComponent
     {
+        public GarlaViaPlantRowComponents() : base("GarlaViaPlantRowComponents", "GarlaViaPlantRowComponents", "GarlaViaPlantRowComponents", "Lands.Grasshopper", "GarlaViaPlantRow")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaPlantRowParam(), "GarlaViaPlantRow", "GarlaViaPlantRow", "GarlaViaPlantRow", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddCurveParameter("PathCurve", "PathCurve", "PathCurve", GH_ParamAccess.item);
+            pManager.AddPointParameter("Positions", "Positions", "Positions", GH_ParamAccess.list);
+            pManager.AddParameter(new GarlaViaPlantRowOptionParam(), "Option", "Option", "Option", GH_ParamAccess.item);
+        }
+
         public override Guid ComponentGuid
         {
             get { return new Guid("{BBA81FA7-5B8E-4BFB-BEF4-912E9CD32286}"); }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using Lands.Grasshopper.Parameters;
 using System;
 
 using System.Drawing;
@@ -14,11 +16,35 @@ using Quavevia.Grasshopper;
 namespace Lands.Grasshopper.Components
 {
     /// <summary>
-    /// Component that creates a plant row; its inputs, solving and baking come from the bake base
-    /// class.
+    /// Component that creates a plant row; its baking comes from the bake base class.
     /// </summary>
     public class GarlaViaPlantRowCreate : GarlaViaBakeComponent
     {
+        public GarlaViaPlantRowCreate() : base("GarlaViaPlantRowCreate", "GarlaViaPlantRowCreate", "GarlaViaPlantRowCreate", "Lands.Grasshopper", "GarlaViaPlantRow")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddCurveParameter("PathCurve", "PathCurve", "PathCurve", GH_ParamAccess.item);
+            pManager.AddParameter(new GarlaViaPlantRowOptionParam(), "Option", "Option", "Option", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaPlantRowParam(), "GarlaViaPlantRow", "GarlaViaPlantRow", "GarlaViaPlantRow", GH_ParamAccess.item);
+        }
+
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            // Inputs follow the outputs of the twin component; the object is made only when every one was read.
+            Curve pathCurve = null;
+            GarlaViaPlantRowOption option = null;
+            if (!GetDataCurve(DA, 0, ref pathCurve) || !GetDataOption(DA, 1, ref option))
+                return;
+            DA.SetData(0, new GarlaViaPlantRow(pathCurve, option));
+        }
+
         /// <summary>
         /// Fixed id that saved definitions use to find this component; keep it stable.
         /// </summary>

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using Lands.Grasshopper.Parameters;
 using System;
 
 using System.Drawing;
@@ -20,6 +22,22 @@ namespace Lands.Grasshopper.Components
     /// </summary>
     public class GarlaViaRowComponents : GarlaViaComponent
     {
+        public GarlaViaRowComponents() : base("GarlaViaRowComponents", "GarlaViaRowComponents", "GarlaViaRowComponents", "Lands.Grasshopper", "GarlaViaRow")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaRowParam(), "GarlaViaRow", "GarlaViaRow", "GarlaViaRow", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddCurveParameter("PathCurve", "PathCurve", "PathCurve", GH_ParamAccess.item);
+            pManager.AddPointParameter("Positions", "Positions", "Positions", GH_ParamAccess.list);
+            pManager.AddParameter(new GarlaViaRowOptionParam(), "Option", "Option", "Option", GH_ParamAccess.item);
+        }
+
         public override Guid ComponentGuid
         {
             get { return new Guid("{d77b14b5-897b-4a92-b2ab-9b78432b4f59}"); }

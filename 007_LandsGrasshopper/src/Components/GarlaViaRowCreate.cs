@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using Lands.Grasshopper.Parameters;
 using System;
 
 using System.Drawing;
@@ -15,10 +17,35 @@ using Quavevia.Grasshopper;
 namespace Lands.Grasshopper.Components
 {
     /// <summary>
-    /// Component that creates a row; its inputs, solving and baking come from the bake base class.
+    /// Component that creates a row; its baking comes from the bake base class.
     /// </summary>
     public class GarlaViaRowCreate : GarlaViaBakeComponent
     {
+        public GarlaViaRowCreate() : base("GarlaViaRowCreate", "GarlaViaRowCreate", "GarlaViaRowCreate", "Lands.Grasshopper", "GarlaViaRow")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddCurveParameter("PathCurve", "PathCurve", "PathCurve", GH_ParamAccess.item);
+            pManager.AddParameter(new GarlaViaRowOptionParam(), "Option", "Option", "Option", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaRowParam(), "GarlaViaRow", "GarlaViaRow", "GarlaViaRow", GH_ParamAccess.item);
+        }
+
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            // Inputs follow the outputs of the twin component; the object is made only when every one was read.
+            Curve pathCurve = null;
+            GarlaViaRowOption option = null;
+            if (!GetDataCurve(DA, 0, ref pathCurve) || !GetDataOption(DA, 1, ref option))
+                return;
+            DA.SetData(0, new GarlaViaRow(pathCurve, option));
+        }
+
         /// <summary>
         /// Fixed id that saved definitions use to find this component; keep it stable.
         /// </summary>

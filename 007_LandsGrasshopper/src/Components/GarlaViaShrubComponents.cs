@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using Lands.Grasshopper.Parameters;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using Lands.Grasshopper.Types;
@@ -14,6 +16,21 @@ namespace Lands.Grasshopper.Components
     /// </summary>
     public class GarlaViaShrubComponents : GarlaViaComponent
     {
+        public GarlaViaShrubComponents() : base("GarlaViaShrubComponents", "GarlaViaShrubComponents", "GarlaViaShrubComponents", "Lands.Grasshopper", "GarlaViaShrub")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaShrubParam(), "GarlaViaShrub", "GarlaViaShrub", "GarlaViaShrub", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddCurveParameter("PathCurve", "PathCurve", "PathCurve", GH_ParamAccess.item);
+            pManager.AddParameter(new GarlaViaShrubOptionParam(), "Option", "Option", "Option", GH_ParamAccess.item);
+        }
+
         public override Guid ComponentGuid
         {
             get { return new Guid("{341A0DB6-E676-4D23-9AFD-658FB1FD4581}"); }

@@ -1,3 +1,6 @@
+using Grasshopper.Kernel.Types;
+using System.Collections.Generic;
+using Lands.Grasshopper.Parameters;
 using System;
 using System.Reflection;
 
@@ -13,6 +16,21 @@ namespace Lands.Grasshopper.Components
     /// </summary>
     public class GarlaViaSprinklerComponents : GarlaViaComponent
     {
+        public GarlaViaSprinklerComponents() : base("GarlaViaSprinklerComponents", "GarlaViaSprinklerComponents", "GarlaViaSprinklerComponents", "Lands.Grasshopper", "GarlaViaSprinkler")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaSprinklerParam(), "GarlaViaSprinkler", "GarlaViaSprinkler", "GarlaViaSprinkler", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddPointParameter("Position", "Position", "Position", GH_ParamAccess.item);
+            pManager.AddParameter(new GarlaViaSprinklerOptionParam(), "Option", "Option", "Option", GH_ParamAccess.item);
+        }
+
         public override System.Guid ComponentGuid { get { return new Guid("5E989226-13C8-4B40-94B5-F26280D864D6"); } }
 
         protected override void SolveInstance(IGH_DataAccess DA)
@@ -35,6 +53,31 @@ namespace Lands.Grasshopper.Components
     /// </summary>
     public class GarlaViaSprinklerCreate : GarlaViaBakeComponent
     {
+        public GarlaViaSprinklerCreate() : base("GarlaViaSprinklerCreate", "GarlaViaSprinklerCreate", "GarlaViaSprinklerCreate", "Lands.Grasshopper", "GarlaViaSprinkler")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddPointParameter("Position", "Position", "Position", GH_ParamAccess.item);
+            pManager.AddParameter(new GarlaViaSprinklerOptionParam(), "Option", "Option", "Option", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaSprinklerParam(), "GarlaViaSprinkler", "GarlaViaSprinkler", "GarlaViaSprinkler", GH_ParamAccess.item);
+        }
+
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            // Inputs follow the outputs of the twin component; the object is made only when every one was read.
+            Point3d position = Point3d.Origin;
+            GarlaViaSprinklerOption option = null;
+            if (!GetDataPoint(DA, 0, &position) || !GetDataOption(DA, 1, ref option))
+                return;
+            DA.SetData(0, new GarlaViaSprinkler(position, option));
+        }
+
         public override System.Guid ComponentGuid { get { return new Guid("CF6482BA-0F31-4C92-A765-59C68F230F89"); } }
         protected override System.Drawing.Bitmap Icon { get { return Lands.Grasshopper.Module1.GetResourceBitmap(MethodInfo.GetCurrentMethod().DeclaringType.Name); } }
     }

@@ -1,9 +1,11 @@
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
+using Lands.Grasshopper.Parameters;
 using Lands.Grasshopper.Types;
-using Lands.Support;
 using Rhino.Geometry;
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 
 namespace Lands.Grasshopper.Components
@@ -14,24 +16,141 @@ namespace Lands.Grasshopper.Components
     /// </summary>
     public class GarlaViaTerrainPath : GarlaViaBakeComponent
     {
+        public GarlaViaTerrainPath() : base("GarlaViaTerrainPath", "GarlaViaTerrainPath", "GarlaViaTerrainPath", "Lands.Grasshopper", "GarlaViaTerrain")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaTerrainParam(), "GarlaViaTerrain", "GarlaViaTerrain", "GarlaViaTerrain", GH_ParamAccess.item);
+            pManager.AddCurveParameter("Curve", "Curve", "Curve", GH_ParamAccess.item);
+            pManager.AddNumberParameter("PathWidth", "PathWidth", "PathWidth", GH_ParamAccess.item);
+            pManager.AddNumberParameter("SlopeAngle", "SlopeAngle", "SlopeAngle", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaTerrainParam(), "GarlaViaTerrain", "GarlaViaTerrain", "GarlaViaTerrain", GH_ParamAccess.item);
+        }
+
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            GarlaViaTerrain terrain = null;
+            Curve curve = null;
+            double pathWidth = 0, slopeAngle = 0;
+            if (!GetDataLaObject(DA, 0, ref terrain) || !GetDataCurve(DA, 1, ref curve) || !GetDataNumberPositive(DA, 2, &pathWidth) || !GetDataNumber(DA, 3, &slopeAngle)) return;
+            terrain.AddPath(curve, pathWidth, slopeAngle);
+            DA.SetData(0, terrain);
+        }
+
         public override Guid ComponentGuid { get { return new Guid("{120F8E93-CD64-4F55-A943-E86B364DDB64}"); } }
         protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GarlaViaTerrainPath"); } }
     }
 
     public class GarlaViaTerrainHole:GarlaViaBakeComponent
     {
+        public GarlaViaTerrainHole() : base("GarlaViaTerrainHole", "GarlaViaTerrainHole", "GarlaViaTerrainHole", "Lands.Grasshopper", "GarlaViaTerrain")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaTerrainParam(), "GarlaViaTerrain", "GarlaViaTerrain", "GarlaViaTerrain", GH_ParamAccess.item);
+            pManager.AddCurveParameter("Curve", "Curve", "Curve", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaTerrainParam(), "GarlaViaTerrain", "GarlaViaTerrain", "GarlaViaTerrain", GH_ParamAccess.item);
+        }
+
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GarlaViaTerrain terrain = null;
+            Curve curve = null;
+            if (!GetDataLaObject(DA, 0, ref terrain) || !GetDataCurveClosed(DA, 1, ref curve)) return;
+            terrain.AddHole(curve);
+            DA.SetData(0, terrain);
+        }
+
         public override Guid ComponentGuid { get { return new Guid("{CCBC68FE-E3C2-409B-85ED-59D893EC86F8}"); } }
         protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GarlaViaTerrainHole"); } }
     }
 
     public class GarlaViaTerrainExplode : GarlaViaBakeComponent
     {
+        public GarlaViaTerrainExplode() : base("GarlaViaTerrainExplode", "GarlaViaTerrainExplode", "GarlaViaTerrainExplode", "Lands.Grasshopper", "GarlaViaTerrain")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaTerrainParam(), "GarlaViaTerrain", "GarlaViaTerrain", "GarlaViaTerrain", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddGeometryParameter("Mesh", "Mesh", "Mesh", GH_ParamAccess.item);
+            pManager.AddGeometryParameter("BaseMesh", "BaseMesh", "BaseMesh", GH_ParamAccess.item);
+            pManager.AddGeometryParameter("DivisionMeshes", "DivisionMeshes", "DivisionMeshes", GH_ParamAccess.list);
+            pManager.AddPointParameter("LevelPoints", "LevelPoints", "LevelPoints", GH_ParamAccess.list);
+        }
+
+        // A terrain without a base leaves its base mesh empty.
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GarlaViaTerrain terrain = null;
+            if (!GetDataLaObject(DA, 0, ref terrain)) return;
+            SetDataMesh(DA, 0, terrain.Mesh());
+            Mesh baseMesh = terrain.BaseMesh();
+            if (baseMesh != null)
+                SetDataMesh(DA, 1, baseMesh);
+            SetDataMeshList(DA, 2, terrain.DivisionMeshes());
+            SetDataPointList(DA, 3, terrain.LevelPoints());
+        }
+
         public override Guid ComponentGuid { get { return new Guid("{5EEC5986-24F2-4EE2-9157-8ECE6D8F267D}"); } }
         protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GarlaViaTerrainExplode"); } }
     }
 
     public class GarlaViaTerrainEarthMoving : GarlaViaComponent
     {
+        public GarlaViaTerrainEarthMoving() : base("GarlaViaTerrainEarthMoving", "GarlaViaTerrainEarthMoving", "GarlaViaTerrainEarthMoving", "Lands.Grasshopper", "GarlaViaTerrain")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaTerrainParam(), "GarlaViaTerrain", "GarlaViaTerrain", "GarlaViaTerrain", GH_ParamAccess.item);
+            pManager[pManager.AddIntegerParameter("RemoveEarthmovingAt", "RemoveEarthmovingAt", "RemoveEarthmovingAt", GH_ParamAccess.list)].Optional = true;
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaTerrainParam(), "GarlaViaTerrain", "GarlaViaTerrain", "GarlaViaTerrain", GH_ParamAccess.item);
+            pManager.AddCurveParameter("EarthmovingCurves", "EarthmovingCurves", "EarthmovingCurves", GH_ParamAccess.list);
+            pManager.AddIntegerParameter("EarthmovingTypes", "EarthmovingTypes", "EarthmovingTypes", GH_ParamAccess.list);
+            pManager.AddNumberParameter("PathWidths", "PathWidths", "PathWidths", GH_ParamAccess.list);
+            pManager.AddNumberParameter("SlopeAngles", "SlopeAngles", "SlopeAngles", GH_ParamAccess.list);
+        }
+
+        // Earthmoving operations are removed by index, highest first; those left go out in order.
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GarlaViaTerrain terrain = null;
+            List<int> removed = new List<int>();
+            if (!GetDataLaObject(DA, 0, ref terrain)) return;
+            DA.GetDataList(1, removed);
+            foreach (int index in removed.Distinct().OrderByDescending(i => i))
+                if (!terrain.RemoveEarthmovingAt(index))
+                    AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, String.Format("No earthmoving at {0}.", index));
+            DA.SetData(0, terrain);
+            SetDataCurveList(DA, 1, terrain.EarthmovingCurves());
+            DA.SetDataList(2, terrain.EarthmovingTypes());
+            SetDataNumberList(DA, 3, terrain.PathWidths());
+            SetDataNumberList(DA, 4, terrain.SlopeAngles());
+        }
+
         public override Guid ComponentGuid { get { return new Guid("{FB0326B0-8EA0-4B9B-ACA9-082A830F56FF}"); } }
         protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GarlaViaTerrainEarthMoving"); } }
     }

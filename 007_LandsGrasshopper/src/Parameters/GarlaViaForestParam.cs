@@ -7,6 +7,7 @@ namespace Lands.Grasshopper.Parameters
 {
   public class GarlaViaForestParam : GarlaViaObjectParam<Types.GarlaViaForest>
   {
+    public GarlaViaForestParam() : base(new GH_InstanceDescription("GarlaViaForestParam", "GarlaViaForestParam", "GarlaViaForestParam", "Params", "Landscaping objects")) { }
     /// <summary>
     /// This Guid is fixed; saved definitions refer to the forest parameter by it.
     /// </summary>

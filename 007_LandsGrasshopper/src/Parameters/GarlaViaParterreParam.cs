@@ -7,6 +7,7 @@ namespace Lands.Grasshopper.Parameters
 {
   public class GarlaViaParterreParam : GarlaViaObjectParam<Types.GarlaViaParterre>
   {
+    public GarlaViaParterreParam() : base(new GH_InstanceDescription("GarlaViaParterreParam", "GarlaViaParterreParam", "GarlaViaParterreParam", "Params", "Landscaping objects")) { }
     /// <summary>
     /// This Guid is fixed; saved definitions refer to the parterre parameter by it.
     /// </summary>

@@ -1,3 +1,4 @@
+using Grasshopper.Kernel;
 using Grasshopper.GUI;
 using Grasshopper.GUI.Canvas;
 using Lands.Grasshopper.Parameters;
@@ -12,6 +13,7 @@ namespace Lands.Grasshopper.Parameters
     /// </summary>
     public class GarlaViaPathParam : GarlaViaObjectParam<GarlaViaPath>
     {
+        public GarlaViaPathParam() : base(new GH_InstanceDescription("GarlaViaPathParam", "GarlaViaPathParam", "GarlaViaPathParam", "Params", "Landscaping objects")) { }
         /// <summary>
         /// Saved definitions refer to this id; changing it breaks loading of existing files.
         /// </summary>

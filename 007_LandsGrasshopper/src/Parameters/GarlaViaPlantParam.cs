@@ -1,3 +1,4 @@
+using Grasshopper.Kernel;
 using Grasshopper.GUI;
 using Grasshopper.GUI.Canvas;
 using Lands.Grasshopper.Parameters;
@@ -12,6 +13,7 @@ namespace Lands.Grasshopper.Parameters
     /// </summary>
     public class GarlaViaPlantParam : GarlaViaObjectParam<GarlaViaPlant>
     {
+        public GarlaViaPlantParam() : base(new GH_InstanceDescription("GarlaViaPlantParam", "GarlaViaPlantParam", "GarlaViaPlantParam", "Params", "Landscaping objects")) { }
         /// <summary>
         /// Existing files refer to this id, so it must not change.
         /// </summary>

@@ -1,3 +1,4 @@
+using Grasshopper.Kernel;
 using Grasshopper.GUI;
 using Grasshopper.GUI.Canvas;
 using Grasshopper.Kernel.Types;
@@ -14,6 +15,7 @@ namespace Lands.Grasshopper.Parameters
     /// </summary>
     public class GarlaViaRowParam : GarlaViaObjectParam<GarlaViaRow>
     {
+        public GarlaViaRowParam() : base(new GH_InstanceDescription("GarlaViaRowParam", "GarlaViaRowParam", "GarlaViaRowParam", "Params", "Landscaping objects")) { }
         /// <summary>
         /// Existing files refer to this id, so it must not change.
         /// </summary>

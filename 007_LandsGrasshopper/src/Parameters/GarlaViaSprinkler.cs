@@ -1,3 +1,4 @@
+using Grasshopper.Kernel;
 using System;
 using System.Reflection;
 
@@ -14,6 +15,7 @@ namespace Lands.Grasshopper.Parameters
     /// </summary>
     public class GarlaViaSprinklerParam : GarlaViaObjectParam<GarlaViaSprinkler>
     {
+        public GarlaViaSprinklerParam() : base(new GH_InstanceDescription("GarlaViaSprinklerParam", "GarlaViaSprinklerParam", "GarlaViaSprinklerParam", "Params", "Landscaping objects")) { }
         public override Guid ComponentGuid { get { return new Guid("FFD6E60E-F7C0-4B3B-8B0B-5AF7DF9F71A5"); } }
         protected override System.Drawing.Bitmap Icon { get { return Lands.Grasshopper.Module1.GetResourceBitmap(MethodInfo.GetCurrentMethod().DeclaringType.Name); } }
     }

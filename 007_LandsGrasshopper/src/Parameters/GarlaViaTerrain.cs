@@ -1,4 +1,5 @@
 using System;
+using Grasshopper.Kernel;
 using System.Reflection;
 
 using Rhino.Geometry;
@@ -16,6 +17,7 @@ namespace Lands.Grasshopper.Parameters
     /// </summary>
     public class GarlaViaTerrainParam : GarlaViaObjectParam<GarlaViaTerrain>
     {
+        public GarlaViaTerrainParam() : base(new GH_InstanceDescription("GarlaViaTerrainParam", "GarlaViaTerrainParam", "GarlaViaTerrainParam", "Params", "Landscaping objects")) { }
         public override Guid ComponentGuid { get { return new Guid("AE91A7F9-5F69-4F72-AF3F-0E3698060D65"); } }
         protected override System.Drawing.Bitmap Icon { get { return Lands.Grasshopper.Module1.GetResourceBitmap(MethodInfo.GetCurrentMethod().DeclaringType.Name); } }
     }

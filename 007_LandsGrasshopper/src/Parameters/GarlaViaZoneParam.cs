@@ -7,6 +7,7 @@ namespace Lands.Grasshopper.Parameters
 {
     public class GarlaViaZoneParam:GarlaViaObjectParam<GarlaViaZone>
     {
+        public GarlaViaZoneParam() : base(new GH_InstanceDescription("GarlaViaZoneParam", "GarlaViaZoneParam", "GarlaViaZoneParam", "Params", "Landscaping objects")) { }
         /// <summary>
         /// Saved definitions find this parameter by its GUID, so it must stay the same.
         /// </summary>

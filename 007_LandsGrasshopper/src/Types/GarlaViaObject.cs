@@ -1,12 +1,25 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Grasshopper.Kernel.Types;
+using Quavevia.Grasshopper;
 using Quavevia.Grasshopper.Types;
+using Rhino;
+using Rhino.DocObjects;
+using Rhino.Geometry;
 
 namespace Lands.Grasshopper.Types
 {
     /// <summary>
-    /// Base of the landscape objects; the object jobs give it its members.
+    /// Base of the landscape objects: their curves, points and option live in its fields; a baked
+    /// object is kept in the engine's table with the document objects it was baked into.
     /// </summary>
     public partial class GarlaViaObject : TB_Entity
     {
+        protected List<Curve> mCurves = new List<Curve>();
+        protected List<Point3d> mPoints = new List<Point3d>();
+        protected TB_Option mOption;
+
         public GarlaViaObject()
         {
         }
@@ -15,9 +28,112 @@ namespace Lands.Grasshopper.Types
         {
         }
 
-        public static GarlaViaObject CreateLandsObject(TbDbObjectId id)
+        protected GarlaViaObject(IEnumerable<Curve> curves, IEnumerable<Point3d> points, TB_Option option)
         {
-            return new GarlaViaObject(id);
+            mCurves = curves.Where(c => c != null).Select(c => c.DuplicateCurve()).ToList();
+            mPoints = points.ToList();
+            mOption = option;
+        }
+
+        public List<Curve> Curves() { return mCurves.Select(c => c.DuplicateCurve()).ToList(); }
+        public List<Point3d> Points() { return new List<Point3d>(mPoints); }
+        public TB_Option Option() { return mOption; }
+
+        // The landscape objects this one is made of (none unless a type says otherwise).
+        public virtual List<GarlaViaObject> Parts() { return new List<GarlaViaObject>(); }
+
+        public override bool IsValid => mCurves.Count + mPoints.Count > 0;
+        public override bool IsObjectLoaded => mCurves.Count + mPoints.Count > 0;
+
+        public override BoundingBox Boundingbox
+        {
+            get
+            {
+                BoundingBox box = BoundingBox.Empty;
+                foreach (Curve c in mCurves)
+                    box.Union(c.GetBoundingBox(true));
+                foreach (Point3d p in mPoints)
+                    box.Union(p);
+                return box;
+            }
+        }
+
+        // The object the engine holds under id, as a goo of its own type carrying that id.
+        public static unsafe GarlaViaObject CreateLandsObject(TbDbObjectId id)
+        {
+            GarlaViaObject stored = Module1.GetLandsObject(id);
+            if (stored == null)
+                return null;
+            GarlaViaObject obj = (GarlaViaObject)stored.Clone(null);
+            obj.setObjectId(id);
+            return obj;
+        }
+
+        // A document object that a landscape object was baked into.
+        public static bool IsRelevantObject(RhinoObject pObject)
+        {
+            return pObject != null && Module1.GetLandsObject(Module1.FindLandsObject(pObject.Id)) != null;
+        }
+
+        protected virtual void LoadFrom(GarlaViaObject source)
+        {
+            mCurves = source.Curves();
+            mPoints = source.Points();
+            mOption = source.mOption;
+        }
+
+        // A referenced object takes its data from the landscape object baked into that document object.
+        public override bool LoadGeometry(RhinoDoc pDoc)
+        {
+            RhinoObject o = mReferenceID == Guid.Empty || pDoc == null ? null : pDoc.Objects.Find(mReferenceID);
+            GarlaViaObject source = IsRelevantObject(o) ? Module1.GetLandsObject(Module1.FindLandsObject(mReferenceID)) : null;
+            if (source == null || !GetType().IsInstanceOfType(source))
+                return false;
+            LoadFrom(source);
+            ClearCaches();
+            return true;
+        }
+
+        // Its curves, or its points when it has no curve, go into the document with the given
+        // attributes; the object is kept in the engine's table under the ids of those objects.
+        public override bool BakeGeometry(RhinoDoc doc, ObjectAttributes att, out Guid obj_guid)
+        {
+            List<GeometryBase> shapes = mCurves.Count > 0 ? mCurves.Cast<GeometryBase>().ToList() : mPoints.Select(p => (GeometryBase)new Point(p)).ToList();
+            List<Guid> ids = shapes.Select(g => doc.Objects.Add(g, att)).Where(g => g != Guid.Empty).ToList();
+            obj_guid = ids.FirstOrDefault();
+            if (ids.Count > 0)
+                setObjectId(Module1.AddLandsObject((GarlaViaObject)Clone(null), ids));
+            return obj_guid != Guid.Empty;
+        }
+
+        // Positions along a path: distribution 0 spreads numUnits over the whole path, 1 puts as many
+        // as fit one separation apart, 2 puts numUnits one separation apart; the length left over goes
+        // after them (alignment 0), on both sides (1) or before them (2); each position is moved
+        // offset to the left of the path.
+        protected static List<Point3d> PathPositions(Curve path, int numUnits, double separation, int alignment, double offset, int distribution)
+        {
+            List<Point3d> positions = new List<Point3d>();
+            double length = path == null ? 0 : path.GetLength();
+            int n = distribution == 1 ? (separation > 0 ? (int)Math.Floor(length / separation + 1e-9) + 1 : 0) : numUnits;
+            double step = distribution != 0 ? separation : n > 1 ? length / (path.IsClosed ? n : n - 1) : 0;
+            double start = Math.Max(0, length - (n - 1) * step) * (alignment == 1 ? 0.5 : alignment == 2 ? 1 : 0);
+            for (int i = 0; i < n && start + i * step <= length + 1e-9; i++)
+            {
+                path.LengthParameter(start + i * step, out double t);
+                Vector3d side = Vector3d.CrossProduct(Vector3d.ZAxis, path.TangentAt(t));
+                side.Unitize();
+                positions.Add(path.PointAt(t) + side * offset);
+            }
+            return positions;
+        }
+
+        // Plants of the given options, taken in turn, at the given positions.
+        protected static List<GarlaViaObject> PlantsAt(List<Point3d> positions, List<GarlaViaPlantOption> options)
+        {
+            List<GarlaViaObject> plants = new List<GarlaViaObject>();
+            for (int i = 0; i < positions.Count; i++)
+                plants.Add(new GarlaViaPlant(positions[i], options == null || options.Count == 0 ? new GarlaViaPlantOption() : options[i % options.Count]));
+            return plants;
         }
     }
 }

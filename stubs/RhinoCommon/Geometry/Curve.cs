@@ -137,6 +137,23 @@ namespace Rhino.Geometry
             return result.ToArray();
         }
 
+        // Parameter at a length along the curve from its start.
+        public bool LengthParameter(double segmentLength, out double t)
+        {
+            t = FromNatural(NaturalAtLength(Math.Max(0, Math.Min(GetLength(), segmentLength))));
+            return segmentLength >= -ZeroTolerance && segmentLength <= GetLength() + 1e-9;
+        }
+
+        // Unit tangent, from the points just before and after t.
+        public Vector3d TangentAt(double t)
+        {
+            Interval d = NaturalDomain;
+            double s = ToNatural(t), h = 1e-6 * d.Length;
+            Vector3d v = PointAtNatural(Math.Min(d.T1, s + h)) - PointAtNatural(Math.Max(d.T0, s - h));
+            v.Unitize();
+            return v;
+        }
+
         public Curve DuplicateCurve() => (Curve)Duplicate();
 
         public override BoundingBox GetBoundingBox(bool accurate) => new BoundingBox(ShapePoints);
