@@ -392,6 +392,15 @@ namespace Grasshopper.GUI.Canvas
     using Grasshopper.Kernel;
 
     public enum GH_CanvasChannel { Wires, Objects, Overlay }
+    public enum GH_ObjectResponse { Ignore, Handled }
+
+    // The canvas shows the document unzoomed, so canvas and control coordinates are the same.
+    public class GH_Viewport
+    {
+        public enum GH_DisplayMatrix { CanvasToControl }
+
+        public System.Drawing.Drawing2D.Matrix XFormMatrix(GH_DisplayMatrix matrix) => new System.Drawing.Drawing2D.Matrix();
+    }
 
     public class GH_Canvas
     {
@@ -404,5 +413,6 @@ namespace Grasshopper.GUI.Canvas
 
         public GH_Document Document { get; set; }
         public System.Drawing.Graphics Graphics { get; }
+        public GH_Viewport Viewport { get; } = new GH_Viewport();
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for Grasshopper's canvas-side helpers: object attributes (bounds, pivot, layout,
-// picking, tooltips), the font server, conversions, the menu text box and the canvas text input box,
+// picking, tooltips, double clicks), the font server, conversions, the menu text box and the canvas text input box,
 // answered from the host's edit box answers.
 using System;
 using System.Drawing;
@@ -25,6 +25,7 @@ namespace Grasshopper.Kernel
         bool IsPickRegion(PointF point);
         void SetupTooltip(PointF point, GH_TooltipDisplayEventArgs e);
         void RenderToCanvas(GH_Canvas canvas, GH_CanvasChannel channel);
+        GH_ObjectResponse RespondToMouseDoubleClick(GH_Canvas sender, GH_CanvasMouseEvent e);
     }
 
     public abstract class GH_Attributes<T> : IGH_Attributes where T : IGH_DocumentObject
@@ -57,6 +58,8 @@ namespace Grasshopper.Kernel
         public virtual bool IsPickRegion(PointF point) => Bounds.Contains(point);
 
         public void RenderToCanvas(GH_Canvas canvas, GH_CanvasChannel channel) => Render(canvas, canvas.Graphics, channel);
+
+        public virtual GH_ObjectResponse RespondToMouseDoubleClick(GH_Canvas sender, GH_CanvasMouseEvent e) => GH_ObjectResponse.Ignore;
 
         protected virtual void Render(GH_Canvas canvas, Graphics graphics, GH_CanvasChannel channel)
         {
@@ -237,6 +240,16 @@ namespace Grasshopper.Kernel.Attributes
 
 namespace Grasshopper.GUI
 {
+    public class GH_CanvasMouseEvent
+    {
+        public GH_CanvasMouseEvent(PointF canvasLocation)
+        {
+            CanvasLocation = canvasLocation;
+        }
+
+        public PointF CanvasLocation { get; }
+    }
+
     public class GH_TooltipDisplayEventArgs : EventArgs
     {
         public string Title { get; set; }

@@ -1,6 +1,6 @@
 // Stands in for the Grasshopper host application: loads the plug-in assemblies that lie beside
 // it, builds a document from a text definition (objects, values, wires, menu clicks, answers,
-// selections and picks, save/open, bake), solves it and prints every object's outputs and
+// selections and picks, save/open, bake, document changes, double clicks), solves it and prints every object's outputs and
 // messages.
 using System;
 using System.Collections.Generic;
@@ -19,6 +19,7 @@ using Grasshopper.Kernel.Special;
 using Grasshopper.Kernel.Types;
 using Rhino;
 using Rhino.Display;
+using Rhino.Commands;
 using Rhino.DocObjects;
 
 namespace GrasshopperHost
@@ -127,7 +128,7 @@ namespace GrasshopperHost
         static void Execute(string line)
         {
             Match m;
-            if ((m = Regex.Match(line, @"^(menu|select|answer|save|open|bake|add|pick)\b\s*(.*)$")).Success)
+            if ((m = Regex.Match(line, @"^(menu|select|answer|save|open|bake|add|pick|delete|layer|name|undo|redo|dblclick)\b(?!\s*=|\s*<-|\.)\s*(.*)$")).Success)
             {
                 string rest = m.Groups[2].Value.Trim();
                 switch (m.Groups[1].Value)
@@ -161,6 +162,48 @@ namespace GrasshopperHost
                     case "pick":
                         IGH_ContextualParameter picker = Object(rest) as IGH_ContextualParameter ?? throw new ArgumentException(rest + " does not pick from the document");
                         Console.WriteLine("pick {0}: {1}", rest, picker.AutoAssignContextualData(new GH_ParameterContext()) ? "assigned" : "cancelled");
+                        return;
+                    case "delete":
+                        Change("delete", rest, (doc, id) => doc.Objects.Delete(id, true));
+                        return;
+                    case "layer":
+                    case "name":
+                        Match am = Regex.Match(rest, "^(.+?)\\s+\"(.*)\"$");
+                        if (!am.Success)
+                        {
+                            throw new FormatException(m.Groups[1].Value + " OBJECTS \"text\"");
+                        }
+                        string text = am.Groups[2].Value;
+                        bool layer = m.Groups[1].Value == "layer";
+                        Change(line, am.Groups[1].Value, (doc, id) =>
+                        {
+                            RhinoObject obj = doc.Objects.Find(id);
+                            ObjectAttributes attr = obj?.Attributes.Duplicate();
+                            if (attr != null && layer)
+                            {
+                                attr.LayerIndex = doc.Layers.Find(text, true) >= 0 ? doc.Layers.Find(text, true) : doc.Layers.Add(new Layer { Name = text });
+                            }
+                            else if (attr != null)
+                            {
+                                attr.Name = text;
+                            }
+                            return doc.Objects.ModifyAttributes(obj, attr, true);
+                        });
+                        return;
+                    case "undo":
+                        Console.WriteLine("undo: {0}", RhinoDoc.ActiveDoc.Undo() ? "done" : "nothing to undo");
+                        return;
+                    case "redo":
+                        Console.WriteLine("redo: {0}", RhinoDoc.ActiveDoc.Redo() ? "done" : "nothing to redo");
+                        return;
+                    case "dblclick":
+                        Match dm = Regex.Match(rest, @"^(\w+)\s+\(\s*([-\d.]+)\s*,\s*([-\d.]+)\s*\)$");
+                        if (!dm.Success)
+                        {
+                            throw new FormatException("dblclick NAME (x,y)");
+                        }
+                        System.Drawing.PointF at = new System.Drawing.PointF(float.Parse(dm.Groups[2].Value, System.Globalization.CultureInfo.InvariantCulture), float.Parse(dm.Groups[3].Value, System.Globalization.CultureInfo.InvariantCulture));
+                        Console.WriteLine("dblclick {0}: {1}", rest, Object(dm.Groups[1].Value).Attributes.RespondToMouseDoubleClick(Instances.ActiveCanvas, new GH_CanvasMouseEvent(at)));
                         return;
                 }
             }
@@ -393,35 +436,59 @@ namespace GrasshopperHost
         {
             RhinoDoc doc = RhinoDoc.ActiveDoc;
             doc.SelectedObjects.Clear();
+            doc.SelectedObjects.AddRange(Ids(rest));
+            Console.WriteLine("select: {0} objects", doc.SelectedObjects.Count);
+        }
+
+        // Objects named by words: last (those the last add or bake made), all, or ids.
+        static List<Guid> Ids(string rest)
+        {
+            List<Guid> ids = new List<Guid>();
             foreach (string word in rest.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 if (word == "last")
                 {
-                    doc.SelectedObjects.AddRange(s_last);
+                    ids.AddRange(s_last);
                 }
                 else if (word == "all")
                 {
-                    doc.SelectedObjects.AddRange(doc.Objects.Where(o => !o.IsDeleted).Select(o => o.Id));
+                    ids.AddRange(RhinoDoc.ActiveDoc.Objects.Where(o => !o.IsDeleted).Select(o => o.Id));
                 }
                 else
                 {
-                    doc.SelectedObjects.Add(new Guid(word));
+                    ids.Add(new Guid(word));
                 }
             }
-            Console.WriteLine("select: {0} objects", doc.SelectedObjects.Count);
+            return ids;
+        }
+
+        // A change to the document runs as a command, in one undo record, as the host's commands do.
+        static void Change(string title, string objects, Func<RhinoDoc, Guid, bool> change)
+        {
+            int count = 0;
+            Command.Run(title, RhinoDoc.ActiveDoc, doc =>
+            {
+                count = Ids(objects).Count(id => change(doc, id));
+                return Result.Success;
+            });
+            Console.WriteLine("{0}: {1} objects changed", title, count);
         }
 
         static void Add(string rest)
         {
             object value = ValueReader.Parse(rest);
             s_last = new List<Guid>();
-            foreach (object item in value as List<object> ?? new List<object> { value })
+            Command.Run("Add", RhinoDoc.ActiveDoc, doc =>
             {
-                if (GH_Convert.ToGoo(item) is IGH_BakeAwareData bakeable && bakeable.BakeGeometry(RhinoDoc.ActiveDoc, RhinoDoc.ActiveDoc.CreateDefaultAttributes(), out Guid id))
+                foreach (object item in value as List<object> ?? new List<object> { value })
                 {
-                    s_last.Add(id);
+                    if (GH_Convert.ToGoo(item) is IGH_BakeAwareData bakeable && bakeable.BakeGeometry(doc, doc.CreateDefaultAttributes(), out Guid id))
+                    {
+                        s_last.Add(id);
+                    }
                 }
-            }
+                return Result.Success;
+            });
             PrintObjects("add", s_last);
         }
 
@@ -430,7 +497,11 @@ namespace GrasshopperHost
             s_doc.NewSolution(false);
             IGH_BakeAwareObject bake = Object(name) as IGH_BakeAwareObject ?? throw new ArgumentException(name + " cannot bake");
             s_last = new List<Guid>();
-            bake.BakeGeometry(RhinoDoc.ActiveDoc, s_last);
+            Command.Run("Bake", RhinoDoc.ActiveDoc, doc =>
+            {
+                bake.BakeGeometry(doc, s_last);
+                return Result.Success;
+            });
             PrintObjects("bake " + name, s_last);
         }
 

@@ -90,7 +90,7 @@ namespace Lands.Grasshopper.Components
             GarlaViaTerrain terrain = points.Count > 0 ? new GarlaViaTerrain(points, option) : new GarlaViaTerrain(curves, option);
             if (!terrain.IsValid)
             {
-                AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, "Failed to collect 'LevelPoints' or 'LevelCurves' parameter.");
+                AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, String.Format("Failed to collect '{0}' parameter.", Params.Input[points.Count > 0 ? 0 : 1].NickName));
                 return;
             }
             DA.SetData(0, terrain);
@@ -172,7 +172,7 @@ namespace Lands.Grasshopper.Components
             DA.GetDataList(2, removed);
             foreach (int index in removed.Distinct().OrderByDescending(i => i))
                 if (!terrain.RemoveDivisionAt(index))
-                    AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, String.Format("No division at {0}.", index));
+                    AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, String.Format("Failed to collect '{0}' parameter.", Params.Input[2].NickName));
             foreach (Curve curve in curves)
                 if (!terrain.Divide(curve))
                     AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, "Failed to collect 'DivisionCurves' parameter.");

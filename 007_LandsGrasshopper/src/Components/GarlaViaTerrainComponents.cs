@@ -143,7 +143,7 @@ namespace Lands.Grasshopper.Components
             DA.GetDataList(1, removed);
             foreach (int index in removed.Distinct().OrderByDescending(i => i))
                 if (!terrain.RemoveEarthmovingAt(index))
-                    AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, String.Format("No earthmoving at {0}.", index));
+                    AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, String.Format("Failed to collect '{0}' parameter.", Params.Input[1].NickName));
             DA.SetData(0, terrain);
             SetDataCurveList(DA, 1, terrain.EarthmovingCurves());
             DA.SetDataList(2, terrain.EarthmovingTypes());

@@ -24,8 +24,7 @@ namespace Lands.Grasshopper.Parameters
         bool m_isHidden;
         /// <summary>
         /// Set when a relevant model change or a filter toggle is seen, so later events skip their
-        /// checks. Nothing in this file clears it again, so once set, the object handlers stop
-        /// checking.
+        /// checks until the data is collected again, which clears it.
         /// </summary>
         bool m_expired;
 
@@ -299,7 +298,7 @@ namespace Lands.Grasshopper.Parameters
 
             // A refresh runs only after an undo or redo step has finished, and only if a relevant
             // change was flagged while it ran.
-            if ((e.IsEndRecording || e.IsEndRedo))
+            if ((e.IsEndRecording || e.IsEndUndo || e.IsEndRedo))
             {
                 if (m_expired)
                 {
@@ -492,7 +491,7 @@ namespace Lands.Grasshopper.Parameters
     }
 
 
-    public class GarlaViaPipelineAttributes : GH_Attributes<GarlaViaPipeline>
+    public partial class GarlaViaPipelineAttributes : GH_Attributes<GarlaViaPipeline>
     {
         static int TagWidth = 50;
         /// <summary>

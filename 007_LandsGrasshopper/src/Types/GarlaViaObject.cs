@@ -95,14 +95,17 @@ namespace Lands.Grasshopper.Types
         }
 
         // Its curves, or its points when it has no curve, go into the document with the given
-        // attributes; the object is kept in the engine's table under the ids of those objects.
+        // attributes; the object is kept in the engine's table under the ids of those objects, taken
+        // before they are added so that the document's add events see a landscape object.
         public override bool BakeGeometry(RhinoDoc doc, ObjectAttributes att, out Guid obj_guid)
         {
             List<GeometryBase> shapes = mCurves.Count > 0 ? mCurves.Cast<GeometryBase>().ToList() : mPoints.Select(p => (GeometryBase)new Point(p)).ToList();
-            List<Guid> ids = shapes.Select(g => doc.Objects.Add(g, att)).Where(g => g != Guid.Empty).ToList();
+            List<Guid> reserved = shapes.Select(g => Guid.NewGuid()).ToList();
+            if (reserved.Count > 0)
+                setObjectId(Module1.AddLandsObject((GarlaViaObject)Clone(null), reserved));
+            ObjectAttributes a = att == null ? doc.CreateDefaultAttributes() : att.Duplicate();
+            List<Guid> ids = shapes.Select((g, i) => { a.ObjectId = reserved[i]; return doc.Objects.Add(g, a); }).Where(g => g != Guid.Empty).ToList();
             obj_guid = ids.FirstOrDefault();
-            if (ids.Count > 0)
-                setObjectId(Module1.AddLandsObject((GarlaViaObject)Clone(null), ids));
             return obj_guid != Guid.Empty;
         }
 
