@@ -1,7 +1,6 @@
 // Stand-in for CefSharp.WinForms.ChromiumWebBrowser: a control that shows the address of the page it was given
 // and plays the page's part from a text file of page actions (CEFSHARP_PAGE_ACTIONS).
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 
@@ -12,7 +11,6 @@ namespace CefSharp.WinForms
         public const string PageActionsVariable = "CEFSHARP_PAGE_ACTIONS";
 
         readonly JavascriptObjectRepository mRepository = new JavascriptObjectRepository();
-        readonly List<string> mScripts = new List<string>();
         readonly bool mPageExists;
         bool mInitialized;
         PageActionRunner mRunner;
@@ -38,15 +36,8 @@ namespace CefSharp.WinForms
         public IRequestHandler RequestHandler { get; set; }
         public IJavascriptObjectRepository JavascriptObjectRepository => mRepository;
 
-        public IReadOnlyList<string> ExecutedScripts
-        {
-            get { lock (mScripts) return mScripts.ToArray(); }
-        }
-
         internal void RunScript(string script)
         {
-            lock (mScripts)
-                mScripts.Add(script);
             PageOutput.WriteLine("script: " + script);
         }
 

@@ -1,6 +1,6 @@
-// Stand-in for CefSharp's handler interfaces and the parameter types they name; the stand-in browser only stores the handlers.
+// Stand-in for CefSharp's handler interfaces and the parameter types of their methods; the stand-in browser only
+// stores the handlers and calls none of their methods, so the interfaces declare none.
 using System;
-using System.Security.Cryptography.X509Certificates;
 
 namespace CefSharp
 {
@@ -40,10 +40,6 @@ namespace CefSharp
 
     public interface IContextMenuHandler
     {
-        void OnBeforeContextMenu(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IContextMenuParams parameters, IMenuModel model);
-        bool OnContextMenuCommand(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IContextMenuParams parameters, CefMenuCommand commandId, CefEventFlags eventFlags);
-        void OnContextMenuDismissed(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame);
-        bool RunContextMenu(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IContextMenuParams parameters, IMenuModel model, IRunContextMenuCallback callback);
     }
 
     public enum WindowOpenDisposition
@@ -64,10 +60,6 @@ namespace CefSharp
 
     public interface ILifeSpanHandler
     {
-        bool DoClose(IWebBrowser chromiumWebBrowser, IBrowser browser);
-        void OnAfterCreated(IWebBrowser chromiumWebBrowser, IBrowser browser);
-        void OnBeforeClose(IWebBrowser chromiumWebBrowser, IBrowser browser);
-        bool OnBeforePopup(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, string targetUrl, string targetFrameName, WindowOpenDisposition targetDisposition, bool userGesture, IPopupFeatures popupFeatures, IWindowInfo windowInfo, IBrowserSettings browserSettings, ref bool noJavascriptAccess, out IWebBrowser newBrowser);
     }
 
     public interface IRequest
@@ -105,14 +97,5 @@ namespace CefSharp
 
     public interface IRequestHandler
     {
-        bool GetAuthCredentials(IWebBrowser chromiumWebBrowser, IBrowser browser, string originUrl, bool isProxy, string host, int port, string realm, string scheme, IAuthCallback callback);
-        IResourceRequestHandler GetResourceRequestHandler(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IRequest request, bool isNavigation, bool isDownload, string requestInitiator, ref bool disableDefaultHandling);
-        bool OnBeforeBrowse(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IRequest request, bool userGesture, bool isRedirect);
-        bool OnCertificateError(IWebBrowser chromiumWebBrowser, IBrowser browser, CefErrorCode errorCode, string requestUrl, ISslInfo sslInfo, IRequestCallback callback);
-        void OnDocumentAvailableInMainFrame(IWebBrowser chromiumWebBrowser, IBrowser browser);
-        bool OnOpenUrlFromTab(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, string targetUrl, WindowOpenDisposition targetDisposition, bool userGesture);
-        void OnRenderProcessTerminated(IWebBrowser chromiumWebBrowser, IBrowser browser, CefTerminationStatus status);
-        void OnRenderViewReady(IWebBrowser chromiumWebBrowser, IBrowser browser);
-        bool OnSelectClientCertificate(IWebBrowser chromiumWebBrowser, IBrowser browser, bool isProxy, string host, int port, X509Certificate2Collection certificates, ISelectClientCertificateCallback callback);
     }
 }

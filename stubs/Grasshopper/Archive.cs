@@ -10,7 +10,6 @@ namespace GH_IO.Types
     public sealed class GH_Item
     {
         public string Name;
-        public int Index;
         public string Type;
         public string Value;
     }

@@ -45,13 +45,6 @@ namespace Grasshopper.Kernel
             return true;
         }
 
-        public bool RegisterInputParam(IGH_Param param, int index)
-        {
-            Adopt(param);
-            Input.Insert(index, param);
-            return true;
-        }
-
         public bool RegisterOutputParam(IGH_Param param)
         {
             Adopt(param);
@@ -63,16 +56,6 @@ namespace Grasshopper.Kernel
         {
             param.RemoveAllSources();
             return Input.Remove(param);
-        }
-
-        public bool UnregisterOutputParameter(IGH_Param param)
-        {
-            foreach (IGH_Param r in param.Recipients.ToList())
-            {
-                r.Sources.Remove(param);
-            }
-            param.Recipients.Clear();
-            return Output.Remove(param);
         }
 
         public void OnParametersChanged()
@@ -145,7 +128,6 @@ namespace Grasshopper.Kernel
             public int AddColourParameter(string name, string nickname, string description, GH_ParamAccess access, params Color[] defaults) => Add(new Param_Colour(), name, nickname, description, access, defaults.Cast<object>().ToArray());
             public int AddPointParameter(string name, string nickname, string description, GH_ParamAccess access, params Point3d[] defaults) => Add(new Param_Point(), name, nickname, description, access, defaults.Cast<object>().ToArray());
             public int AddVectorParameter(string name, string nickname, string description, GH_ParamAccess access, params Vector3d[] defaults) => Add(new Param_Vector(), name, nickname, description, access, defaults.Cast<object>().ToArray());
-            public int AddLineParameter(string name, string nickname, string description, GH_ParamAccess access) => Add(new Param_Line(), name, nickname, description, access, null);
             public int AddCurveParameter(string name, string nickname, string description, GH_ParamAccess access) => Add(new Param_Curve(), name, nickname, description, access, null);
             public int AddGeometryParameter(string name, string nickname, string description, GH_ParamAccess access) => Add(new Param_Geometry(), name, nickname, description, access, null);
             public int AddGenericParameter(string name, string nickname, string description, GH_ParamAccess access) => Add(new Param_GenericObject(), name, nickname, description, access, null);
@@ -158,7 +140,6 @@ namespace Grasshopper.Kernel
             }
 
             public int AddNumberParameter(string name, string nickname, string description, GH_ParamAccess access) => Add(new Param_Number(), name, nickname, description, access, null);
-            public int AddAngleParameter(string name, string nickname, string description, GH_ParamAccess access) => Add(new Param_Number { AngleParameter = true }, name, nickname, description, access, null);
             public int AddIntegerParameter(string name, string nickname, string description, GH_ParamAccess access) => Add(new Param_Integer(), name, nickname, description, access, null);
             public int AddBooleanParameter(string name, string nickname, string description, GH_ParamAccess access) => Add(new Param_Boolean(), name, nickname, description, access, null);
             public int AddTextParameter(string name, string nickname, string description, GH_ParamAccess access) => Add(new Param_String(), name, nickname, description, access, null);
@@ -329,23 +310,6 @@ namespace Grasshopper.Kernel
 
         public bool Hidden { get; set; }
         public bool IsPreviewCapable => Params.Output.Any(p => typeof(IGH_GeometricGoo).IsAssignableFrom(p.Type));
-
-        public BoundingBox ClippingBox
-        {
-            get
-            {
-                BoundingBox box = BoundingBox.Empty;
-                foreach (IGH_PreviewObject p in Params.Output.OfType<IGH_PreviewObject>())
-                {
-                    BoundingBox b = p.ClippingBox;
-                    if (b.IsValid)
-                    {
-                        box.Union(b);
-                    }
-                }
-                return box;
-            }
-        }
 
         public virtual void DrawViewportWires(IGH_PreviewArgs args)
         {

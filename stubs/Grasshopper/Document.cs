@@ -40,26 +40,6 @@ namespace Grasshopper.Kernel
             }
         }
 
-        public void RemoveObject(IGH_DocumentObject obj, bool update)
-        {
-            foreach (IGH_Param p in ParamsOf(obj))
-            {
-                p.RemoveAllSources();
-                foreach (IGH_Param r in p.Recipients.ToList())
-                {
-                    r.Sources.Remove(p);
-                }
-                p.Recipients.Clear();
-            }
-            m_objects.Remove(obj);
-            obj.RemovedFromDocument(this);
-            ((GH_DocumentObject)obj).m_document = null;
-            if (update)
-            {
-                NewSolution(false);
-            }
-        }
-
         public IGH_DocumentObject FindObject(Guid id, bool topLevelOnly)
         {
             foreach (IGH_DocumentObject obj in m_objects)
@@ -391,7 +371,7 @@ namespace Grasshopper.GUI.Canvas
 {
     using Grasshopper.Kernel;
 
-    public enum GH_CanvasChannel { Wires, Objects, Overlay }
+    public enum GH_CanvasChannel { Objects }
     public enum GH_ObjectResponse { Ignore, Handled }
 
     // The canvas shows the document unzoomed, so canvas and control coordinates are the same.

@@ -7,7 +7,6 @@ using Color = System.Drawing.Color;
 using System.Globalization;
 using System.Linq;
 using GH_IO.Serialization;
-using Grasshopper.Kernel;
 using Rhino;
 using Rhino.DocObjects;
 using Rhino.Geometry;
@@ -32,13 +31,8 @@ namespace Grasshopper.Kernel.Types
             get => m_value;
             set => m_value = value;
         }
-
-        public virtual bool IsValid => m_value != null;
-        public virtual string IsValidWhyNot => IsValid ? string.Empty : "No value";
         public abstract string TypeName { get; }
-        public virtual string TypeDescription => TypeName;
         public abstract IGH_Goo Duplicate();
-        public virtual IGH_GooProxy EmitProxy() => null;
         public virtual object ScriptVariable() => m_value;
         public override string ToString() => m_value == null ? "Null " + TypeName : m_value.ToString();
 
@@ -229,16 +223,8 @@ namespace Grasshopper.Kernel.Types
 
         protected virtual GeometryBase Geometry => m_value as GeometryBase;
 
-        public virtual BoundingBox GetBoundingBox(Transform xform)
-        {
-            BoundingBox box = Boundingbox;
-            box.Transform(xform);
-            return box;
-        }
-
         public abstract IGH_GeometricGoo DuplicateGeometry();
         public override IGH_Goo Duplicate() => DuplicateGeometry();
-        public virtual IGH_GeometricGoo Morph(SpaceMorph xmorph) => DuplicateGeometry();
 
         public bool LoadGeometry() => LoadGeometry(RhinoDoc.ActiveDoc);
 
@@ -246,10 +232,6 @@ namespace Grasshopper.Kernel.Types
         {
             RhinoObject obj = doc?.Objects.Find(ReferenceID);
             return obj != null && CastFrom(obj.Geometry);
-        }
-
-        public virtual void ClearCaches()
-        {
         }
 
         public virtual void DrawViewportWires(GH_PreviewWireArgs args)
@@ -337,8 +319,6 @@ namespace Grasshopper.Kernel.Types
         public GH_Number(double value) : base(value)
         {
         }
-
-        public override bool IsValid => !double.IsNaN(m_value);
         public override string TypeName => "Number";
         public override string ToString() => m_value.ToString(CultureInfo.InvariantCulture);
         public override IGH_Goo Duplicate() => new GH_Number(m_value);
@@ -375,8 +355,6 @@ namespace Grasshopper.Kernel.Types
         public GH_Integer(int value) : base(value)
         {
         }
-
-        public override bool IsValid => true;
         public override string TypeName => "Integer";
         public override string ToString() => m_value.ToString(CultureInfo.InvariantCulture);
         public override IGH_Goo Duplicate() => new GH_Integer(m_value);
@@ -413,8 +391,6 @@ namespace Grasshopper.Kernel.Types
         public GH_Boolean(bool value) : base(value)
         {
         }
-
-        public override bool IsValid => true;
         public override string TypeName => "Boolean";
         public override string ToString() => m_value ? "True" : "False";
         public override IGH_Goo Duplicate() => new GH_Boolean(m_value);
@@ -451,8 +427,6 @@ namespace Grasshopper.Kernel.Types
         public GH_Colour(Color value) : base(value)
         {
         }
-
-        public override bool IsValid => true;
         public override string TypeName => "Colour";
         public override string ToString() => string.Format("{0},{1},{2},{3}", m_value.A, m_value.R, m_value.G, m_value.B);
         public override IGH_Goo Duplicate() => new GH_Colour(m_value);
@@ -506,8 +480,6 @@ namespace Grasshopper.Kernel.Types
         public GH_Transform(Transform value) : base(value)
         {
         }
-
-        public override bool IsValid => true;
         public override string TypeName => "Transform";
         public override IGH_Goo Duplicate() => new GH_Transform(m_value);
 
@@ -551,8 +523,6 @@ namespace Grasshopper.Kernel.Types
         public GH_Point(Point3d value) : base(value)
         {
         }
-
-        public override bool IsValid => m_value.IsValid;
         public override string TypeName => "Point";
         public override string ToString() => string.Format(CultureInfo.InvariantCulture, "{{{0}, {1}, {2}}}", m_value.X, m_value.Y, m_value.Z);
         public override BoundingBox Boundingbox => new BoundingBox(m_value, m_value);
@@ -608,8 +578,6 @@ namespace Grasshopper.Kernel.Types
         public GH_Vector(Vector3d value) : base(value)
         {
         }
-
-        public override bool IsValid => true;
         public override string TypeName => "Vector";
         public override string ToString() => string.Format(CultureInfo.InvariantCulture, "{{{0}, {1}, {2}}}", m_value.X, m_value.Y, m_value.Z);
         public override BoundingBox Boundingbox => new BoundingBox(new[] { Point3d.Origin, new Point3d(m_value.X, m_value.Y, m_value.Z) });
@@ -654,8 +622,6 @@ namespace Grasshopper.Kernel.Types
         public GH_Plane(Plane value) : base(value)
         {
         }
-
-        public override bool IsValid => m_value.IsValid;
         public override string TypeName => "Plane";
         public override BoundingBox Boundingbox => new BoundingBox(m_value.Origin, m_value.Origin);
         public override IGH_GeometricGoo DuplicateGeometry() => Copy(new GH_Plane(m_value));
@@ -714,8 +680,6 @@ namespace Grasshopper.Kernel.Types
         public GH_Line(Line value) : base(value)
         {
         }
-
-        public override bool IsValid => m_value.IsValid;
         public override string TypeName => "Line";
         public override string ToString() => string.Format(CultureInfo.InvariantCulture, "Line (L:{0})", m_value.Length);
         public override BoundingBox Boundingbox => m_value.BoundingBox;
@@ -762,8 +726,6 @@ namespace Grasshopper.Kernel.Types
         public GH_Circle(Circle value) : base(value)
         {
         }
-
-        public override bool IsValid => m_value.Radius > 0;
         public override string TypeName => "Circle";
         public override string ToString() => string.Format(CultureInfo.InvariantCulture, "Circle (R:{0})", m_value.Radius);
         public override BoundingBox Boundingbox => m_value.BoundingBox;
@@ -803,8 +765,6 @@ namespace Grasshopper.Kernel.Types
         public GH_Arc(Arc value) : base(value)
         {
         }
-
-        public override bool IsValid => m_value.Radius > 0;
         public override string TypeName => "Arc";
         public override BoundingBox Boundingbox => m_value.BoundingBox;
         protected override GeometryBase Geometry => new ArcCurve(m_value);
@@ -830,8 +790,6 @@ namespace Grasshopper.Kernel.Types
         public GH_Rectangle(Rectangle3d value) : base(value)
         {
         }
-
-        public override bool IsValid => true;
         public override string TypeName => "Rectangle";
         public override BoundingBox Boundingbox => new BoundingBox(m_value.ToPolyline());
         protected override GeometryBase Geometry => new PolylineCurve(m_value.ToPolyline());
@@ -857,8 +815,6 @@ namespace Grasshopper.Kernel.Types
         public GH_Box(Box value) : base(value)
         {
         }
-
-        public override bool IsValid => true;
         public override string TypeName => "Box";
         public override BoundingBox Boundingbox => new BoundingBox(m_value.GetCorners());
         protected override GeometryBase Geometry => m_value.ToBrep();
@@ -888,8 +844,6 @@ namespace Grasshopper.Kernel.Types
         public GH_Curve(Curve value) : base(value)
         {
         }
-
-        public override bool IsValid => m_value != null && m_value.IsValid;
         public override string TypeName => "Curve";
         public override string ToString() => m_value == null ? "Null Curve" : m_value.ToString();
         public override BoundingBox Boundingbox => BoxOf(m_value);

@@ -14,15 +14,10 @@ namespace Grasshopper.Kernel
 {
     public interface IGH_Attributes
     {
-        RectangleF Bounds { get; set; }
         PointF Pivot { get; set; }
         IGH_Attributes Parent { get; set; }
-        IGH_DocumentObject DocObject { get; }
-        bool HasInputGrip { get; }
-        bool HasOutputGrip { get; }
         void PerformLayout();
         void ExpireLayout();
-        bool IsPickRegion(PointF point);
         void SetupTooltip(PointF point, GH_TooltipDisplayEventArgs e);
         void RenderToCanvas(GH_Canvas canvas, GH_CanvasChannel channel);
         GH_ObjectResponse RespondToMouseDoubleClick(GH_Canvas sender, GH_CanvasMouseEvent e);
@@ -36,7 +31,6 @@ namespace Grasshopper.Kernel
         }
 
         public T Owner { get; }
-        public IGH_DocumentObject DocObject => Owner;
         public IGH_Attributes Parent { get; set; }
         public RectangleF Bounds { get; set; }
         public PointF Pivot { get; set; }
@@ -294,8 +288,6 @@ namespace Grasshopper.GUI
         public event KeyDownEventHandler KeyDown;
         public event TextChangedEventHandler TextChanged;
 
-        public ToolStripTextBox TextBoxItem => m_item;
-
         public string Text
         {
             get => m_item.Text;
@@ -349,6 +341,7 @@ namespace Grasshopper.GUI.Base
 
 namespace Grasshopper.GUI.HTML
 {
+    // The plug-ins open this namespace but call nothing in it.
     internal static class GH_HtmlFormatter
     {
     }
@@ -356,6 +349,7 @@ namespace Grasshopper.GUI.HTML
 
 namespace Grasshopper.Kernel.Geometry
 {
+    // The plug-ins open this namespace but call nothing in it.
     internal static class GH_GeometryUtil
     {
     }

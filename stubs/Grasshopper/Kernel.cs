@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using GH_IO.Serialization;
 using Grasshopper.Kernel.Data;
-using Grasshopper.Kernel.Types;
 using Rhino;
 using Rhino.Display;
 using Rhino.DocObjects;
@@ -14,11 +13,11 @@ using Rhino.Geometry;
 namespace Grasshopper.Kernel
 {
     public enum GH_ParamAccess { item, list, tree }
-    public enum GH_RuntimeMessageLevel { Blank, Remark, Warning, Error }
+    public enum GH_RuntimeMessageLevel { Remark, Warning, Error }
     public enum GH_DataMapping { None, Flatten, Graft }
     public enum GH_GetterResult { success, cancel, accept, value }
-    public enum GH_SolutionMode { Default, Silent, CommandLine }
-    public enum GH_Conversion { Primary, Secondary, Both }
+    public enum GH_SolutionMode { Default, CommandLine }
+    public enum GH_Conversion { Primary, Both }
     public enum GH_ProcessStep { PreProcess, Process, PostProcess }
 
     public interface IGH_InstanceDescription
@@ -36,21 +35,16 @@ namespace Grasshopper.Kernel
         Guid ComponentGuid { get; }
         IGH_Attributes Attributes { get; set; }
         void CreateAttributes();
-        GH_Document OnPingDocument();
         void ExpireSolution(bool recompute);
         void AddedToDocument(GH_Document document);
-        void RemovedFromDocument(GH_Document document);
         bool AppendMenuItems(System.Windows.Forms.ToolStripDropDown menu);
     }
 
     public interface IGH_ActiveObject : IGH_DocumentObject
     {
-        bool Locked { get; set; }
         void ClearData();
         void CollectData();
-        void ComputeData();
         IList<string> RuntimeMessages(GH_RuntimeMessageLevel level);
-        void AddRuntimeMessage(GH_RuntimeMessageLevel level, string text);
     }
 
     public interface IGH_Param : IGH_ActiveObject
@@ -62,7 +56,6 @@ namespace Grasshopper.Kernel
         GH_DataMapping DataMapping { get; set; }
         IList<IGH_Param> Sources { get; }
         IList<IGH_Param> Recipients { get; }
-        int SourceCount { get; }
         IGH_Structure VolatileData { get; }
         void AddSource(IGH_Param source);
         void RemoveAllSources();
@@ -70,16 +63,10 @@ namespace Grasshopper.Kernel
 
     public interface IGH_Component : IGH_ActiveObject
     {
-        GH_ComponentParamServer Params { get; }
     }
 
     public interface IGH_ContextualParameter
     {
-        string ImpliedPrompt { get; }
-        int AtLeast { get; }
-        int AtMost { get; }
-        IEnumerable<object> ContextualData { get; }
-        void AssignContextualData(System.Collections.IEnumerable data);
         bool AutoAssignContextualData(GH_ParameterContext context);
     }
 
@@ -99,7 +86,6 @@ namespace Grasshopper.Kernel
     {
         DisplayPipeline Display { get; }
         Color WireColour { get; }
-        Color WireColour_Selected { get; }
         int DefaultCurveThickness { get; }
     }
 
@@ -107,7 +93,6 @@ namespace Grasshopper.Kernel
     {
         bool Hidden { get; set; }
         bool IsPreviewCapable { get; }
-        BoundingBox ClippingBox { get; }
         void DrawViewportWires(IGH_PreviewArgs args);
         void DrawViewportMeshes(IGH_PreviewArgs args);
     }
@@ -164,7 +149,6 @@ namespace Grasshopper.Kernel
 
         public DisplayPipeline Display { get; }
         public Color WireColour => Color.FromArgb(150, 0, 0);
-        public Color WireColour_Selected => Color.FromArgb(20, 150, 0);
         public int DefaultCurveThickness => 2;
     }
 }
@@ -173,17 +157,12 @@ namespace Grasshopper.Kernel.Types
 {
     public interface IGH_GooProxy
     {
-        IGH_Goo ProxyOwner { get; }
     }
 
     public interface IGH_Goo : GH_ISerializable
     {
-        bool IsValid { get; }
-        string IsValidWhyNot { get; }
         string TypeName { get; }
-        string TypeDescription { get; }
         IGH_Goo Duplicate();
-        IGH_GooProxy EmitProxy();
         bool CastFrom(object source);
         bool CastTo<T>(ref T target);
         object ScriptVariable();
@@ -197,9 +176,6 @@ namespace Grasshopper.Kernel.Types
         bool IsReferencedGeometry { get; }
         bool IsGeometryLoaded { get; }
         IGH_GeometricGoo DuplicateGeometry();
-        BoundingBox GetBoundingBox(Transform xform);
-        IGH_GeometricGoo Morph(SpaceMorph xmorph);
         bool LoadGeometry();
-        void ClearCaches();
     }
 }

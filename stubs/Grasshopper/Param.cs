@@ -445,7 +445,6 @@ namespace Grasshopper.Kernel
 
         public bool Hidden { get; set; }
         public bool IsPreviewCapable => true;
-        public BoundingBox ClippingBox => Preview_ComputeClippingBox();
         public void DrawViewportWires(IGH_PreviewArgs args) => Preview_DrawWires(args);
         public void DrawViewportMeshes(IGH_PreviewArgs args) => Preview_DrawMeshes(args);
         public bool IsBakeCapable => !m_data.IsEmpty;

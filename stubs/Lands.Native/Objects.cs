@@ -13,28 +13,23 @@ internal partial class Module1
     internal static unsafe TbDbObjectId AddLandsObject(GarlaViaObject obj, IEnumerable<Guid> documentObjects)
     {
         TbDbObjectId id;
-        lock (landsObjects)
-        {
-            landsObjects.Add(obj);
-            *(ulong*)&id = (ulong)landsObjects.Count;
-            foreach (Guid g in documentObjects)
-                landsDocumentObjects[g] = (ulong)landsObjects.Count;
-        }
+        landsObjects.Add(obj);
+        *(ulong*)&id = (ulong)landsObjects.Count;
+        foreach (Guid g in documentObjects)
+            landsDocumentObjects[g] = (ulong)landsObjects.Count;
         return id;
     }
 
     internal static unsafe GarlaViaObject GetLandsObject(TbDbObjectId id)
     {
         ulong i = *(ulong*)&id;
-        lock (landsObjects)
-            return i > 0 && i <= (ulong)landsObjects.Count ? landsObjects[(int)i - 1] : null;
+        return i > 0 && i <= (ulong)landsObjects.Count ? landsObjects[(int)i - 1] : null;
     }
 
     internal static unsafe TbDbObjectId FindLandsObject(Guid documentObject)
     {
         TbDbObjectId id;
-        lock (landsObjects)
-            *(ulong*)&id = landsDocumentObjects.TryGetValue(documentObject, out ulong i) ? i : 0;
+        *(ulong*)&id = landsDocumentObjects.TryGetValue(documentObject, out ulong i) ? i : 0;
         return id;
     }
 

@@ -28,7 +28,7 @@ internal partial class Module1
 
     static readonly Dictionary<Guid, Terrain> terrains = new Dictionary<Guid, Terrain>();
 
-    static unsafe Terrain Of(_GUID* id) { lock (terrains) return terrains.TryGetValue(*(Guid*)id, out Terrain t) ? t : null; }
+    static unsafe Terrain Of(_GUID* id) { return terrains.TryGetValue(*(Guid*)id, out Terrain t) ? t : null; }
     static unsafe _GUID G(Guid id) => *(_GUID*)&id;
     static unsafe Curve C(ON_Curve* c) => (Interop.CreateFromNativePointer((IntPtr)c) as Curve)?.DuplicateCurve();
     static unsafe ON_Curve* On(Curve c) => (ON_Curve*)Interop.NativeGeometryConstPointer(c);
@@ -77,8 +77,7 @@ internal partial class Module1
         if (!box.IsValid || t.CellX <= 0)
             return G(Guid.Empty);
         Guid id = Guid.NewGuid();
-        lock (terrains)
-            terrains[id] = t;
+        terrains[id] = t;
         if (update)
             Build(t);
         return G(id);

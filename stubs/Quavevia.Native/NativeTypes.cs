@@ -333,7 +333,6 @@ internal static class std
     [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct NativeBlock60 { }
     [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct NativeBlock61 { }
     [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct NativeBlock62 { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct NativeBlock63 { }
     [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct NativeBlock64 { }
     [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct NativeBlock65 { }
     [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct NativeBlock66 { }

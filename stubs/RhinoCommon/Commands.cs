@@ -7,7 +7,6 @@ namespace Rhino.Commands
     public enum Result
     {
         Success = 0,
-        Cancel = 1,
         Nothing = 2,
         Failure = 3,
     }
@@ -47,11 +46,8 @@ namespace Rhino.Commands
         }
 
         public uint UndoSerialNumber { get; }
-        public bool IsBeginRecording => m_kind == Kind.BeginRecording;
         public bool IsEndRecording => m_kind == Kind.EndRecording;
-        public bool IsBeginUndo => m_kind == Kind.BeginUndo;
         public bool IsEndUndo => m_kind == Kind.EndUndo;
-        public bool IsBeginRedo => m_kind == Kind.BeginRedo;
         public bool IsEndRedo => m_kind == Kind.EndRedo;
     }
 

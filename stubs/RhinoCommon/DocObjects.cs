@@ -1,7 +1,6 @@
 // Stand-in for the CAD host's managed SDK (RhinoCommon): document objects, their attributes,
 // layers and the event arguments of the document's events.
 using System;
-using System.Collections.Generic;
 using Rhino.Geometry;
 
 namespace Rhino.DocObjects
@@ -24,38 +23,13 @@ namespace Rhino.DocObjects
 
     public class ObjectAttributes
     {
-        private Dictionary<string, string> m_userStrings = new Dictionary<string, string>();
-
         public Guid ObjectId { get; set; }
         public string Name { get; set; }
         public int LayerIndex { get; set; }
-        public string GetUserString(string key)
-        {
-            string value;
-            return key != null && m_userStrings.TryGetValue(key, out value) ? value : null;
-        }
-
-        public bool SetUserString(string key, string value)
-        {
-            if (string.IsNullOrEmpty(key))
-            {
-                return false;
-            }
-            if (string.IsNullOrEmpty(value))
-            {
-                m_userStrings.Remove(key);
-            }
-            else
-            {
-                m_userStrings[key] = value;
-            }
-            return true;
-        }
 
         public ObjectAttributes Duplicate()
         {
             ObjectAttributes copy = (ObjectAttributes)MemberwiseClone();
-            copy.m_userStrings = new Dictionary<string, string>(m_userStrings);
             return copy;
         }
     }
@@ -83,7 +57,6 @@ namespace Rhino.DocObjects
     {
         public string Name { get; set; }
         public int Index { get; internal set; } = -1;
-        public Guid Id { get; internal set; } = Guid.NewGuid();
         public bool IsVisible { get; set; } = true;
     }
 
@@ -114,7 +87,6 @@ namespace Rhino.DocObjects
     public enum LayerTableEventType
     {
         Added = 0,
-        Modified = 3,
     }
 
     public class LayerTableEventArgs : EventArgs
@@ -130,7 +102,6 @@ namespace Rhino.DocObjects
         public RhinoDoc Document { get; }
         public LayerTableEventType EventType { get; }
         public int LayerIndex { get; }
-        public Layer NewState => LayerIndex >= 0 && LayerIndex < Document.Layers.Count ? Document.Layers[LayerIndex] : null;
         public Layer OldState { get; }
     }
 }

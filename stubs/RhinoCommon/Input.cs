@@ -2,7 +2,6 @@
 // user's picks are the ids in the active document's SelectedObjects list.
 using System;
 using System.Collections.Generic;
-using Rhino.Commands;
 using Rhino.DocObjects;
 using Rhino.Geometry;
 
@@ -27,8 +26,6 @@ namespace Rhino.DocObjects
         }
 
         public Guid ObjectId => m_object.Id;
-        public RhinoObject Object() => m_object;
-        public GeometryBase Geometry() => m_object.Geometry;
     }
 
     public struct ComponentIndex
@@ -41,7 +38,6 @@ namespace Rhino.Input.Custom
     public class GetObject : IDisposable
     {
         private readonly List<ObjRef> m_picked = new List<ObjRef>();
-        private Result m_result = Result.Nothing;
 
         public string CommandPrompt { get; private set; }
         public ObjectType GeometryFilter { get; set; } = ObjectType.AnyObject;
@@ -84,15 +80,12 @@ namespace Rhino.Input.Custom
             if (m_picked.Count == 0 || m_picked.Count < minimumNumber)
             {
                 m_picked.Clear();
-                m_result = Result.Cancel;
                 return GetResult.Cancel;
             }
-            m_result = Result.Success;
             return GetResult.Object;
         }
 
         public ObjRef Object(int index) => m_picked[index];
-        public Result CommandResult() => m_result;
 
         public void Dispose()
         {

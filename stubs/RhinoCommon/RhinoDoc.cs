@@ -12,23 +12,12 @@ namespace Rhino
 {
     public class DocumentOpenEventArgs : EventArgs
     {
-        internal DocumentOpenEventArgs(RhinoDoc doc, string fileName, bool merge, bool reference)
-        {
-            Document = doc;
-            FileName = fileName;
-            Merge = merge;
-            Reference = reference;
-        }
-
-        public RhinoDoc Document { get; }
-        public string FileName { get; }
         public bool Merge { get; }
         public bool Reference { get; }
     }
 
     public partial class RhinoDoc
     {
-        private static readonly Dictionary<string, RhinoDoc> s_open = new Dictionary<string, RhinoDoc>(StringComparer.OrdinalIgnoreCase);
         private readonly Stack<UndoRecord> m_undo = new Stack<UndoRecord>();
         private readonly Stack<UndoRecord> m_redo = new Stack<UndoRecord>();
         private UndoRecord m_recording;
@@ -52,7 +41,6 @@ namespace Rhino
 
         public ObjectTable Objects { get; }
         public LayerTable Layers { get; }
-        public string Path { get; private set; }
         public double ModelAbsoluteTolerance { get; set; } = 0.001;
 
         // Ids of the objects the user has picked; GetObject answers from this list.
@@ -61,22 +49,6 @@ namespace Rhino
         public ObjectAttributes CreateDefaultAttributes()
         {
             return new ObjectAttributes { LayerIndex = Layers.CurrentLayerIndex };
-        }
-
-        // Opens the named model: a model already open is returned as it is; otherwise a new empty
-        // model with that path becomes the active document and EndOpenDocument is raised.
-        public static RhinoDoc Open(string filePath, out bool wasAlreadyOpen)
-        {
-            RhinoDoc doc;
-            wasAlreadyOpen = s_open.TryGetValue(filePath, out doc);
-            if (!wasAlreadyOpen)
-            {
-                doc = new RhinoDoc { Path = filePath };
-                s_open[filePath] = doc;
-                ActiveDoc = doc;
-                EndOpenDocument?.Invoke(doc, new DocumentOpenEventArgs(doc, filePath, false, false));
-            }
-            return doc;
         }
 
         public uint BeginUndoRecord(string description)
@@ -247,8 +219,6 @@ namespace Rhino.DocObjects.Tables
         {
             m_doc = doc;
         }
-
-        public int Count => m_layers.Count;
         public Layer this[int index] => m_layers[index];
 
         public int CurrentLayerIndex { get; private set; }
@@ -271,20 +241,6 @@ namespace Rhino.DocObjects.Tables
         {
             Layer found = m_layers.Find(l => string.Equals(l.Name, layerName, StringComparison.OrdinalIgnoreCase));
             return found == null ? -1 : found.Index;
-        }
-
-        public bool Modify(Layer newSettings, int layerIndex, bool quiet)
-        {
-            if (newSettings == null || layerIndex < 0 || layerIndex >= m_layers.Count)
-            {
-                return false;
-            }
-            Layer layer = m_layers[layerIndex];
-            Layer old = new Layer { Name = layer.Name, IsVisible = layer.IsVisible, Index = layer.Index, Id = layer.Id };
-            layer.Name = newSettings.Name;
-            layer.IsVisible = newSettings.IsVisible;
-            m_doc.OnLayer(new LayerTableEventArgs(m_doc, LayerTableEventType.Modified, layerIndex, old));
-            return true;
         }
 
         public IEnumerator<Layer> GetEnumerator() => m_layers.GetEnumerator();

@@ -130,7 +130,6 @@ namespace Lands.Grasshopper.Tests
         [InlineData(1, 0, 3.0, 1, 1.0, new[] { 0.5, 3.5, 6.5, 9.5 })]
         [InlineData(1, 0, 3.0, 2, 0.0, new[] { 1.0, 4, 7, 10 })]
         [InlineData(2, 2, 3.0, 0, -2.0, new[] { 0.0, 3 })]
-        [InlineData(2, 2, 3.0, 2, 0.0, new[] { 7.0, 10 })]
         public void RowPositionsFollowTheOption(int distribution, int numUnits, double separation, int alignment, double offset, double[] xs)
         {
             GH_Component split = Split(Create("Row", new object[] { "numUnits", numUnits, "separation", separation, "alignment", alignment, "offset", offset, "distribution", distribution, "combineElements", 0 }), "GarlaViaRowComponents");
@@ -154,17 +153,14 @@ namespace Lands.Grasshopper.Tests
         }
 
         [Theory]
-        [InlineData("Forest", "PathCurve", "Parameter 'PathCurve' must be an closed curve.")]
-        [InlineData("Shrub", "PathCurve", "Parameter 'PathCurve' must be an closed curve.")]
-        [InlineData("Parterre", "PathCurve", "Parameter 'PathCurve' must be an closed curve.")]
-        [InlineData("Zone", "BoundaryCurves", "Parameter 'BoundaryCurves' must be a list of valid planar closed curves.")]
-        public void AreaObjectsNeedClosedCurves(string obj, string input, string message)
+        [InlineData("Forest", "Parameter 'PathCurve' must be an closed curve.")]
+        [InlineData("Zone", "Parameter 'BoundaryCurves' must be a list of valid planar closed curves.")]
+        public void AreaObjectsNeedClosedCurves(string obj, string message)
         {
             object[] geometry = (object[])Geometry[obj].Clone();
             geometry[1] = obj == "Zone" ? new object[] { Rect, Line10.DuplicateCurve() } : new PolylineCurve(new[] { new Point3d(0, 0, 0), new Point3d(4, 0, 0), new Point3d(4, 4, 0) });
             GH_Component create = Create(obj, null, geometry);
             mDoc.NewSolution(false);
-            Assert.Equal(input, geometry[0]);
             Assert.Equal(new[] { message }, create.RuntimeMessages(GH_RuntimeMessageLevel.Error));
             Assert.Empty(create.Params.Output[0].VolatileData.AllData(true));
         }

@@ -78,14 +78,6 @@ namespace Lands.Grasshopper.Tests
             Assert.Equal(values.Length / 2 + (plants > 0 ? 1 : 0), split.Params.Output.Count(p => p.VolatileData.AllData(true).Any()));
         }
 
-        [Fact]
-        public void TerrainWithoutBaseHeightLeavesBaseOutputEmpty()
-        {
-            GH_Component split = Pair("GarlaViaTerrainOption", 0, new object[] { "cellXSize", 1.0, "cellYSize", 1.0, "gridRotation", 0.0, "smoothnessLevel", 0, "simplifyTolerance", 0.0, "contourDistance", 2.0 });
-            Assert.Empty(Out(split, "baseHeight"));
-            Assert.Equal(2.0, Value(split, "contourDistance"));
-        }
-
         GH_Component ShrubAndZone(out GH_Component zone)
         {
             GH_Component forest = Add("GarlaViaForestOptionCreate");

@@ -1,3 +1,4 @@
+using Quavevia.Grasshopper.Types;
 using Grasshopper.Kernel.Types;
 using Rhino.Geometry;
 using System.Collections.Generic;
@@ -80,5 +81,83 @@ namespace Lands.Grasshopper.Components
         }
 
         protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GarlaViaZoneComponents"); } }
+    }
+
+    public class GarlaViaZoneOptionCreate:GarlaViaComponent
+    {
+        public GarlaViaZoneOptionCreate() : base("GarlaViaZoneOptionCreate", "GarlaViaZoneOptionCreate", "GarlaViaZoneOptionCreate", "Lands.Grasshopper", "GarlaViaZoneOption")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddParameter(new TB_HatchOptionParam(), "hatchOption", "hatchOption", "hatchOption", GH_ParamAccess.item);
+            pManager[pManager.ParamCount - 1].Optional = true;
+            pManager.AddParameter(new TB_TextOptionParam(), "textOption", "textOption", "textOption", GH_ParamAccess.item);
+            pManager[pManager.ParamCount - 1].Optional = true;
+            pManager.AddIntegerParameter("textAlign", "textAlign", "textAlign", GH_ParamAccess.item);
+            pManager.AddBooleanParameter("includeArea", "includeArea", "includeArea", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaZoneOptionParam(), "GarlaViaZoneOption", "GarlaViaZoneOption", "GarlaViaZoneOption", GH_ParamAccess.item);
+        }
+
+        protected override unsafe void SolveInstance(IGH_DataAccess DA)
+        {
+            // Inputs follow the outputs of the twin component; the option is made only when every required one was read.
+            bool read = true;
+            TB_HatchOption hatchOption = null;
+            GetDataOptionOpt(DA, 0, ref hatchOption);
+            TB_TextOption textOption = null;
+            GetDataOptionOpt(DA, 1, ref textOption);
+            int textAlign = 0;
+            read &= GetDataInteger(DA, 2, int.MinValue, int.MaxValue, &textAlign);
+            bool includeArea = false;
+            read &= GetDataBoolean(DA, 3, &includeArea);
+            if (!read) return;
+            DA.SetData(0, new GarlaViaZoneOption(hatchOption, textOption, (ContentAlignment)textAlign, includeArea));
+        }
+
+        public override Guid ComponentGuid { get { return new Guid("{bcf32399-7e49-4b81-84e8-5c47be2eac02}"); } }
+        protected override Bitmap Icon { get { return Module1.GetResourceBitmap("GarlaViaZoneOptions"); } }
+    }
+    public class GarlaViaZoneOptionComponents : GarlaViaComponent
+    {
+        public GarlaViaZoneOptionComponents() : base("GarlaViaZoneOptionComponents", "GarlaViaZoneOptionComponents", "GarlaViaZoneOptionComponents", "Lands.Grasshopper", "GarlaViaZoneOption")
+        {
+        }
+
+        protected override void RegisterInputParamsBasic(GH_InputParamManager pManager)
+        {
+            pManager.AddParameter(new GarlaViaZoneOptionParam(), "GarlaViaZoneOption", "GarlaViaZoneOption", "GarlaViaZoneOption", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+        {
+            pManager.AddParameter(new TB_HatchOptionParam(), "hatchOption", "hatchOption", "hatchOption", GH_ParamAccess.item);
+            pManager.AddParameter(new TB_TextOptionParam(), "textOption", "textOption", "textOption", GH_ParamAccess.item);
+            pManager.AddIntegerParameter("textAlign", "textAlign", "textAlign", GH_ParamAccess.item);
+            pManager.AddBooleanParameter("includeArea", "includeArea", "includeArea", GH_ParamAccess.item);
+        }
+
+        public override Guid ComponentGuid { get { return new Guid("{883082e2-e14d-4034-b0cf-112179e01334}"); } }
+
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            GarlaViaZoneOption goo = null;
+            if (!GetDataOption(DA, 0, ref goo)) return;
+
+            // Hatch and text options go straight through DA.SetData rather than a typed helper.
+            DA.SetData(0, goo.hatchOption());
+            DA.SetData(1, goo.textOption());
+            // The alignment enum is sent as its integer value, so reordering the enum changes what
+            // downstream components receive.
+            SetDataInteger(DA, 2, (int)goo.textAlign());
+            SetDataBoolean(DA, 3, goo.includeArea());
+        }
+
+        protected override System.Drawing.Bitmap Icon { get { return Module1.GetResourceBitmap("GarlaViaZoneOptionsComponents"); } }
     }
 }

@@ -47,15 +47,6 @@ namespace Rhino.Geometry
 
         public override BoundingBox GetBoundingBox(bool accurate) => new BoundingBox(Loop);
 
-        public override bool Transform(Transform xform)
-        {
-            for (int i = 0; i < Loop.Count; i++)
-            {
-                Loop[i] = xform * Loop[i];
-            }
-            return true;
-        }
-
         protected override GeometryBase DuplicateShape() => new BrepFace(Loop);
     }
 
@@ -154,15 +145,6 @@ namespace Rhino.Geometry
             return box;
         }
 
-        public override bool Transform(Transform xform)
-        {
-            foreach (BrepFace f in Faces)
-            {
-                f.Transform(xform);
-            }
-            return true;
-        }
-
         protected override GeometryBase DuplicateShape()
         {
             Brep copy = new Brep();
@@ -222,27 +204,11 @@ namespace Rhino.Geometry
             return box;
         }
 
-        public override bool Transform(Transform xform)
-        {
-            Point3d tip = xform * (m_profile[0] + PathVector);
-            for (int i = 0; i < m_profile.Count; i++)
-            {
-                m_profile[i] = xform * m_profile[i];
-            }
-            PathVector = tip - m_profile[0];
-            return true;
-        }
-
         protected override GeometryBase DuplicateShape() => new Extrusion(m_profile, PathVector, IsCapped);
     }
 
     public struct MeshFace
     {
-        public MeshFace(int a, int b, int c)
-            : this(a, b, c, c)
-        {
-        }
-
         public MeshFace(int a, int b, int c, int d)
         {
             A = a;
@@ -287,15 +253,6 @@ namespace Rhino.Geometry
 
         public override BoundingBox GetBoundingBox(bool accurate) => new BoundingBox(Vertices);
 
-        public override bool Transform(Transform xform)
-        {
-            for (int i = 0; i < Vertices.Count; i++)
-            {
-                Vertices[i] = xform * Vertices[i];
-            }
-            return true;
-        }
-
         protected override GeometryBase DuplicateShape()
         {
             Mesh copy = new Mesh();
@@ -314,11 +271,8 @@ namespace Rhino.Geometry
             m_net = net;
         }
 
-        public static SubD CreateFromMesh(Mesh mesh) => mesh == null ? null : new SubD(mesh.DuplicateMesh());
-
         public override ObjectType ObjectType => ObjectType.SubD;
         public override BoundingBox GetBoundingBox(bool accurate) => m_net.GetBoundingBox(accurate);
-        public override bool Transform(Transform xform) => m_net.Transform(xform);
         protected override GeometryBase DuplicateShape() => new SubD(m_net.DuplicateMesh());
     }
 }
@@ -354,12 +308,6 @@ namespace Rhino.Geometry.Collections
 
         public int Count => m_points.Count;
 
-        public Point3d this[int index]
-        {
-            get => m_points[index];
-            set => m_points[index] = value;
-        }
-
         public int Add(double x, double y, double z) => Add(new Point3d(x, y, z));
 
         public int Add(Point3d vertex)
@@ -377,7 +325,6 @@ namespace Rhino.Geometry.Collections
         private readonly List<MeshFace> m_faces = new List<MeshFace>();
 
         public int Count => m_faces.Count;
-        public int AddFace(int a, int b, int c) => AddFace(new MeshFace(a, b, c));
         public int AddFace(int a, int b, int c, int d) => AddFace(new MeshFace(a, b, c, d));
 
         public int AddFace(MeshFace face)

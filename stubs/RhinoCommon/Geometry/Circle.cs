@@ -36,20 +36,6 @@ namespace Rhino.Geometry
             }
         }
 
-        public bool Transform(Transform xform)
-        {
-            double scale;
-            if (!xform.IsSimilarity(out scale))
-            {
-                return false;
-            }
-            Plane p = Plane;
-            p.Transform(xform);
-            Plane = p;
-            Radius *= scale;
-            return true;
-        }
-
         public override string ToString() => string.Format(CultureInfo.InvariantCulture, "Circle(C={0}, R={1})", Center, Radius);
     }
 
@@ -121,30 +107,11 @@ namespace Rhino.Geometry
             return Plane.PointAt(Radius * Math.Cos(t), Radius * Math.Sin(t));
         }
 
-        public bool Transform(Transform xform)
-        {
-            Circle c = new Circle(Plane, Radius);
-            if (!c.Transform(xform))
-            {
-                return false;
-            }
-            Plane = c.Plane;
-            Radius = c.Radius;
-            return true;
-        }
-
         public override string ToString() => string.Format(CultureInfo.InvariantCulture, "Arc(C={0}, R={1}, A={2})", Center, Radius, Angle);
     }
 
     public struct Rectangle3d
     {
-        public Rectangle3d(Plane plane, Interval x, Interval y)
-        {
-            Plane = plane;
-            X = x;
-            Y = y;
-        }
-
         public Plane Plane { get; set; }
         public Interval X { get; set; }
         public Interval Y { get; set; }
@@ -174,14 +141,6 @@ namespace Rhino.Geometry
 
     public struct Box
     {
-        public Box(Plane basePlane, Interval xSize, Interval ySize, Interval zSize)
-        {
-            Plane = basePlane;
-            X = xSize;
-            Y = ySize;
-            Z = zSize;
-        }
-
         public Box(BoundingBox bbox)
         {
             Plane = Plane.WorldXY;

@@ -63,11 +63,7 @@ namespace Rhino.Geometry
             return true;
         }
 
-        public bool IsPlanar() => IsPlanar(ZeroTolerance);
-
         public bool IsPlanar(double tolerance) => TryGetPlane(out Plane _, tolerance);
-
-        public bool TryGetPlane(out Plane plane) => TryGetPlane(out plane, ZeroTolerance);
 
         // A linear curve lies in many planes; the one returned contains the line.
         public virtual bool TryGetPlane(out Plane plane, double tolerance)
@@ -110,29 +106,6 @@ namespace Rhino.Geometry
             for (int i = includeEnds ? 0 : 1; i <= last; i++)
             {
                 result.Add(FromNatural(NaturalAtLength(total * i / segmentCount)));
-            }
-            return result.ToArray();
-        }
-
-        // Parameters every segmentLength along the curve; the start is included with includeEnds,
-        // the end only when it falls on a multiple of the length.
-        public double[] DivideByLength(double segmentLength, bool includeEnds)
-        {
-            double total = GetLength();
-            if (segmentLength <= 0 || segmentLength > total)
-            {
-                return null;
-            }
-            List<double> result = new List<double>();
-            int count = (int)Math.Floor(total / segmentLength + 1e-9);
-            for (int i = includeEnds ? 0 : 1; i <= count; i++)
-            {
-                double len = Math.Min(total, i * segmentLength);
-                if (i > 0 && IsClosed && Math.Abs(len - total) <= 1e-9 * total)
-                {
-                    break;
-                }
-                result.Add(FromNatural(NaturalAtLength(len)));
             }
             return result.ToArray();
         }
@@ -217,14 +190,6 @@ namespace Rhino.Geometry
         internal override double LengthAtNatural(double s) => s;
         internal override double NaturalAtLength(double length) => length;
 
-        public override bool Transform(Transform xform)
-        {
-            Line l = Line;
-            l.Transform(xform);
-            Line = l;
-            return true;
-        }
-
         protected override GeometryBase DuplicateShape() => CopyDomain(new LineCurve(Line));
         public override string ToString() => "Line-like Curve";
     }
@@ -245,15 +210,6 @@ namespace Rhino.Geometry
         internal override Point3d PointAtNatural(double s) => ToPolyline().PointAt(s);
         internal override double LengthAtNatural(double s) => LengthAlong(m_points, s);
         internal override double NaturalAtLength(double length) => ParameterAlong(m_points, length);
-
-        public override bool Transform(Transform xform)
-        {
-            for (int i = 0; i < m_points.Count; i++)
-            {
-                m_points[i] = xform * m_points[i];
-            }
-            return true;
-        }
 
         protected override GeometryBase DuplicateShape() => CopyDomain(new PolylineCurve(m_points));
         public override string ToString() => "Polyline Curve";
@@ -302,18 +258,6 @@ namespace Rhino.Geometry
         }
 
         public override BoundingBox GetBoundingBox(bool accurate) => Arc.BoundingBox;
-
-        // Arcs stay arcs only under rotation, translation, mirror and uniform scale.
-        public override bool Transform(Transform xform)
-        {
-            Arc a = Arc;
-            if (!a.Transform(xform))
-            {
-                return false;
-            }
-            Arc = a;
-            return true;
-        }
 
         protected override GeometryBase DuplicateShape() => CopyDomain(new ArcCurve(Arc));
         public override string ToString() => IsCompleteCircle ? "Circle Curve" : "Arc Curve";

@@ -37,8 +37,6 @@ namespace Rhino.Geometry
 
         public abstract BoundingBox GetBoundingBox(bool accurate);
 
-        public abstract bool Transform(Transform xform);
-
         // Deep copy, user strings included.
         public GeometryBase Duplicate()
         {
@@ -60,12 +58,6 @@ namespace Rhino.Geometry
         public Point3d Location { get; set; }
         public override ObjectType ObjectType => ObjectType.Point;
         public override BoundingBox GetBoundingBox(bool accurate) => new BoundingBox(Location, Location);
-
-        public override bool Transform(Transform xform)
-        {
-            Location = xform * Location;
-            return true;
-        }
 
         protected override GeometryBase DuplicateShape() => new Point(Location);
         public override string ToString() => Location.ToString();

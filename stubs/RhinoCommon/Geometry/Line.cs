@@ -18,7 +18,6 @@ namespace Rhino.Geometry
         public Point3d To { get; set; }
         public double Length => From.DistanceTo(To);
         public Vector3d Direction => To - From;
-        public bool IsValid => From.IsValid && To.IsValid && From != To;
         public BoundingBox BoundingBox => new BoundingBox(new[] { From, To });
 
         public Point3d PointAt(double t)
@@ -43,17 +42,6 @@ namespace Rhino.Geometry
             return point.DistanceTo(PointAt(t));
         }
 
-        public bool Transform(Transform xform)
-        {
-            From = xform * From;
-            To = xform * To;
-            return true;
-        }
-
-        public static bool operator ==(Line a, Line b) => a.From == b.From && a.To == b.To;
-        public static bool operator !=(Line a, Line b) => !(a == b);
-        public override bool Equals(object obj) => obj is Line l && this == l;
-        public override int GetHashCode() => From.GetHashCode() ^ (To.GetHashCode() * 397);
         public override string ToString() => string.Format(CultureInfo.InvariantCulture, "{0},{1}", From, To);
     }
 

@@ -60,23 +60,6 @@ namespace Rhino.Geometry
             return (point - Origin) * ZAxis;
         }
 
-        public bool Transform(Transform xform)
-        {
-            Point3d o = xform * Origin;
-            Vector3d x = xform * (Origin + XAxis) - o;
-            Vector3d y = xform * (Origin + YAxis) - o;
-            if (x.IsZero || y.IsZero)
-            {
-                return false;
-            }
-            this = new Plane(o, x, y);
-            return true;
-        }
-
-        public static bool operator ==(Plane a, Plane b) => a.Origin == b.Origin && a.XAxis == b.XAxis && a.YAxis == b.YAxis && a.ZAxis == b.ZAxis;
-        public static bool operator !=(Plane a, Plane b) => !(a == b);
-        public override bool Equals(object obj) => obj is Plane p && this == p;
-        public override int GetHashCode() => Origin.GetHashCode() ^ XAxis.GetHashCode() ^ YAxis.GetHashCode();
         public override string ToString() => string.Format(CultureInfo.InvariantCulture, "Origin={0} XAxis={1}, YAxis={2}, ZAxis={3}", Origin, XAxis, YAxis, ZAxis);
 
         // Plane through points (Newell's normal); false when they are collinear or fewer than three.
@@ -135,10 +118,6 @@ namespace Rhino.Geometry
         public double NormalizedParameterAt(double intervalParameter) => T1 == T0 ? 0.0 : (intervalParameter - T0) / (T1 - T0);
         public bool IncludesParameter(double t) => t >= Min && t <= Max;
 
-        public static bool operator ==(Interval a, Interval b) => a.T0 == b.T0 && a.T1 == b.T1;
-        public static bool operator !=(Interval a, Interval b) => !(a == b);
-        public override bool Equals(object obj) => obj is Interval i && this == i;
-        public override int GetHashCode() => T0.GetHashCode() ^ (T1.GetHashCode() * 397);
         public override string ToString() => string.Format(CultureInfo.InvariantCulture, "{0},{1}", T0, T1);
     }
 

@@ -95,13 +95,6 @@ namespace Rhino.Geometry
             return t;
         }
 
-        public static Transform Scale(Point3d anchor, double scaleFactor)
-        {
-            Transform s = new Transform(scaleFactor);
-            s.M33 = 1.0;
-            return Translation((Vector3d)anchor) * s * Translation(-(Vector3d)anchor);
-        }
-
         // Rotation by angle (radians, counter-clockwise about the axis) around the axis through center.
         public static Transform Rotation(double angleRadians, Vector3d rotationAxis, Point3d rotationCenter)
         {
@@ -124,19 +117,6 @@ namespace Rhino.Geometry
             r.M21 = t * a.Y * a.Z + s * a.X;
             r.M22 = t * a.Z * a.Z + c;
             return Translation((Vector3d)rotationCenter) * r * Translation(-(Vector3d)rotationCenter);
-        }
-
-        // True when the upper 3x3 block maps unit axes to orthogonal axes of one common length.
-        internal bool IsSimilarity(out double scale)
-        {
-            Vector3d x = this * Vector3d.XAxis;
-            Vector3d y = this * Vector3d.YAxis;
-            Vector3d z = this * Vector3d.ZAxis;
-            scale = x.Length;
-            double tol = 1e-9 * Math.Max(1.0, scale);
-            return M30 == 0 && M31 == 0 && M32 == 0 && M33 == 1 && scale > 0
-                && Math.Abs(y.Length - scale) <= tol && Math.Abs(z.Length - scale) <= tol
-                && Math.Abs(x * y) <= tol * scale && Math.Abs(y * z) <= tol * scale && Math.Abs(x * z) <= tol * scale;
         }
 
         public static Transform operator *(Transform a, Transform b)

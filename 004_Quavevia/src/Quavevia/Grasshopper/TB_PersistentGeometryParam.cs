@@ -33,9 +33,7 @@ namespace Quavevia.Grasshopper
     // Picks one object of the parameter's class from the document and references it.
     protected override unsafe GH_GetterResult Prompt_Singular(ref T value)
     {
-      Types.TB_Entity entity = InstantiateT() as Types.TB_Entity;
-      if (entity == null)
-        return base.Prompt_Singular(ref value);
+      Types.TB_Entity entity = (Types.TB_Entity)(object)InstantiateT();
       using (TB_CustomGetObject go = new TB_CustomGetObject(new TbRxClass*[] { entity.ObjectClass }))
       {
         if (go.Get() != Rhino.Input.GetResult.Object)

@@ -304,7 +304,7 @@ namespace Quavevia.Grasshopper.Types
         #endregion
 
         /// <summary>
-        /// Write-only. Write saves the handle under "RefHandle" and Read restores it through this
+        /// Write saves the handle under "RefHandle" and Read restores it through this
         /// setter, so the Guid is rebuilt from the handle each time the object is read.
         /// </summary>
         public ulong ReferenceHandle
