@@ -482,7 +482,11 @@ namespace GrasshopperHost
             {
                 foreach (object item in value as List<object> ?? new List<object> { value })
                 {
-                    if (GH_Convert.ToGoo(item) is IGH_BakeAwareData bakeable && bakeable.BakeGeometry(doc, doc.CreateDefaultAttributes(), out Guid id))
+                    if (item is Rhino.Geometry.TextEntity text)
+                    {
+                        s_last.Add(doc.Objects.Add(text, doc.CreateDefaultAttributes()));
+                    }
+                    else if (GH_Convert.ToGoo(item) is IGH_BakeAwareData bakeable && bakeable.BakeGeometry(doc, doc.CreateDefaultAttributes(), out Guid id))
                     {
                         s_last.Add(id);
                     }

@@ -160,6 +160,8 @@ namespace GrasshopperHost
                 case "circle":
                     Point3d center = Point();
                     return new Circle(center, Number());
+                case "text":
+                    return new TextEntity { PlainText = (string)Value(), Plane = new Plane(Point(), Vector3d.ZAxis) };
             }
             if (int.TryParse(word, NumberStyles.Integer, CultureInfo.InvariantCulture, out int i))
             {

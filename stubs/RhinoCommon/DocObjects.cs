@@ -14,6 +14,7 @@ namespace Rhino.DocObjects
         Surface = 8,
         Brep = 0x10,
         Mesh = 0x20,
+        Annotation = 0x200,
         InstanceReference = 0x1000,
         Hatch = 0x10000,
         SubD = 0x40000,

@@ -204,6 +204,10 @@ namespace Quavevia.Grasshopper.Tests
             TB_BlockParam bp = Add<TB_BlockParam>();
             Rhino.UI.Dialogs.Answers.Enqueue("dot");
             Click(bp, "Set one TB_Block");
+            Guid text = RhinoDoc.ActiveDoc.Objects.Add(new TextEntity { PlainText = "Gate", Plane = Plane.WorldXY }, RhinoDoc.ActiveDoc.CreateDefaultAttributes());
+            TB_TextParam tp = Add<TB_TextParam>();
+            RhinoDoc.ActiveDoc.SelectedObjects.Add(text);
+            Click(tp, "Set one Text");
             GH_Chunk chunk = new GH_Chunk("Param", 0);
             hp.Write(chunk);
             TB_HatchParam copy = Add<TB_HatchParam>();
@@ -212,6 +216,9 @@ namespace Quavevia.Grasshopper.Tests
             Assert.Equal(ids[0], ((TB_Hatch)Out(copy).Single()).ReferenceID);
             Assert.Equal(4, ((TB_Hatch)Out(copy).Single()).BoundaryCurvesAll()[0].GetBoundingBox(true).Max.X);
             Assert.Equal("Dot", Out(bp).Single().ToString());
+            Assert.Equal(text, ((TB_Text)Out(tp).Single()).ReferenceID);
+            tp.BakeGeometry(RhinoDoc.ActiveDoc, ids);
+            Assert.Equal("Gate", ((TextEntity)RhinoDoc.ActiveDoc.Objects.Find(ids.Last()).Geometry).PlainText);
         }
 
         class Picker : TB_ContextualEntityParam<TB_Entity>

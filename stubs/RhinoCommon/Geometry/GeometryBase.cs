@@ -63,6 +63,18 @@ namespace Rhino.Geometry
         public override string ToString() => Location.ToString();
     }
 
+    // A text placed in the model: its text and insertion plane.
+    public class TextEntity : GeometryBase
+    {
+        public string PlainText { get; set; }
+        public Plane Plane { get; set; }
+        public override ObjectType ObjectType => ObjectType.Annotation;
+        public override BoundingBox GetBoundingBox(bool accurate) => new BoundingBox(Plane.Origin, Plane.Origin);
+
+        protected override GeometryBase DuplicateShape() => new TextEntity { PlainText = PlainText, Plane = Plane };
+        public override string ToString() => PlainText;
+    }
+
     public abstract class SpaceMorph
     {
     }

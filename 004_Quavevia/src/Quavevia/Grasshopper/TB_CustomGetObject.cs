@@ -36,10 +36,10 @@ namespace Quavevia.Grasshopper
       }
     }
 
-    // Only hatches and block instances of the document have classes of their own here.
+    // Only hatches, block instances and texts of the document have classes of their own here.
     public override bool CustomGeometryFilter(Rhino.DocObjects.RhinoObject rhObject, Rhino.Geometry.GeometryBase geometry, Rhino.DocObjects.ComponentIndex componentIndex)
     {
-      TbRxClass* objectClass = geometry is Rhino.Geometry.Hatch ? Types.TB_Hatch.Class : geometry is Rhino.Geometry.InstanceReferenceGeometry ? Types.TB_BlockReference.Class : null;
+      TbRxClass* objectClass = geometry is Rhino.Geometry.Hatch ? Types.TB_Hatch.Class : geometry is Rhino.Geometry.InstanceReferenceGeometry ? Types.TB_BlockReference.Class : geometry is Rhino.Geometry.TextEntity ? Types.TB_Text.Class : null;
       foreach (TbRxClass* approved in mObjectClasses)
         if (objectClass != null && Module1.pje(objectClass, approved))
           return true;

@@ -692,7 +692,7 @@ namespace Quavevia.Grasshopper.Types
         public ContentAlignment attachment;
     }
     
-    public class TB_Text : TB_Entity
+    public partial class TB_Text : TB_Entity
     {
         public override unsafe TbRxClass* ObjectClass
         {

@@ -200,6 +200,27 @@ namespace Quavevia.Grasshopper.Types
         }
     }
 
+    // A text taken from the document keeps a copy of it.
+    public partial class TB_Text
+    {
+        private TextEntity mText;
+
+        public override BoundingBox Boundingbox => mText == null ? BoundingBox.Empty : mText.GetBoundingBox(true);
+
+        public override bool LoadGeometry(RhinoDoc pDoc)
+        {
+            RhinoObject o = mReferenceID == Guid.Empty || pDoc == null ? null : pDoc.Objects.Find(mReferenceID);
+            mText = o == null ? mText : o.Geometry as TextEntity;
+            return mText != null;
+        }
+
+        public override bool BakeGeometry(RhinoDoc doc, ObjectAttributes att, out Guid obj_guid)
+        {
+            obj_guid = mText == null ? Guid.Empty : doc.Objects.Add(mText.Duplicate(), att);
+            return obj_guid != Guid.Empty;
+        }
+    }
+
     public partial class TB_Hatch
     {
         protected System.Collections.Generic.List<Rhino.Geometry.Curve> mOuterCurves;
