@@ -254,8 +254,6 @@ namespace Grasshopper.Kernel
     {
         public virtual string Name => GetType().Assembly.GetName().Name;
         public virtual string Version => GetType().Assembly.GetName().Version.ToString();
-        public virtual string Description => "";
-        public virtual Guid Id => Guid.Empty;
     }
 
     public class GH_ComponentServer
