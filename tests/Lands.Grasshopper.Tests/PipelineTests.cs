@@ -82,6 +82,17 @@ namespace Lands.Grasshopper.Tests
         }
 
         [Fact]
+        public void PipelineListsABakedTerrainAtOnce()
+        {
+            GH_Component terrain = new GarlaViaTerrainCreate();
+            mDoc.AddObject(terrain, false);
+            Set(terrain.Params.Input[0], new Point3d(0, 0, 0), new Point3d(20, 0, 2), new Point3d(10, 10, 8));
+            mDoc.AddObject(mPipe, true);
+            List<Guid> ids = Bake(terrain);
+            Assert.Equal(new[] { "GarlaViaTerrain " + ids.Single() }, Collected());
+        }
+
+        [Fact]
         public void PipelineFollowsAddsAndDeletesAtTheEndOfTheirUndoRecord()
         {
             GH_Component plant = Create<GarlaViaPlantCreate, GarlaViaPlantOptionCreate>(new object[] { new Point3d(2, 3, 0) });

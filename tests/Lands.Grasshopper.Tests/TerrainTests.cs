@@ -129,6 +129,22 @@ namespace Lands.Grasshopper.Tests
             Assert.Equal(388, Faces(Terrain(hole).Mesh()));
         }
 
+        // Re-solving one component alone, or two components on one input, must not see each other's changes.
+        [Fact]
+        public void EachComponentChangesItsOwnCopyOfTheTerrain()
+        {
+            GH_Component create = Add<GarlaViaTerrainCreate>(null, "LevelPoints", Points.Cast<object>().ToArray());
+            GH_Component divide = Add<GarlaViaTerrainDivide>(create, "DivisionCurves", Square(0, 0, 10, 10));
+            GH_Component hole = Add<GarlaViaTerrainHole>(create, "Curve", Square(2, 2, 6, 5)), other = Add<GarlaViaTerrainHole>(create, "Curve", Square(12, 12, 16, 16));
+            Solve(divide);
+            Set(In(divide, "DivisionCurves"), Square(10, 10, 20, 15));
+            In(divide, "DivisionCurves").ExpireSolution(false);
+            mDoc.NewSolution(false);
+            Assert.Equal(50, Faces(((GH_Mesh)Out(divide, "DivisionMeshes").Single()).Value));
+            Assert.Equal(new[] { 388, 384, 400 }, new[] { hole, other, create }.Select(c => Faces(Terrain(c).Mesh())));
+            Assert.Empty(Terrain(create).DivisionCurves());
+        }
+
         [Fact]
         public void EarthMovingListsTheOperationsAndRemovesThemByIndex()
         {

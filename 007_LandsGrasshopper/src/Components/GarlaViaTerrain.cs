@@ -128,6 +128,7 @@ namespace Lands.Grasshopper.Components
             GarlaViaTerrain terrain = null;
             Curve boundary = null;
             if (!GetDataLaObject(DA, 0, ref terrain)) return;
+            terrain = terrain.Copy();
             DA.GetData(1, ref boundary);
             if (!terrain.SetBoundaryCurve(boundary) && boundary != null)
                 AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, "Failed to collect 'BoundaryCurve' parameter.");
@@ -168,6 +169,7 @@ namespace Lands.Grasshopper.Components
             List<Curve> curves = new List<Curve>();
             List<int> removed = new List<int>();
             if (!GetDataLaObject(DA, 0, ref terrain)) return;
+            terrain = terrain.Copy();
             DA.GetDataList(1, curves);
             DA.GetDataList(2, removed);
             foreach (int index in removed.Distinct().OrderByDescending(i => i))
@@ -212,6 +214,7 @@ namespace Lands.Grasshopper.Components
             Curve curve = null;
             double slopeAngle = 0;
             if (!GetDataLaObject(DA, 0, ref terrain) || !GetDataCurveClosed(DA, 1, ref curve) || !GetDataNumber(DA, 2, &slopeAngle)) return;
+            terrain = terrain.Copy();
             terrain.AddCutAndFill(curve, slopeAngle);
             DA.SetData(0, terrain);
         }

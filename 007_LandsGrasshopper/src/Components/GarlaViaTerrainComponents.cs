@@ -146,6 +146,7 @@ namespace Lands.Grasshopper.Components
             Curve curve = null;
             double pathWidth = 0, slopeAngle = 0;
             if (!GetDataLaObject(DA, 0, ref terrain) || !GetDataCurve(DA, 1, ref curve) || !GetDataNumberPositive(DA, 2, &pathWidth) || !GetDataNumber(DA, 3, &slopeAngle)) return;
+            terrain = terrain.Copy();
             terrain.AddPath(curve, pathWidth, slopeAngle);
             DA.SetData(0, terrain);
         }
@@ -176,6 +177,7 @@ namespace Lands.Grasshopper.Components
             GarlaViaTerrain terrain = null;
             Curve curve = null;
             if (!GetDataLaObject(DA, 0, ref terrain) || !GetDataCurveClosed(DA, 1, ref curve)) return;
+            terrain = terrain.Copy();
             terrain.AddHole(curve);
             DA.SetData(0, terrain);
         }
@@ -247,6 +249,7 @@ namespace Lands.Grasshopper.Components
             GarlaViaTerrain terrain = null;
             List<int> removed = new List<int>();
             if (!GetDataLaObject(DA, 0, ref terrain)) return;
+            terrain = terrain.Copy();
             DA.GetDataList(1, removed);
             foreach (int index in removed.Distinct().OrderByDescending(i => i))
                 if (!terrain.RemoveEarthmovingAt(index))

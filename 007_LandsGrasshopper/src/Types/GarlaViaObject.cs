@@ -94,12 +94,15 @@ namespace Lands.Grasshopper.Types
             return true;
         }
 
-        // Its curves, or its points when it has no curve, go into the document with the given
-        // attributes; the object is kept in the engine's table under the ids of those objects, taken
-        // before they are added so that the document's add events see a landscape object.
+        // What a bake puts into the document: its curves, or its points when it has no curve.
+        protected virtual List<GeometryBase> BakeShapes() => mCurves.Count > 0 ? mCurves.Cast<GeometryBase>().ToList() : mPoints.Select(p => (GeometryBase)new Point(p)).ToList();
+
+        // Its shapes go into the document with the given attributes; the object is kept in the engine's
+        // table under the ids of those objects, taken before they are added so that the document's add
+        // events see a landscape object.
         public override bool BakeGeometry(RhinoDoc doc, ObjectAttributes att, out Guid obj_guid)
         {
-            List<GeometryBase> shapes = mCurves.Count > 0 ? mCurves.Cast<GeometryBase>().ToList() : mPoints.Select(p => (GeometryBase)new Point(p)).ToList();
+            List<GeometryBase> shapes = BakeShapes();
             List<Guid> reserved = shapes.Select(g => Guid.NewGuid()).ToList();
             if (reserved.Count > 0)
                 setObjectId(Module1.AddLandsObject((GarlaViaObject)Clone(null), reserved));

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Rhino;
-using Rhino.DocObjects;
 using Rhino.Geometry;
 
 namespace Lands.Grasshopper.Types
@@ -131,20 +130,33 @@ namespace Lands.Grasshopper.Types
         public List<double> PathWidths() => Each(EarthmovingCount, (id, i) => Module1.LA_GetTerrainPathWidthAt((_GUID*)id, i));
         public List<double> SlopeAngles() => Each(EarthmovingCount, (id, i) => Module1.LA_GetTerrainSlopeAngleAt((_GUID*)id, i));
 
+        // A new terrain of the engine with this one's level points (or level curves), option, boundary,
+        // divisions and earthmovings, so that a component changes its copy and leaves its input as it came.
+        public GarlaViaTerrain Copy()
+        {
+            List<Point3d> points = LevelPoints();
+            GarlaViaTerrain copy = points.Count > 0 ? new GarlaViaTerrain(points, Option()) : new GarlaViaTerrain(LevelCurves(), Option());
+            copy.SetBoundaryCurve(BoundaryCurve());
+            DivisionCurves().ForEach(c => copy.Divide(c));
+            List<Curve> curves = EarthmovingCurves();
+            List<int> types = EarthmovingTypes();
+            List<double> widths = PathWidths(), slopes = SlopeAngles();
+            for (int i = 0; i < curves.Count; i++)
+                if (types[i] == (int)LA.EarthMoving.Path)
+                    copy.AddPath(curves[i], widths[i], slopes[i]);
+                else if (types[i] == (int)LA.EarthMoving.Hole)
+                    copy.AddHole(curves[i]);
+                else
+                    copy.AddCutAndFill(curves[i], slopes[i]);
+            return copy;
+        }
+
         protected override void LoadFrom(GarlaViaObject source)
         {
             mTerrainId = ((GarlaViaTerrain)source).mTerrainId;
         }
 
-        // The terrain's meshes go into the document with the given attributes; the terrain is kept in the
-        // engine's table under their ids.
-        public override bool BakeGeometry(RhinoDoc doc, ObjectAttributes att, out Guid obj_guid)
-        {
-            List<Guid> ids = new[] { Mesh(), BaseMesh() }.Where(m => m != null).Select(m => doc.Objects.Add(m, att)).Where(id => id != Guid.Empty).ToList();
-            obj_guid = ids.FirstOrDefault();
-            if (ids.Count > 0)
-                setObjectId(Module1.AddLandsObject((GarlaViaObject)Clone(null), ids));
-            return obj_guid != Guid.Empty;
-        }
+        // A bake puts the terrain's meshes into the document.
+        protected override List<GeometryBase> BakeShapes() => new GeometryBase[] { Mesh(), BaseMesh() }.Where(m => m != null).ToList();
     }
 }
