@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
 using Grasshopper.GUI;
 using Grasshopper.GUI.Canvas;
 using Grasshopper.Kernel;
@@ -79,6 +80,26 @@ namespace Lands.Grasshopper.Tests
             Assert.Equal(new[] { "GarlaViaSprinkler " + sprinkler[0] }, Collected());
             Type(50, "oak");
             Assert.Equal(new[] { "Layer Filter", "Layer Filter", "Name Filter", "Layer Filter" }, mDoc.UndoRecords);
+        }
+
+        ToolStripMenuItem MenuItem(string text)
+        {
+            ToolStripDropDown menu = new ToolStripDropDown();
+            mPipe.AppendMenuItems(menu);
+            return menu.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == text);
+        }
+
+        [Fact]
+        public void PipelineKeepsOnlyTheTypesCheckedInItsMenu()
+        {
+            Bake(Create<GarlaViaPlantCreate, GarlaViaPlantOptionCreate>(new object[] { new Point3d(2, 3, 0) }));
+            List<Guid> sprinkler = Bake(Create<GarlaViaSprinklerCreate, GarlaViaSprinklerOptionCreate>(new object[] { new Point3d(7, 7, 0) }, "type", 1, "description", "rotor", "radius", 5.0, "angle", 3.0));
+            mDoc.AddObject(mPipe, true);
+            MenuItem("Sprinklers").PerformClick();
+            Assert.Equal(new[] { "GarlaViaSprinkler " + sprinkler[0] }, Collected());
+            Assert.True(MenuItem("Sprinklers").Checked);
+            MenuItem("Sprinklers").PerformClick();
+            Assert.Equal(2, Collected().Count);
         }
 
         [Fact]

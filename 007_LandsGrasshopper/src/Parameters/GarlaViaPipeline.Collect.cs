@@ -27,8 +27,20 @@ namespace Lands.Grasshopper.Parameters
             return string.IsNullOrEmpty(pFilter) || string.Equals(pFilter, pText, StringComparison.OrdinalIgnoreCase);
         }
 
-        // The landscape objects of the active document whose document objects lie on the filtered
-        // layer and carry the filtered name, each once, referencing its first such object.
+        // The landscape type of each type bit, from bit 0 (plants); urban furniture, walls, stairs and
+        // fences have no landscape type here.
+        static readonly Type[] s_pTypes = { typeof(GarlaViaPlant), typeof(GarlaViaPlantRow), typeof(GarlaViaForest), typeof(GarlaViaShrub), typeof(GarlaViaParterre),
+            typeof(GarlaViaPath), typeof(GarlaViaTerrain), typeof(GarlaViaSprinkler), typeof(GarlaViaRow), typeof(GarlaViaPipe), typeof(GarlaViaZone) };
+
+        // No type selected lets every type through; otherwise the object's type bit must be set.
+        static bool MatchesType(int pFilter, GarlaViaObject pObject)
+        {
+            int i = Array.IndexOf(s_pTypes, pObject.GetType());
+            return pFilter == 0 || (i >= 0 && (pFilter & (1 << i)) != 0);
+        }
+
+        // The landscape objects of the active document of the filtered types whose document objects lie
+        // on the filtered layer and carry the filtered name, each once, referencing its first such object.
         protected override void CollectVolatileData_Custom()
         {
             m_expired = false;
@@ -41,7 +53,7 @@ namespace Lands.Grasshopper.Parameters
                 if (!IsRelevantObject(pObj) || !Matches(m_pLayerFilter, pDoc.Layers[pObj.Attributes.LayerIndex].Name) || !Matches(m_pNameFilter, pObj.Attributes.Name))
                     continue;
                 TbDbObjectId pId = Module1.FindLandsObject(pObj.Id);
-                if (!pSeen.Add(Module1.GetLandsObject(pId)))
+                if (!MatchesType(m_typeFilter, Module1.GetLandsObject(pId)) || !pSeen.Add(Module1.GetLandsObject(pId)))
                     continue;
                 GarlaViaObject pItem = GarlaViaObject.CreateLandsObject(pId);
                 pItem.ReferenceID = pObj.Id;

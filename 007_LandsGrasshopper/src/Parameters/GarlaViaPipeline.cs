@@ -272,6 +272,17 @@ namespace Lands.Grasshopper.Parameters
 
 
 
+        // One item per type handler, in bit order, named after its handler and checked while its bit is set.
+        public override void AppendAdditionalMenuItems(ToolStripDropDown menu)
+        {
+            base.AppendAdditionalMenuItems(menu);
+            EventHandler[] pHandlers = { OnClickPlants, OnClickPlantRows, OnClickForest, OnClickShrubs, OnClickGroundcovers, OnClickPaths, OnClickTerrains, OnClickSprinklers,
+                OnClickRow, OnClickPipe, OnClickZone, OnClickUrbanFurniture, OnClickWall, OnClickStair, OnClickFence };
+            Menu_AppendSeparator(menu);
+            for (int i = 0; i < pHandlers.Length; i++)
+                Menu_AppendItem(menu, pHandlers[i].Method.Name.Substring("OnClick".Length), pHandlers[i], true, (m_typeFilter & (1 << i)) != 0);
+        }
+
         void OnEndOpenDocument(Object sender, DocumentOpenEventArgs e)
         {
             // Reference and merge opens do not replace the model, so the collected entities are
