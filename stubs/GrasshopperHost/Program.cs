@@ -1,6 +1,6 @@
 // Stands in for the Grasshopper host application: loads the plug-in assemblies that lie beside
 // it, builds a document from a text definition (objects, values, wires, menu clicks, answers,
-// selections and picks, save/open, bake, document changes, double clicks), solves it and prints every object's outputs and
+// selections and picks, save/open, bake, document changes, double clicks, species), solves it and prints every object's outputs and
 // messages.
 using System;
 using System.Collections.Generic;
@@ -128,7 +128,7 @@ namespace GrasshopperHost
         static void Execute(string line)
         {
             Match m;
-            if ((m = Regex.Match(line, @"^(menu|select|answer|save|open|bake|add|pick|delete|layer|name|undo|redo|dblclick)\b(?!\s*=|\s*<-|\.)\s*(.*)$")).Success)
+            if ((m = Regex.Match(line, @"^(menu|select|answer|save|open|bake|add|pick|delete|layer|name|undo|redo|dblclick|species)\b(?!\s*=|\s*<-|\.)\s*(.*)$")).Success)
             {
                 string rest = m.Groups[2].Value.Trim();
                 switch (m.Groups[1].Value)
@@ -195,6 +195,10 @@ namespace GrasshopperHost
                         return;
                     case "redo":
                         Console.WriteLine("redo: {0}", RhinoDoc.ActiveDoc.Redo() ? "done" : "nothing to redo");
+                        return;
+                    case "species":
+                        RhinoDoc.ActiveDoc.Species.Add(Unquote(rest));
+                        Console.WriteLine("species: \"{0}\" has id {1}", Unquote(rest), RhinoDoc.ActiveDoc.Species.Count);
                         return;
                     case "dblclick":
                         Match dm = Regex.Match(rest, @"^(\w+)\s+\(\s*([-\d.]+)\s*,\s*([-\d.]+)\s*\)$");

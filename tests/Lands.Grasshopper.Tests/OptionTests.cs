@@ -165,7 +165,7 @@ namespace Lands.Grasshopper.Tests
         }
 
         [Fact]
-        public void SpeciesOptionSplittersAndSpeciesComponentsGiveBackTheirValues()
+        public void SpeciesOptionSplittersGiveBackTheirValues()
         {
             bool[] characteristics = { true, false, true, true, false, false, true, false, true, false, false, true };
             bool[] soil = { false, true, true, false, false, true, false, true, true, false, true, false, true };
@@ -173,16 +173,29 @@ namespace Lands.Grasshopper.Tests
             characteristicParam.AddPersistentData((GarlaViaSpecieCharacteristicOption)Activator.CreateInstance(typeof(GarlaViaSpecieCharacteristicOption), characteristics.Cast<object>().ToArray()));
             var soilParam = Add(new GarlaViaSpecieSoilOptionParam());
             soilParam.AddPersistentData((GarlaViaSpecieSoilOption)Activator.CreateInstance(typeof(GarlaViaSpecieSoilOption), soil.Cast<object>().ToArray()));
-            var specieParam = Add(new GarlaViaSpecieParam());
-            GarlaViaSpecie specie = new GarlaViaSpecie();
-            specie.CastFrom(new GH_String("Quercus ilex"));
-            specieParam.AddPersistentData(specie);
             GH_Document doc = SaveAndOpen();
-            GH_Component c = Split(doc, characteristicParam, "GarlaViaSpecieCharacteristicOptionComponents"), s = Split(doc, soilParam, "GarlaViaSpecieSoilOptionComponents"), sp = Split(doc, specieParam, "GarlaViaSpeciesComponents");
+            GH_Component c = Split(doc, characteristicParam, "GarlaViaSpecieCharacteristicOptionComponents"), s = Split(doc, soilParam, "GarlaViaSpecieSoilOptionComponents");
             doc.NewSolution(false);
             Assert.Equal(characteristics.Cast<object>(), c.Params.Output.Select(p => p.VolatileData.AllData(true).Single().ScriptVariable()));
             Assert.Equal(soil.Cast<object>(), s.Params.Output.Select(p => p.VolatileData.AllData(true).Single().ScriptVariable()));
-            Assert.Equal("Quercus ilex", Value(sp, "ReferenceName"));
+        }
+
+        // Names typed into the species parameter are found among the document's species, and load again
+        // from a saved definition; a name the document lacks fails to convert.
+        [Fact]
+        public void SpeciesTypedByNameAreFoundInTheDocument()
+        {
+            Rhino.RhinoDoc.ActiveDoc = new Rhino.RhinoDoc();
+            Rhino.RhinoDoc.ActiveDoc.Species.AddRange(new[] { "Quercus ilex", "Pinus pinea" });
+            var specieParam = Add(new GarlaViaSpecieParam());
+            Set(specieParam, "Olea europaea");
+            Assert.Equal(new[] { "Data conversion failed from Text to species" }, specieParam.RuntimeMessages(GH_RuntimeMessageLevel.Error));
+            Set(specieParam, "Quercus ilex", "Pinus pinea");
+            GH_Document doc = SaveAndOpen();
+            GH_Component sp = Split(doc, specieParam, "GarlaViaSpeciesComponents");
+            doc.NewSolution(false);
+            Assert.Equal(new object[] { "Quercus ilex", "Pinus pinea" }, Out(sp, "ReferenceName").Select(g => g.ScriptVariable()));
+            Assert.All(((IGH_Param)doc.FindObject(specieParam.InstanceGuid, true)).VolatileData.AllData(true), g => Assert.True(((GarlaViaSpecie)g).IsObjectLoaded));
         }
     }
 }
