@@ -1,7 +1,6 @@
 // Stand-in for Grasshopper's standard parameters (Grasshopper.Kernel.Parameters).
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
 using GH_IO.Serialization;
 using Grasshopper.Kernel.Types;
@@ -79,24 +78,6 @@ namespace Grasshopper.Kernel.Parameters
         public override Guid ComponentGuid => new Guid("eee16df9-6cc1-4171-911c-0d5d967a79f5");
 
         public void AddNamedValue(string name, int value) => m_named.Add(new KeyValuePair<string, int>(name, value));
-
-        public override void AppendAdditionalMenuItems(ToolStripDropDown menu)
-        {
-            int current = PersistentData.FirstOrDefault()?.Value ?? int.MinValue;
-            foreach (KeyValuePair<string, int> named in m_named)
-            {
-                int value = named.Value;
-                Menu_AppendItem(menu, named.Key, (s, e) =>
-                {
-                    RecordUndoEvent("Set: " + named.Key);
-                    PersistentData.Clear();
-                    PersistentData.Append(new GH_Integer(value));
-                    ExpireSolution(true);
-                }, true, SourceCount == 0 && value == current);
-            }
-            Menu_AppendSeparator(menu);
-            base.AppendAdditionalMenuItems(menu);
-        }
     }
 
     public class Param_String : GH_PersistentParam<GH_String>

@@ -265,12 +265,26 @@ namespace Quavevia.Grasshopper.Tests
             Assert.Empty(pp.PersistentData.AllData(true));
             Rhino.UI.Dialogs.Answers.Enqueue("grid");
             Click(pp, "Set one Hatch Pattern");
-            Param_Enum en = Add<Param_Enum>();
-            en.AddNamedValue("Second", 2, null);
-            Click(en, "Second");
             doc.NewSolution(false);
             Assert.Equal("Grid", Out(pp).Single().ToString());
-            Assert.Equal(2, ((GH_Integer)Out(en).Single()).Value);
+            // The named values as AddEnumParameter adds them; a click on one sets it and re-solves what the parameter feeds.
+            Param_Enum en = Add<Param_Enum>();
+            string[] names = { "First", "Second", "Third" };
+            for (int i = 0; i < names.Length; i++)
+                en.AddNamedValue(names[i], i + 1, new Bitmap(1, 1));
+            TB_HatchOptionCreate fed = Options("Solid", 0, 1);
+            fed.Params.Input[1].AddSource(en);
+            List<ToolStripMenuItem> Items()
+            {
+                ToolStripDropDown menu = new ToolStripDropDown();
+                en.AppendMenuItems(menu);
+                return menu.Items.OfType<ToolStripMenuItem>().Where(i => names.Contains(i.Text)).ToList();
+            }
+            Assert.Equal(names, Items().Select(i => i.Text));
+            Assert.All(Items(), i => Assert.NotNull(i.Image));
+            Items()[1].PerformClick();
+            Assert.Equal(2.0, ((TB_HatchOption)Out(fed, 0).Single()).patternAngle());
+            Assert.Equal(new[] { false, true, false }, Items().Select(i => i.Checked));
         }
 
         [Fact]

@@ -3,6 +3,7 @@ namespace Quavevia.Grasshopper
   using System;
   using System.Drawing;
   using System.Collections.Generic;
+  using System.Linq;
   using global::Grasshopper.Kernel;
   using global::Grasshopper.Kernel.Parameters;
   using System.Windows.Forms;
@@ -69,6 +70,23 @@ namespace Quavevia.Grasshopper
           }
         }
       }
+    }
+
+    /// <summary>
+    /// Each named value is an item of the menu: its name and icon, the NamedValue as Tag, checked while it
+    /// is the value; the items of the base parameter follow.
+    /// </summary>
+    public override void AppendAdditionalMenuItems(ToolStripDropDown menu)
+    {
+      global::Grasshopper.Kernel.Types.GH_Integer current = PersistentData.AllData(true).OfType<global::Grasshopper.Kernel.Types.GH_Integer>().FirstOrDefault();
+
+      foreach (NamedValue V in namedValues)
+      {
+        ToolStripMenuItem item = Menu_AppendItem(menu, V.Name, Menu_EnumNamedValueClicked, V.Icon, true, SourceCount == 0 && current != null && current.Value == V.Value);
+        item.Tag = V;
+      }
+      Menu_AppendSeparator(menu);
+      base.AppendAdditionalMenuItems(menu);
     }
 
     /// <summary>
