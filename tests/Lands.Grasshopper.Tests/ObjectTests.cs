@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using GH_IO.Serialization;
 using Grasshopper;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
@@ -179,6 +180,23 @@ namespace Lands.Grasshopper.Tests
             Assert.Empty(Out(zoneParts, "Parts").Where(g => g != null));
             Assert.Equal(2, Out(zoneParts, "Curves").Count);
             Assert.Equal(new[] { new Point3d(3, 2, 0) }, Points(zoneParts, "Points"));
+        }
+
+        // Objects are saved by reference only: a plant internalised without a bake comes back empty, and the
+        // components refuse it with their message.
+        [Fact]
+        public void AnInternalisedObjectComesBackFromTheArchiveRefused()
+        {
+            GarlaViaPlantParam held = Add(new GarlaViaPlantParam());
+            held.AddPersistentData((GarlaViaPlant)Split(Create("Plant"), "GarlaViaPlantComponents").Params.Input[0].VolatileData.AllData(true).Single());
+            GH_Archive archive = new GH_Archive();
+            held.Write(archive.GetRootNode.CreateChunk("Param"));
+            GarlaViaPlantParam read = Add(new GarlaViaPlantParam());
+            read.Read(archive.RootNode.FindChunk("Param"));
+            GH_Component split = Add("GarlaViaPlantComponents");
+            split.Params.Input[0].AddSource(read);
+            mDoc.NewSolution(false);
+            Assert.Equal(new[] { "Failed to collect 'GarlaViaPlant' parameter." }, split.RuntimeMessages(GH_RuntimeMessageLevel.Warning));
         }
 
         // Bakes both objects, selects the baked ones and lets the parameters take them through their menu.

@@ -28,12 +28,12 @@ namespace Lands.Grasshopper.Components
 
     public Boolean GetDataLaObject<T>(IGH_DataAccess DA, Int32 pos, ref T pLaObject) where T : GarlaViaObject
     {
-      // Returns false and posts a warning naming the input's nickname when no value could be
+      // Returns false and posts a warning naming the input's nickname when no valid value could be
       // collected at that index.
       Boolean wRetVal;
       String wIndex = null;
 
-      if (!DA.GetData(pos, ref pLaObject))
+      if (!DA.GetData(pos, ref pLaObject) || !pLaObject.IsValid)
       {
         String wName = Params.Input[pos].NickName;
         wIndex = String.Format("Failed to collect '{0}' parameter.", wName);
