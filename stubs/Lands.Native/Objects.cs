@@ -1,7 +1,6 @@
-// Stands in for the native half of the plug-in's mixed-mode assembly: the engine's table of landscape objects by id, the document objects each was baked into, and arrays of object ids.
+// Stands in for the native half of the plug-in's mixed-mode assembly: the engine's table of landscape objects by id, and the document objects each was baked into.
 using System;
 using System.Collections.Generic;
-using System.Runtime.InteropServices;
 using Lands.Grasshopper.Types;
 
 internal partial class Module1
@@ -31,25 +30,5 @@ internal partial class Module1
         TbDbObjectId id;
         *(ulong*)&id = landsDocumentObjects.TryGetValue(documentObject, out ulong i) ? i : 0;
         return id;
-    }
-
-    // An id array is a native block: the address of the ids (8 bytes each), then their count.
-    internal static unsafe NativeHandle* NewObjectIdArray(List<TbDbObjectId> ids)
-    {
-        long* block = (long*)Marshal.AllocHGlobal(16);
-        TbDbObjectId* items = (TbDbObjectId*)Marshal.AllocHGlobal(8 * Math.Max(1, ids.Count));
-        for (int i = 0; i < ids.Count; i++)
-            items[i] = ids[i];
-        block[0] = (long)items;
-        block[1] = ids.Count;
-        return (NativeHandle*)block;
-    }
-
-    internal static unsafe int GetObjectIdCount(NativeHandle* ids) => (int)((long*)ids)[1];
-
-    internal static unsafe void ReleaseObjectIdArray(NativeHandle* ids)
-    {
-        Marshal.FreeHGlobal((IntPtr)((long*)ids)[0]);
-        Marshal.FreeHGlobal((IntPtr)ids);
     }
 }

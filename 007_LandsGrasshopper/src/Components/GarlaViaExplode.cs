@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
-using System.Linq;
 using Grasshopper.Kernel;
 using Rhino.Geometry;
 using Lands.Grasshopper.Parameters;
@@ -32,19 +30,16 @@ namespace Lands.Grasshopper.Components
     }
 
     /// <summary>
-    /// Any landscape object: the objects it is made of (kept by the engine and handed out by id),
-    /// its curves, its points and its option.
+    /// Any landscape object: the objects it is made of, its curves, its points and its option.
     /// </summary>
-    override protected unsafe void SolveInstance(IGH_DataAccess DA)
+    override protected void SolveInstance(IGH_DataAccess DA)
     {
       GarlaViaObject wpObject = null;
       if (!GetDataLaObject(DA, 0, ref wpObject))
       {
         return;
       }
-      NativeHandle* wpParts = Module1.NewObjectIdArray(wpObject.Parts().Select(p => Module1.AddLandsObject(p, new Guid[0])).ToList());
-      SetDataObjectList(DA, 0, wpParts);
-      Module1.ReleaseObjectIdArray(wpParts);
+      SetDataObjectList(DA, 0, wpObject.Parts());
       SetDataCurveList(DA, 1, wpObject.Curves());
       SetDataPointList(DA, 2, wpObject.Points());
       SetDataOption(DA, 3, wpObject.Option());
