@@ -1,6 +1,6 @@
 // Stands in for the Grasshopper host application: loads the plug-in assemblies that lie beside
 // it, builds a document from a text definition (objects, values, wires, menu clicks, answers,
-// selections and picks, save/open, bake, document changes, double clicks, species), solves it and prints every object's outputs and
+// selections, save/open, bake, document changes, double clicks, species), solves it and prints every object's outputs and
 // messages.
 using System;
 using System.Collections.Generic;
@@ -128,7 +128,7 @@ namespace GrasshopperHost
         static void Execute(string line)
         {
             Match m;
-            if ((m = Regex.Match(line, @"^(menu|select|answer|save|open|bake|add|pick|delete|layer|name|undo|redo|dblclick|species)\b(?!\s*=|\s*<-|\.)\s*(.*)$")).Success)
+            if ((m = Regex.Match(line, @"^(menu|select|answer|save|open|bake|add|delete|layer|name|undo|redo|dblclick|species)\b(?!\s*=|\s*<-|\.)\s*(.*)$")).Success)
             {
                 string rest = m.Groups[2].Value.Trim();
                 switch (m.Groups[1].Value)
@@ -158,10 +158,6 @@ namespace GrasshopperHost
                         return;
                     case "add":
                         Add(rest);
-                        return;
-                    case "pick":
-                        IGH_ContextualParameter picker = Object(rest) as IGH_ContextualParameter ?? throw new ArgumentException(rest + " does not pick from the document");
-                        Console.WriteLine("pick {0}: {1}", rest, picker.AutoAssignContextualData(new GH_ParameterContext()) ? "assigned" : "cancelled");
                         return;
                     case "delete":
                         Change("delete", rest, (doc, id) => doc.Objects.Delete(id, true));

@@ -8,6 +8,7 @@ using System.Runtime.InteropServices;
 using Rhino;
 using Rhino.Geometry;
 using Rhino.Runtime;
+using static Lands.Grasshopper.Types.GarlaViaObject;
 
 internal partial class Module1
 {
@@ -148,19 +149,7 @@ internal partial class Module1
     internal unsafe static partial bool LA_SetTerrainContourInterval(_GUID* p0, double p1) => Set(p0, t => t.ContourInterval = p1, p1 > 0);
     internal unsafe static partial double LA_GetTerrainContourInterval(_GUID* p0) => Of(p0)?.ContourInterval ?? 0;
 
-    // A curve as points in order; a closed curve ends on its start.
-    static Point3d[] Poly(Curve c) => c is PolylineCurve p ? p.ToPolyline().ToArray() : c.DivideByCount(64, true).Select(c.PointAt).Concat(c.IsClosed ? new[] { c.PointAtStart } : new Point3d[0]).ToArray();
-
     static List<Point3d> Samples(Terrain t) => t.Points.Concat(t.Curves.SelectMany(Poly)).ToList();
-
-    static bool Inside(Point3d[] poly, double x, double y)
-    {
-        bool inside = false;
-        for (int i = 0; i + 1 < poly.Length; i++)
-            if ((poly[i].Y > y) != (poly[i + 1].Y > y) && x < poly[i].X + (y - poly[i].Y) * (poly[i + 1].X - poly[i].X) / (poly[i + 1].Y - poly[i].Y))
-                inside = !inside;
-        return inside;
-    }
 
     // Distance in plan to the points in order, and the height there.
     static double Distance(Point3d[] poly, double x, double y, out double z)

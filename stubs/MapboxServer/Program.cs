@@ -79,8 +79,8 @@ namespace MapboxServer
                     status = 401;
                 if (status != 200)
                 {
-                    type = "application/json";
-                    body = Encoding.UTF8.GetBytes(status == 404 ? "{\"message\":\"Not Found\"}" : "{\"message\":\"Not Authorized - No Token\"}");
+                    type = "text/plain";
+                    body = Encoding.UTF8.GetBytes(status == 404 ? "no tile at this path" : "a tile needs an access token");
                 }
                 response.StatusCode = status;
                 response.ContentType = type;

@@ -39,13 +39,11 @@ namespace Rhino.Commands
 
         private readonly Kind m_kind;
 
-        internal UndoRedoEventArgs(Kind kind, uint serialNumber)
+        internal UndoRedoEventArgs(Kind kind)
         {
             m_kind = kind;
-            UndoSerialNumber = serialNumber;
         }
 
-        public uint UndoSerialNumber { get; }
         public bool IsEndRecording => m_kind == Kind.EndRecording;
         public bool IsEndUndo => m_kind == Kind.EndUndo;
         public bool IsEndRedo => m_kind == Kind.EndRedo;

@@ -5,21 +5,19 @@ using Rhino.Geometry;
 
 namespace Rhino.DocObjects
 {
-    [Flags]
-    public enum ObjectType : uint
+    public enum ObjectType
     {
-        None = 0,
-        Point = 1,
-        Curve = 4,
-        Surface = 8,
-        Brep = 0x10,
-        Mesh = 0x20,
-        Annotation = 0x200,
-        InstanceReference = 0x1000,
-        Hatch = 0x10000,
-        SubD = 0x40000,
-        Extrusion = 0x40000000,
-        AnyObject = 0xFFFFFFFF,
+        None,
+        Point,
+        Curve,
+        Surface,
+        Brep,
+        Mesh,
+        Annotation,
+        InstanceReference,
+        Hatch,
+        SubD,
+        Extrusion,
     }
 
     public class ObjectAttributes
@@ -73,36 +71,18 @@ namespace Rhino.DocObjects
 
     public class RhinoModifyObjectAttributesEventArgs : EventArgs
     {
-        internal RhinoModifyObjectAttributesEventArgs(RhinoObject obj, ObjectAttributes oldAttributes, ObjectAttributes newAttributes)
+        internal RhinoModifyObjectAttributesEventArgs(ObjectAttributes newAttributes)
         {
-            RhinoObject = obj;
-            OldAttributes = oldAttributes;
             NewAttributes = newAttributes;
         }
 
-        public RhinoObject RhinoObject { get; }
-        public ObjectAttributes OldAttributes { get; }
         public ObjectAttributes NewAttributes { get; }
-    }
-
-    public enum LayerTableEventType
-    {
-        Added = 0,
     }
 
     public class LayerTableEventArgs : EventArgs
     {
-        internal LayerTableEventArgs(RhinoDoc doc, LayerTableEventType eventType, int layerIndex, Layer oldState)
+        internal LayerTableEventArgs()
         {
-            Document = doc;
-            EventType = eventType;
-            LayerIndex = layerIndex;
-            OldState = oldState;
         }
-
-        public RhinoDoc Document { get; }
-        public LayerTableEventType EventType { get; }
-        public int LayerIndex { get; }
-        public Layer OldState { get; }
     }
 }

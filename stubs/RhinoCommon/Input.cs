@@ -9,8 +9,8 @@ namespace Rhino.Input
 {
     public enum GetResult
     {
-        Cancel = 1,
-        Object = 12,
+        Cancel,
+        Object,
     }
 }
 
@@ -39,13 +39,11 @@ namespace Rhino.Input.Custom
     {
         private readonly List<ObjRef> m_picked = new List<ObjRef>();
 
-        public string CommandPrompt { get; private set; }
-        public ObjectType GeometryFilter { get; set; } = ObjectType.AnyObject;
         public int ObjectCount => m_picked.Count;
 
+        // The picks come from the runner's selection, so there is no prompt to show.
         public void SetCommandPrompt(string prompt)
         {
-            CommandPrompt = prompt;
         }
 
         public virtual bool CustomGeometryFilter(RhinoObject rhObject, GeometryBase geometry, ComponentIndex componentIndex)
@@ -66,7 +64,7 @@ namespace Rhino.Input.Custom
                 foreach (Guid id in doc.SelectedObjects)
                 {
                     RhinoObject obj = doc.Objects.Find(id);
-                    if (obj == null || (obj.ObjectType & GeometryFilter) == 0 || !CustomGeometryFilter(obj, obj.Geometry, new ComponentIndex()))
+                    if (obj == null || !CustomGeometryFilter(obj, obj.Geometry, new ComponentIndex()))
                     {
                         continue;
                     }

@@ -58,7 +58,7 @@ namespace Rhino
                 return 0;
             }
             m_recording = new UndoRecord { Serial = ++m_undoSerial };
-            Command.RaiseUndoRedo(new UndoRedoEventArgs(UndoRedoEventArgs.Kind.BeginRecording, m_recording.Serial));
+            Command.RaiseUndoRedo(new UndoRedoEventArgs(UndoRedoEventArgs.Kind.BeginRecording));
             return m_recording.Serial;
         }
 
@@ -71,7 +71,7 @@ namespace Rhino
             m_undo.Push(m_recording);
             m_redo.Clear();
             m_recording = null;
-            Command.RaiseUndoRedo(new UndoRedoEventArgs(UndoRedoEventArgs.Kind.EndRecording, undoRecordSerialNumber));
+            Command.RaiseUndoRedo(new UndoRedoEventArgs(UndoRedoEventArgs.Kind.EndRecording));
             return true;
         }
 
@@ -93,14 +93,14 @@ namespace Rhino
                 return false;
             }
             UndoRecord record = from.Pop();
-            Command.RaiseUndoRedo(new UndoRedoEventArgs(begin, record.Serial));
+            Command.RaiseUndoRedo(new UndoRedoEventArgs(begin));
             for (int i = 0; i < record.Steps.Count; i++)
             {
                 Action[] step = record.Steps[backwards ? record.Steps.Count - 1 - i : i];
                 step[backwards ? 0 : 1]();
             }
             to.Push(record);
-            Command.RaiseUndoRedo(new UndoRedoEventArgs(end, record.Serial));
+            Command.RaiseUndoRedo(new UndoRedoEventArgs(end));
             return true;
         }
 
@@ -202,7 +202,7 @@ namespace Rhino.DocObjects.Tables
             attr.ObjectId = old.ObjectId;
             obj.Attributes = attr;
             m_doc.Record(() => ModifyAttributes(obj, old, true), () => ModifyAttributes(obj, attr, true));
-            m_doc.OnModify(new RhinoModifyObjectAttributesEventArgs(obj, old, attr));
+            m_doc.OnModify(new RhinoModifyObjectAttributesEventArgs(attr));
             return true;
         }
 
@@ -232,7 +232,7 @@ namespace Rhino.DocObjects.Tables
             }
             Layer copy = new Layer { Name = layer.Name, IsVisible = layer.IsVisible, Index = m_layers.Count };
             m_layers.Add(copy);
-            m_doc.OnLayer(new LayerTableEventArgs(m_doc, LayerTableEventType.Added, copy.Index, null));
+            m_doc.OnLayer(new LayerTableEventArgs());
             return copy.Index;
         }
 

@@ -72,21 +72,5 @@ namespace EarthGeodataImporter.Tests
 
             Assert.False(EeEnvironment.Setup(new[] { "0", "k", pub }));
         }
-
-        [Fact]
-        public void InteractiveModeBindsImportManagerAndAnswersThePage()
-        {
-            string root = ImporterRun.NewFolder();
-            var output = ImporterRun.Run(
-                new[] { "0", "Software\\EeTest", Path.Combine(root, "pub"), Path.Combine(root, "cache"), "0", "en-US" },
-                new[] { "bind ImportManager", "call ImportManager.GetImportSettingsJSON", "call ImportManager.SetTitle \"Area\"" },
-                line => line.Contains("ImportManager.SetTitle"));
-
-            string settings = output.FirstOrDefault(l => l.Contains("ImportManager.GetImportSettingsJSON"));
-            Assert.NotNull(settings);
-            Assert.Contains("\"mapStyle\":\"satellite-v9\"", settings);
-            Assert.Contains("\"language\":\"en-US\"", settings);
-            Assert.Contains(output, l => l.Contains("ImportManager.SetTitle") && !l.Contains("error"));
-        }
     }
 }

@@ -182,6 +182,24 @@ namespace Lands.Grasshopper.Tests
             Assert.Equal(new[] { new Point3d(3, 2, 0) }, Points(zoneParts, "Points"));
         }
 
+        // Q16: the menu's "Show advanced options" flag is saved with the definition and read back.
+        [Fact]
+        public void ShowAdvancedOptionsIsSavedWithTheDefinition()
+        {
+            GH_Component plant = Add("GarlaViaPlantCreate"), read = Add("GarlaViaPlantCreate");
+            ToolStripMenuItem Item(GH_Component c)
+            {
+                ToolStripDropDown menu = new ToolStripDropDown();
+                c.AppendMenuItems(menu);
+                return menu.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "Show advanced options");
+            }
+            Item(plant).PerformClick();
+            GH_Archive archive = new GH_Archive();
+            plant.Write(archive.GetRootNode.CreateChunk("Component"));
+            read.Read(archive.RootNode.FindChunk("Component"));
+            Assert.True(Item(read).Checked);
+        }
+
         // Objects are saved by reference only: a plant internalised without a bake comes back empty, and the
         // components refuse it with their message.
         [Fact]

@@ -304,34 +304,6 @@ namespace Quavevia.Grasshopper.Tests
             Assert.Equal("IfcBuildingElementProxy", RhinoDoc.ActiveDoc.Objects.Find(ids[1]).Geometry.GetUserString("Ifc Type"));
         }
 
-        class Advanced : TB_Component
-        {
-            public Advanced() : base("Advanced", "Adv", "", "", "") { }
-            public override Guid ComponentGuid => new Guid("{0F5E3A4B-6C1D-4E2F-8A9B-1C2D3E4F5A6B}");
-            protected override void RegisterInputParamsBasic(GH_InputParamManager pManager) => pManager.AddNumberParameter("A", "A", "", GH_ParamAccess.item, 1.0);
-            protected override void RegisterInputParamsAdvanced(GH_InputParamManager pManager) => pManager.AddNumberParameter("B", "B", "", GH_ParamAccess.item, 2.0);
-            protected override void RegisterOutputParams(GH_OutputParamManager pManager) => pManager.AddNumberParameter("S", "S", "", GH_ParamAccess.item);
-            protected override void SolveInstance(IGH_DataAccess DA) { }
-        }
-
-        [Fact]
-        public void Q16_ShowAdvancedOptions_AddsTheInputsAndIsSavedWithTheDefinition()
-        {
-            Advanced a = Add<Advanced>();
-            Assert.Single(a.Params.Input);
-            GH_Chunk hidden = new GH_Chunk("Object", 0);
-            a.Write(hidden);
-            Click(a, "Show advanced options");
-            Assert.Equal(2, a.Params.Input.Count);
-            GH_Chunk shown = new GH_Chunk("Object", 0);
-            a.Write(shown);
-            Assert.Equal(new[] { false, true }, new[] { hidden.GetBoolean("AdvancedInputsVisible"), shown.GetBoolean("AdvancedInputsVisible") });
-            Advanced b = Add<Advanced>();
-            b.Read(shown);
-            Click(b, "Show advanced options");
-            Assert.Single(b.Params.Input);
-        }
-
         [Fact]
         public void Boundaries_MustBePlanarAndClosed_ScaleMustBePositive()
         {

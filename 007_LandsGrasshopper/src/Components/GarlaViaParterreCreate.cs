@@ -1,5 +1,4 @@
 using Lands.Grasshopper.Types;
-using Grasshopper.Kernel.Types;
 using System.Collections.Generic;
 using Lands.Grasshopper.Parameters;
 using System;

@@ -1,4 +1,3 @@
-using Grasshopper.Kernel.Types;
 using Rhino.Geometry;
 using System.Collections.Generic;
 using Lands.Grasshopper.Parameters;

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Lands.Grasshopper.Parameters;
 using System;
 

@@ -1,7 +1,5 @@
 using Lands.Grasshopper.Types;
-using Grasshopper.Kernel.Types;
 using Rhino.Geometry;
-using System.Collections.Generic;
 using Lands.Grasshopper.Parameters;
 using System;
 using System.Reflection;

@@ -1,5 +1,4 @@
 using Quavevia.Grasshopper.Types;
-using Grasshopper.Kernel.Types;
 using Rhino.Geometry;
 using System.Collections.Generic;
 using Lands.Grasshopper.Parameters;

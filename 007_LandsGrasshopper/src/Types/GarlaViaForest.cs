@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using Grasshopper.Kernel.Types;
 using Rhino.Geometry;
 
@@ -31,7 +30,7 @@ namespace Lands.Grasshopper.Types
             double b = option.distributionMethod() == 0 ? option.separation() : option.arraySizeB();
             if (boundary == null || a <= 0 || b <= 0)
                 return positions;
-            List<Point3d> loop = boundary is PolylineCurve p ? p.ToPolyline().ToList() : boundary.DivideByCount(64, true).Select(boundary.PointAt).ToList();
+            Point3d[] loop = Poly(boundary);
             BoundingBox box = boundary.GetBoundingBox(true);
             Point3d centre = (box.Min + box.Max) * 0.5;
             double r = box.Min.DistanceTo(box.Max) / 2, cos = Math.Cos(option.arrayRotation()), sin = Math.Sin(option.arrayRotation());
@@ -39,22 +38,10 @@ namespace Lands.Grasshopper.Types
                 for (int j = -(int)Math.Ceiling(r / b); j <= r / b + 1; j++)
                 {
                     Point3d q = new Point3d(centre.X + i * a * cos - j * b * sin, centre.Y + i * a * sin + j * b * cos, centre.Z);
-                    if (Inside(q, loop) && (option.numUnits() <= 0 || positions.Count < option.numUnits()))
+                    if (Inside(loop, q.X, q.Y) && (option.numUnits() <= 0 || positions.Count < option.numUnits()))
                         positions.Add(q);
                 }
             return positions;
-        }
-
-        // Even-odd test in plan; a point on the boundary is not inside.
-        static bool Inside(Point3d q, List<Point3d> loop)
-        {
-            bool inside = false;
-            for (int i = 0, j = loop.Count - 1; i < loop.Count; j = i++)
-                if (new Line(loop[j], loop[i]).DistanceTo(new Point3d(q.X, q.Y, loop[i].Z), true) < 1e-9)
-                    return false;
-                else if ((loop[i].Y > q.Y) != (loop[j].Y > q.Y) && q.X < (loop[j].X - loop[i].X) * (q.Y - loop[i].Y) / (loop[j].Y - loop[i].Y) + loop[i].X)
-                    inside = !inside;
-            return inside;
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Grasshopper.Kernel.Types;
 using Quavevia.Grasshopper;
 using Quavevia.Grasshopper.Types;
 using Rhino;
@@ -110,6 +109,21 @@ namespace Lands.Grasshopper.Types
             List<Guid> ids = shapes.Select((g, i) => { a.ObjectId = reserved[i]; return doc.Objects.Add(g, a); }).Where(g => g != Guid.Empty).ToList();
             obj_guid = ids.FirstOrDefault();
             return obj_guid != Guid.Empty;
+        }
+
+        // A curve as points in order; a closed curve ends on its start.
+        internal static Point3d[] Poly(Curve c) => c is PolylineCurve p ? p.ToPolyline().ToArray() : c.DivideByCount(64, true).Select(c.PointAt).Concat(c.IsClosed ? new[] { c.PointAtStart } : new Point3d[0]).ToArray();
+
+        // Even-odd test in plan against the points as a closed outline; a point on the outline is not inside.
+        internal static bool Inside(Point3d[] poly, double x, double y)
+        {
+            bool inside = false;
+            for (int i = 0, j = poly.Length - 1; i < poly.Length; j = i++)
+                if (new Line(poly[j], poly[i]).DistanceTo(new Point3d(x, y, poly[i].Z), true) < 1e-9)
+                    return false;
+                else if ((poly[i].Y > y) != (poly[j].Y > y) && x < (poly[j].X - poly[i].X) * (y - poly[i].Y) / (poly[j].Y - poly[i].Y) + poly[i].X)
+                    inside = !inside;
+            return inside;
         }
 
         // Positions along a path: distribution 0 spreads numUnits over the whole path, 1 puts as many

@@ -1,5 +1,4 @@
 using System;
-using Quavevia.Grasshopper.Types;
 using Rhino;
 
 namespace Lands.Grasshopper.Types
