@@ -108,8 +108,10 @@ namespace EarthGeodataImporter
 
             var archive = new VectorTile(File.ReadAllBytes(mTilePath));
 
-            // Assumes the tile has a "building" layer; GetLayer result is used without a check.
+            // A tile without a "building" layer prints nothing.
             var layer = archive.GetLayer("building");
+            if (layer == null)
+                return;
             for (int i = 0; i < layer.FeatureCount(); i++)
             {
                 var feature = layer.GetFeature(i);
@@ -179,8 +181,10 @@ namespace EarthGeodataImporter
 
             var archive = new VectorTile(File.ReadAllBytes(mTilePath));
 
-            // Like ReadBuildings, assumes a "road" layer is present.
+            // Like ReadBuildings, a tile without a "road" layer prints nothing.
             var layer = archive.GetLayer("road");
+            if (layer == null)
+                return;
             for (int i = 0; i < layer.FeatureCount(); i++)
             {
                 var feature = layer.GetFeature(i);
