@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.IO.Compression;
 using System.Net;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace EarthGeodataImporter
@@ -150,7 +151,7 @@ namespace EarthGeodataImporter
                     // A tile already on disk counts as acquired and is not downloaded again.
                     if (File.Exists(tileName))
                     {
-                        ++mAcquiredTilesSession;
+                        Interlocked.Increment(ref mAcquiredTilesSession);
                     }
                     else if (tileType == TileType.VectorStreets)
                     {
@@ -254,7 +255,7 @@ namespace EarthGeodataImporter
 
                 if (File.Exists(tileName))
                 {
-                    ++mAcquiredTilesSession;
+                    Interlocked.Increment(ref mAcquiredTilesSession);
                 }
                 else if (tileType == TileType.VectorStreets)
                 {
@@ -298,7 +299,7 @@ namespace EarthGeodataImporter
             {
                 using (WebClient webclient = new WebClient())
                 {
-                    mStartedDownloads++;
+                    Interlocked.Increment(ref mStartedDownloads);
                     await webclient.DownloadFileTaskAsync(url, fileName);
                 }
 
@@ -312,7 +313,7 @@ namespace EarthGeodataImporter
 
                 // Counted only after the file, and for vector tiles its unpacked copy, is in
                 // place.
-                mAcquiredTilesSession++;
+                Interlocked.Increment(ref mAcquiredTilesSession);
             }
             catch (Exception e)
             {
@@ -320,6 +321,8 @@ namespace EarthGeodataImporter
                 EeLogger.Log("Failed to get: " + fileName);
                 // Removes any partial file so a later run does not take it as a cached tile.
                 File.Delete(fileName);
+                if (decompress)
+                    File.Delete(fileName.Remove(fileName.Length - Path.GetExtension(fileName).Length));
             }
         }
 

@@ -143,6 +143,14 @@ namespace EarthGeodataImporter.Tests
                 Assert.Equal(buildings, tile.ReadInt32());
                 Assert.Equal(layer.GetFeature(0).Id, tile.ReadUInt64());
             }
+
+            // A tile that does not unpack leaves no file to be taken as cached later.
+            string site = ImporterRun.NewFolder(), sent = Path.Combine(site, "v4", "mapbox.mapbox-streets-v8", "16", "7");
+            Directory.CreateDirectory(sent);
+            File.WriteAllText(Path.Combine(sent, "9.mvt"), "not gzip");
+            Properties.Settings.Default["MapApiBaseUrl"] = new Uri(site).AbsoluteUri;
+            Assert.False(new EeTilesDownloader("token").DownloadTiles(new HashSet<Point> { new Point(7, 9) }, 16, TileType.VectorStreets));
+            Assert.Empty(Files(Path.Combine(EeEnvironment.MapboxVectorTDir, "16", "7")));
         }
 
         [Fact]
