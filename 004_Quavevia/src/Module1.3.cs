@@ -1002,7 +1002,7 @@ internal unsafe partial class Module1
         bool result;
         int value;
         value = source;
-        if (value < 0 || value > 0)
+        if (value < float.MinValue || value > float.MaxValue)
         {
             result = false;
         }
