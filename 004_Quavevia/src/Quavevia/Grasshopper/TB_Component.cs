@@ -40,8 +40,11 @@ public abstract partial class TB_Component
   TB_Component( string name, string nickname, string description, string category, string subCategory )
   : base( name, nickname, description, category, subCategory ) 
   { 
-    mBasicInputParamsCount = -1;
-    mAdvancedInputParams = null;
+    if (mAdvancedInputParams == null)
+    {
+      mBasicInputParamsCount = -1;
+      mAdvancedInputParams = null;
+    }
     mAdvancedInputParamsVisible = false;
   }
 
