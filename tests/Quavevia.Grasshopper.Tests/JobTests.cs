@@ -254,6 +254,11 @@ namespace Quavevia.Grasshopper.Tests
             Picker copy = Add<Picker>();
             copy.Read(chunk);
             Assert.Equal(new object[] { "Pick blocks", 5, true, 2L }, new object[] { copy.ImpliedPrompt, copy.AtMost, copy.Delete, chunk.GetInt64("AllowedClassSetMask") & 3 });
+
+            // With no lower limit the picks are still asked for, up to the upper one.
+            p.AtLeast = 0;
+            Assert.True(p.AutoAssignContextualData(new GH_ParameterContext()));
+            Assert.Single(p.ContextualData);
         }
 
         [Fact]

@@ -195,9 +195,9 @@ namespace Quavevia.Grasshopper
 			AssignContextualData( Enumerable.Empty<object>() );
 
 			arr = new List<T>();
-			// Keeps prompting until AtLeast items are gathered; with AtLeast 0 the loop never runs
-			// and an empty set is accepted.
-			while ( arr.Count < AtLeast )
+			// Keeps prompting until AtMost items are gathered or the user accepts; with AtMost 0 the
+			// loop never runs.
+			while ( arr.Count < AtMost )
 			{
 				GH_GetterResult result = Prompt_Multiple( context, arr );
 				if ( result == GH_GetterResult.cancel )
