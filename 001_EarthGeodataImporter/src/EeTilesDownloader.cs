@@ -158,11 +158,11 @@ namespace EarthGeodataImporter
                         // Vector tiles arrive gzip-compressed, so they are saved with a ".mvt"
                         // suffix and unpacked to the name without it.
                         string compressedTileName = tileName + ".mvt";
-                        tileDownloadTasks.Add(DownloadTyleAsync(tileUrl, compressedTileName, true));
+                        tileDownloadTasks.Add(DownloadTileAsync(tileUrl, compressedTileName, true));
                     }
                     else
                     {
-                        tileDownloadTasks.Add(DownloadTyleAsync(tileUrl, tileName));
+                        tileDownloadTasks.Add(DownloadTileAsync(tileUrl, tileName));
                     }
                 }
             }
@@ -260,11 +260,11 @@ namespace EarthGeodataImporter
                 else if (tileType == TileType.VectorStreets)
                 {
                     string compressedTileName = tileName + ".mvt";
-                    tileDownloadTasks.Add(DownloadTyleAsync(tileUrl, compressedTileName, true));
+                    tileDownloadTasks.Add(DownloadTileAsync(tileUrl, compressedTileName, true));
                 }
                 else
                 {
-                    tileDownloadTasks.Add(DownloadTyleAsync(tileUrl, tileName));
+                    tileDownloadTasks.Add(DownloadTileAsync(tileUrl, tileName));
                 }
             }
 
@@ -293,7 +293,7 @@ namespace EarthGeodataImporter
             return mAcquiredTilesSession == tileSet.Count;
         }
 
-        private async Task DownloadTyleAsync(string url, string fileName, bool decompress = false)
+        private async Task DownloadTileAsync(string url, string fileName, bool decompress = false)
         {
             try
             {
