@@ -139,9 +139,9 @@ namespace EarthGeodataImporter
             
             if (mSettings.elevationSource == ElevationSource.Mapbox) //Elevation
             {
-                // Terrain tiles come from the zoom-16 vector tile set, so with no buildings or
-                // roads requested that set is empty and no terrain tiles are requested.
-                HashSet<Point> z15Tiles = EeGeoMath.GetTilesAtDifferentZoom(vTileSet, 16, 15); //Hardcoded up to 15 due to static image source restrictions
+                // Beside the area's own tiles, terrain tiles are requested for the zoom-16 vector
+                // tile set; with no buildings or roads requested that set is empty.
+                HashSet<Point> z15Tiles = EeGeoMath.GetTilesAtDifferentZoom(vTileSet, EeVectorTiles.Zoom, EeTerrainRgbTiles.Zoom); //Hardcoded up to 15 due to static image source restrictions
                 terrainRGBRes = EeTerrainRgbTiles.GetTiles(mSettings.targetAreaBounds, mSettings.mapboxToken, z15Tiles);
             }
             #endregion

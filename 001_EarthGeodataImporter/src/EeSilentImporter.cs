@@ -119,7 +119,7 @@ namespace EarthGeodataImporter
             {
                 // The extra vector tiles are converted to zoom 15 so they match the terrain tile
                 // zoom.
-                var tilesCover16To15 = EeGeoMath.GetTilesAtDifferentZoom(extraTiles, 16, 15);
+                var tilesCover16To15 = EeGeoMath.GetTilesAtDifferentZoom(extraTiles, EeVectorTiles.Zoom, EeTerrainRgbTiles.Zoom);
                 success_3 = EeTerrainRgbTiles.GetTiles(mSettings.targetAreaBounds,
                     mSettings.mapboxToken, tilesCover16To15);
             }
