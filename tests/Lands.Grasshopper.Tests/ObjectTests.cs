@@ -182,7 +182,7 @@ namespace Lands.Grasshopper.Tests
             Assert.Equal(new[] { new Point3d(3, 2, 0) }, Points(zoneParts, "Points"));
         }
 
-        // Q16: the menu's "Show advanced options" flag is saved with the definition and read back.
+        // The menu's "Show advanced options" flag is saved with the definition and read back.
         [Fact]
         public void ShowAdvancedOptionsIsSavedWithTheDefinition()
         {

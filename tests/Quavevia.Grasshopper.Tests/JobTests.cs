@@ -72,7 +72,7 @@ namespace Quavevia.Grasshopper.Tests
         }
 
         [Fact]
-        public void Q1_CreateHatch_SplitsLoopsAndClipsPatternLinesToThem()
+        public void CreateHatch_SplitsLoopsAndClipsPatternLinesToThem()
         {
             TB_HatchCreate h = Add<TB_HatchCreate>();
             Set(h, 0, Square(0, 10), Square(4, 6), Square(4.5, 5.5));
@@ -93,7 +93,7 @@ namespace Quavevia.Grasshopper.Tests
         }
 
         [Fact]
-        public void Q2_ObsoleteCreateHatch_TakesPatternRotationAndScaleAsInputs()
+        public void ObsoleteCreateHatch_TakesPatternRotationAndScaleAsInputs()
         {
             TB_HatchCreate_OBSOLETE h = Add<TB_HatchCreate_OBSOLETE>();
             Set(h, 0, new Circle(new Point3d(5, 5, 0), 4));
@@ -108,7 +108,7 @@ namespace Quavevia.Grasshopper.Tests
         }
 
         [Fact]
-        public void Q3_HatchExplode_GivesBoundariesInnerLinesAndOptions()
+        public void HatchExplode_GivesBoundariesInnerLinesAndOptions()
         {
             TB_HatchCreate h = Add<TB_HatchCreate>();
             Set(h, 0, Square(0, 10), Square(4, 6));
@@ -122,7 +122,7 @@ namespace Quavevia.Grasshopper.Tests
         }
 
         [Fact]
-        public void Q4_Q6_HatchOptions_RoundTripThroughDeconstruct()
+        public void HatchOptions_RoundTripThroughDeconstruct()
         {
             TB_HatchOptionComponents d = Add<TB_HatchOptionComponents>();
             Wire(d, 0, Options("Hatch2", 0.25, 3), 0);
@@ -131,7 +131,7 @@ namespace Quavevia.Grasshopper.Tests
         }
 
         [Fact]
-        public void Q5_Q7_ObsoleteHatchOptions_CarryTheColour()
+        public void ObsoleteHatchOptions_CarryTheColour()
         {
             TB_HatchOptionCreate_OBSOLETE o = Add<TB_HatchOptionCreate_OBSOLETE>();
             Set(o, 0, "Hatch1");
@@ -144,7 +144,7 @@ namespace Quavevia.Grasshopper.Tests
         }
 
         [Fact]
-        public void Q8_Q9_BlockDefinition_GoesIntoTheDocumentAndDecomposes()
+        public void BlockDefinition_GoesIntoTheDocumentAndDecomposes()
         {
             TB_BlockExplode x = Add<TB_BlockExplode>();
             Wire(x, 0, Block("Table", new Point3d(5, 5, 0), Square(0, 10), new Circle(new Point3d(5, 5, 0), 2)), 0);
@@ -155,7 +155,7 @@ namespace Quavevia.Grasshopper.Tests
         }
 
         [Fact]
-        public void Q10_Q11_BlockInstance_PlacesTheBlockByPointNormalRotationAndScale()
+        public void BlockInstance_PlacesTheBlockByPointNormalRotationAndScale()
         {
             TB_BlockRefCreate i = Add<TB_BlockRefCreate>();
             Wire(i, 0, Block("Table", new Point3d(5, 5, 0), Square(0, 10)), 0);
@@ -171,7 +171,7 @@ namespace Quavevia.Grasshopper.Tests
         }
 
         [Fact]
-        public void Q12_IfcTag_WritesTypeNameDescriptionAndTagAsTextProperties()
+        public void IfcTag_WritesTypeNameDescriptionAndTagAsTextProperties()
         {
             TB_IfcTag t = Add<TB_IfcTag>();
             Set(t, 0, new Circle(Point3d.Origin, 1));
@@ -185,7 +185,7 @@ namespace Quavevia.Grasshopper.Tests
         }
 
         [Fact]
-        public void Q13_Parameters_ReferenceDocumentObjectsOfTheirClassAndReloadThem()
+        public void Parameters_ReferenceDocumentObjectsOfTheirClassAndReloadThem()
         {
             TB_HatchCreate h = Add<TB_HatchCreate>();
             Set(h, 0, Square(0, 4));
@@ -229,7 +229,7 @@ namespace Quavevia.Grasshopper.Tests
         }
 
         [Fact]
-        public void Q13_ContextualParameter_PicksByClassFilterAndKeepsItsSettings()
+        public void ContextualParameter_PicksByClassFilterAndKeepsItsSettings()
         {
             TB_HatchCreate h = Add<TB_HatchCreate>();
             TB_BlockRefCreate i = Add<TB_BlockRefCreate>();
@@ -262,7 +262,7 @@ namespace Quavevia.Grasshopper.Tests
         }
 
         [Fact]
-        public void Q14_HatchPatternAndEnumParameters_SetTheirValueFromTheMenu()
+        public void HatchPatternAndEnumParameters_SetTheirValueFromTheMenu()
         {
             TB_HatchPatternParam pp = Add<TB_HatchPatternParam>();
             Rhino.UI.Dialogs.Answers.Enqueue("none such");
@@ -293,7 +293,7 @@ namespace Quavevia.Grasshopper.Tests
         }
 
         [Fact]
-        public void Q15_BakeComponents_AddTheirOutputsToTheDocument()
+        public void BakeComponents_AddTheirOutputsToTheDocument()
         {
             TB_HatchCreate h = Add<TB_HatchCreate>();
             Set(h, 0, Square(0, 4), Square(6, 8));
