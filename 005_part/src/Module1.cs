@@ -380,7 +380,7 @@ internal partial class Module1
 	internal unsafe static extern h* CurveArrayConstruct(h* p0, h* p1);
 
 	/// <summary>
-	/// Takes a size argument along with the pointer, like delete(void*, ulong), which is declared once, in 007's Module1.5.cs.
+	/// Takes a size argument along with the pointer, like delete(void*, ulong), which is declared once, in 007's Module1.DefaultSlots.cs.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
