@@ -726,7 +726,7 @@ internal unsafe partial class Module1 {
                 {
                             __rhcs_retVal = false;
                 }
-                else if ( ref_0 > 65535 )
+                else if ( ref_0 > ushort.MaxValue )
                 {
                             __rhcs_retVal = false;
                 }
@@ -742,7 +742,7 @@ internal unsafe partial class Module1 {
         bool __rhcs_retVal;
             int ref_0;
            ref_0 = s;
-                if ( ref_0 < -32768 || ref_0 > 32767 )
+                if ( ref_0 < short.MinValue || ref_0 > short.MaxValue )
                 {
                             __rhcs_retVal = false;
                 }
@@ -763,7 +763,7 @@ internal unsafe partial class Module1 {
                 {
                             __rhcs_retVal = false;
                 }
-                else if ( ref_0 > 4294967295 )
+                else if ( ref_0 > uint.MaxValue )
                 {
                             __rhcs_retVal = false;
                 }
@@ -854,7 +854,7 @@ internal unsafe partial class Module1 {
             ulong ref_0;
            ref_0 = s;
                 // Any byte (0..255) fits in an int, so this always succeeds.
-                if ( ref_0 > 2147483647 )
+                if ( ref_0 > int.MaxValue )
                 {
                             __rhcs_retVal = false;
                 }
@@ -871,7 +871,7 @@ internal unsafe partial class Module1 {
             int ref_0;
            ref_0 = s;
                 // Any sbyte fits in an int, so this always succeeds with the sign kept.
-                if ( ref_0 < -2147483648 || ref_0 > 2147483647 )
+                if ( ref_0 < int.MinValue || ref_0 > int.MaxValue )
                 {
                             __rhcs_retVal = false;
                 }
@@ -888,7 +888,7 @@ internal unsafe partial class Module1 {
             ulong ref_0;
            ref_0 = s;
                 // Any ushort (0..65535) fits in an int, so this always succeeds.
-                if ( ref_0 > 2147483647 )
+                if ( ref_0 > int.MaxValue )
                 {
                             __rhcs_retVal = false;
                 }
@@ -905,7 +905,7 @@ internal unsafe partial class Module1 {
             int ref_0;
            ref_0 = s;
                 // Any short fits in an int, so this always succeeds with the sign kept.
-                if ( ref_0 < -2147483648 || ref_0 > 2147483647 )
+                if ( ref_0 < int.MinValue || ref_0 > int.MaxValue )
                 {
                             __rhcs_retVal = false;
                 }

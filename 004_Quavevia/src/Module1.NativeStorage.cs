@@ -472,7 +472,7 @@ internal partial class Module1
         {
             result = false;
         }
-        else if (num2 > 65535UL)
+        else if (num2 > ushort.MaxValue)
         {
             result = false;
         }
@@ -489,7 +489,7 @@ internal partial class Module1
     {
         int num2 = s;
         bool result;
-        if (num2 < -32768 || num2 > 32767)
+        if (num2 < short.MinValue || num2 > short.MaxValue)
         {
             result = false;
         }
@@ -510,7 +510,7 @@ internal partial class Module1
         {
             result = false;
         }
-        else if (num2 > 4294967295UL)
+        else if (num2 > uint.MaxValue)
         {
             result = false;
         }
@@ -599,7 +599,7 @@ internal partial class Module1
     {
         uint num = (uint)s;
         bool result;
-        if (num > 2147483647UL)
+        if (num > int.MaxValue)
         {
             result = false;
         }
@@ -633,7 +633,7 @@ internal partial class Module1
     {
         uint num2 = (uint)s;
         bool result;
-        if (num2 > 2147483647UL)
+        if (num2 > int.MaxValue)
         {
             result = false;
         }
@@ -667,7 +667,7 @@ internal partial class Module1
     {
         ulong num2 = (ulong)s;
         bool result;
-        if (num2 > 2147483647UL)
+        if (num2 > int.MaxValue)
         {
             result = false;
         }
@@ -701,7 +701,7 @@ internal partial class Module1
     {
         ulong num2 = s;
         bool result;
-        if (num2 > 2147483647UL)
+        if (num2 > int.MaxValue)
         {
             result = false;
         }
@@ -718,7 +718,7 @@ internal partial class Module1
     {
         long num2 = s;
         bool result;
-        if (num2 < -2147483648L || num2 > 2147483647L)
+        if (num2 < int.MinValue || num2 > int.MaxValue)
         {
             result = false;
         }

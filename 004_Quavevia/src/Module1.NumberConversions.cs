@@ -14,7 +14,7 @@ internal unsafe partial class Module1
         value = source;
         // The widening to ulong makes the compare exact. For example, 2147483647u succeeds and
         // 2147483648u returns false with target unchanged.
-        if (value > 2147483647)
+        if (value > int.MaxValue)
         {
             result = false;
         }
@@ -48,7 +48,7 @@ internal unsafe partial class Module1
         bool result;
         ulong value;
         value = source;
-        if (value > 2147483647)
+        if (value > int.MaxValue)
         {
             result = false;
         }
@@ -66,7 +66,7 @@ internal unsafe partial class Module1
         long value;
         value = source;
         // For example, 2147483648L and -2147483649L return false, while -2147483648L is stored.
-        if (value < (-2147483648L) || value > (2147483647L))
+        if (value < int.MinValue || value > int.MaxValue)
         {
             result = false;
         }
@@ -905,7 +905,7 @@ internal unsafe partial class Module1
         {
             result = false;
         }
-        else if (value > 65535)
+        else if (value > ushort.MaxValue)
         {
             result = false;
         }
@@ -923,7 +923,7 @@ internal unsafe partial class Module1
         int value;
         value = source;
         // For example, 32767 and -32768 succeed, while 32768 returns false.
-        if (value < (-32768) || value > 32767)
+        if (value < short.MinValue || value > short.MaxValue)
         {
             result = false;
         }
@@ -946,7 +946,7 @@ internal unsafe partial class Module1
         {
             result = false;
         }
-        else if (value > 4294967295)
+        else if (value > uint.MaxValue)
         {
             result = false;
         }
@@ -985,7 +985,7 @@ internal unsafe partial class Module1
         bool result;
         long value;
         value = source;
-        if (value < (-(0x7fffffffffffffffL) - 1) || value > (0x7fffffffffffffffL))
+        if (value < long.MinValue || value > long.MaxValue)
         {
             result = false;
         }
@@ -1037,7 +1037,7 @@ internal unsafe partial class Module1
         ulong value;
         value = source;
         // This uses the same rule as TryUIntToInt. A byte is at most 255, so this always succeeds.
-        if (value > 2147483647)
+        if (value > int.MaxValue)
         {
             result = false;
         }
@@ -1072,7 +1072,7 @@ internal unsafe partial class Module1
         ulong value;
         value = source;
         // A ushort is at most 65535, so this always succeeds.
-        if (value > 2147483647)
+        if (value > int.MaxValue)
         {
             result = false;
         }
@@ -1106,7 +1106,7 @@ internal unsafe partial class Module1
         bool result;
         ulong value;
         value = source;
-        if (value > 2147483647)
+        if (value > int.MaxValue)
         {
             result = false;
         }
@@ -1123,7 +1123,7 @@ internal unsafe partial class Module1
         bool result;
         int value;
         value = source;
-        if (value < (-2147483648) || value > (2147483647))
+        if (value < int.MinValue || value > int.MaxValue)
         {
             result = false;
         }
@@ -1141,7 +1141,7 @@ internal unsafe partial class Module1
         ulong value;
         value = source;
         // For example, 2147483647ul succeeds and 4294967296ul returns false.
-        if (value > 2147483647)
+        if (value > int.MaxValue)
         {
             result = false;
         }
@@ -1158,7 +1158,7 @@ internal unsafe partial class Module1
         bool result;
         long value;
         value = source;
-        if (value < (-2147483648L) || value > (2147483647L))
+        if (value < int.MinValue || value > int.MaxValue)
         {
             result = false;
         }
