@@ -39,7 +39,6 @@ namespace Lands.Grasshopper.Components
     override protected void SolveInstance(IGH_DataAccess DA)
     {
       GarlaViaForest wpForest = null;
-      wpForest = null;
 
       if (!GetDataLaObject(DA, 0, ref wpForest))
       {

@@ -38,7 +38,6 @@ namespace Lands.Grasshopper.Components
     override protected void SolveInstance(IGH_DataAccess DA)
     {
       GarlaViaParterre wpParterre = null;
-      wpParterre = null;
 
       if (!GetDataLaObject(DA, 0, ref wpParterre))
       {

@@ -35,7 +35,6 @@ namespace Lands.Grasshopper.Components
     override protected void SolveInstance(IGH_DataAccess DA)
     {
       GarlaViaPath wpPath = null;
-      wpPath = null;
 
       if (!GetDataLaObject(DA, 0, ref wpPath))
       {

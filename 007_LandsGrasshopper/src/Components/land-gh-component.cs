@@ -156,7 +156,6 @@ namespace Lands.Grasshopper.Components
     public unsafe void AddLandsError(Tibo.ErrorStatus status)
     {
       String wIndex = null;
-      wIndex = null;
 
       // The message is posted only when the native call reports zero, which this code treats as a
       // successful conversion; otherwise nothing is shown.

@@ -96,8 +96,6 @@ namespace Quavevia.Grasshopper
     {
       NamedValue V = null;
 
-      V = null;
-
       V = new NamedValue(name, value, icon);
       namedValues.Add(V);
       AddNamedValue(name, value);

@@ -20,9 +20,6 @@ namespace Quavevia.Grasshopper
       IGH_BakeAwareObject bake = null;
       IGH_PreviewObject preview = null;
 
-      preview = null;
-      bake = null;
-
       foreach (IGH_Param param in Params.Output)
       {
         preview = param as IGH_PreviewObject;

@@ -676,7 +676,6 @@ public abstract partial class TB_Component
   GetDataCurve( IGH_DataAccess DA, int pos, ref Curve pCurve ) 
   {
     string sErrorMessage = null;
-    sErrorMessage = null;
 
     if (DA.GetData(pos, ref pCurve) == false)
     {
@@ -1160,7 +1159,6 @@ public abstract partial class TB_Component
   {
     // error messages
     string sErrorMessage = null;
-    sErrorMessage = null;
 
     if (DA.GetData(pos, ref pBlock) == false)
     {
@@ -1179,7 +1177,6 @@ public abstract partial class TB_Component
   {
     // error messages
     string sErrorMessage = null;
-    sErrorMessage = null;
     pBlockList = new List<TB_Block>();
 
     if (DA.GetDataList(pos, pBlockList) == false)
@@ -1199,7 +1196,6 @@ public abstract partial class TB_Component
   {
     // error messages
     string sErrorMessage = null;
-    sErrorMessage = null;
 
     if (DA.GetData(pos, ref pBlockRef) == false)
     {
@@ -1218,7 +1214,6 @@ public abstract partial class TB_Component
   {
     // error messages
     string sErrorMessage = null;
-    sErrorMessage = null;
 
     if (DA.GetData(pos, ref pText) == false)
     {
@@ -1237,7 +1232,6 @@ public abstract partial class TB_Component
   {
     // error messages
     string sErrorMessage = null;
-    sErrorMessage = null;
 
     if (DA.GetData(pos, ref pHatch) == false)
     {
@@ -1256,7 +1250,6 @@ public abstract partial class TB_Component
   {
     // error messages
     string sErrorMessage = null;
-    sErrorMessage = null;
 
     if (DA.GetData(pos, ref pParam) == false)
     {
@@ -1275,7 +1268,6 @@ public abstract partial class TB_Component
   {
     // error messages
     string sErrorMessage = null;
-    sErrorMessage = null;
 
     if (DA.GetData(pos, ref pGeometry) == false)
     {
@@ -1295,7 +1287,6 @@ public abstract partial class TB_Component
   {
     // error messages
     string sErrorMessage = null;
-    sErrorMessage = null;
     pGeometryList = new List<IGH_GeometricGoo>();
 
     if (DA.GetDataList(pos, pGeometryList) == false)
@@ -1316,7 +1307,6 @@ public abstract partial class TB_Component
   {
     // error messages
     string sErrorMessage = null;
-    sErrorMessage = null;
 
     if (DA.GetData(pos, ref pObject) == false)
     {
@@ -1335,7 +1325,6 @@ public abstract partial class TB_Component
   {
     // error messages
     string sErrorMessage = null;
-    sErrorMessage = null;
     pList = new List<IGH_Goo>();
 
     if (DA.GetDataList(pos, pList) == false)
@@ -1359,7 +1348,6 @@ public abstract partial class TB_Component
   {
     // error messages
     string sErrorMessage = null;
-    sErrorMessage = null;
     pList = new List<IGH_Goo>();
 
     if (DA.GetDataList(pos, pList) == false)
@@ -1381,7 +1369,6 @@ public abstract partial class TB_Component
   {
     // error messages
     string sErrorMessage = null;
-    sErrorMessage = null;
 
     if (DA.GetData(pos, ref pObject) == false)
     {
@@ -1401,7 +1388,6 @@ public abstract partial class TB_Component
   {
     // error messages
     string sErrorMessage = null;
-    sErrorMessage = null;
 
     if (DA.GetData(pos, ref pOption) == false)
     {

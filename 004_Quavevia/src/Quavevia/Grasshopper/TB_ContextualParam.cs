@@ -287,7 +287,6 @@ namespace Quavevia.Grasshopper
 		protected void PromptClickedHandler( object sender, EventArgs e )
 		{
 			string text = null;
-			text = null;
 			if ( Dialogs.ShowEditBox( "Contextual prompt", "Specify the prompt message to be displayed while setting these values.", Prompt, false, out text ) )
 			{
 				string prompt = text;

@@ -70,7 +70,6 @@ namespace Quavevia.Grasshopper
         protected override void SolveInstance(IGH_DataAccess DA)
         {
             TB_HatchOption option = null;
-            option = null;
             // Returns without setting outputs when no option can be read, so all three outputs
             // stay empty together.
             if (!this.GetDataOption(DA, 0, ref option))

@@ -77,7 +77,6 @@ namespace Quavevia.Grasshopper
         protected override void SolveInstance(IGH_DataAccess DA)
         {
             TB_HatchOption option = null;
-            option = null;
             if (!this.GetDataOption(DA, 0, ref option))
                 return;
             SetDataString(DA, 0, option.patternName());
