@@ -513,7 +513,7 @@ internal unsafe partial class Module1 {
     internal static uint GetValueSize16(DictionaryValue* b) {
         uint __rhcs_retVal;
             // Reports a fixed size of 16 bytes, whatever the value holds.
-            __rhcs_retVal = ((uint)16);
+            __rhcs_retVal = 16;
         return __rhcs_retVal;
     }
     internal static Belvavia.ErrorStatus ReturnNotSupportedForGv(KeyedDictionaryValue* b, TbRxObject* A_0) {
@@ -550,7 +550,7 @@ internal unsafe partial class Module1 {
     }
     internal static uint GetGvSize16(KeyedDictionaryValue* b) {
         uint __rhcs_retVal;
-            __rhcs_retVal = ((uint)16);
+            __rhcs_retVal = 16;
         return __rhcs_retVal;
     }
     internal static Belvavia.ErrorStatus ReturnNotSupportedForHa(IdsValue* b, TbRxObject* A_0) {
@@ -591,7 +591,7 @@ internal unsafe partial class Module1 {
     }
     internal static uint GetHaSize24(IdsValue* b) {
         uint __rhcs_retVal;
-            __rhcs_retVal = ((uint)24);
+            __rhcs_retVal = 24;
         // Reports a fixed size of 24 bytes for this id value type.
         return __rhcs_retVal;
     }
@@ -632,7 +632,7 @@ internal unsafe partial class Module1 {
     }
     internal static uint GetHeSize24(DatabaseIdsValue* b) {
         uint __rhcs_retVal;
-            __rhcs_retVal = ((uint)24);
+            __rhcs_retVal = 24;
         // Reports a fixed size of 24 bytes for database id values.
         return __rhcs_retVal;
     }
@@ -672,7 +672,7 @@ internal unsafe partial class Module1 {
     internal static uint GetHkSize4(NumberObject* b) {
         uint __rhcs_retVal;
                 // Reports 4 bytes, the size of the Int32 payload that CompareValues reads.
-                __rhcs_retVal = ((uint)4);
+                __rhcs_retVal = 4;
         return __rhcs_retVal;
     }
     [return: MarshalAs(UnmanagedType.U1)]
