@@ -97,22 +97,22 @@ namespace EarthGeodataImporter
 
         private bool ImportGeodata()
         {
-            // success_3 starts true so the result is not failed when elevation comes from a
+            // terrainSuccess starts true so the result is not failed when elevation comes from a
             // non-Mapbox source.
-            bool success_1 = false, success_2 = false, success_3 = true;
+            bool imageSuccess = false, vectorTilesSuccess = false, terrainSuccess = true;
 
             if (mSettings.createMesh)
             {
                 mSettings.mapImageName = EeStaticTiles.GetMapImage(mSettings.targetAreaBounds,
                     mSettings.mapboxToken, mSettings.mapStyle);
-                success_1 = !string.IsNullOrEmpty(mSettings.mapImageName);
+                imageSuccess = !string.IsNullOrEmpty(mSettings.mapImageName);
             }
 
             // Filled by the vector-tile step with extra zoom 16 tiles whose content reaches
             // outside the area; stays empty when no buildings or roads are requested.
             var extraTiles = new System.Collections.Generic.HashSet<Point>();
             if (mSettings.createBuildings || mSettings.createRoads)
-                success_2 = EeVectorTiles.GetTiles(mSettings.targetAreaBounds,
+                vectorTilesSuccess = EeVectorTiles.GetTiles(mSettings.targetAreaBounds,
                     mSettings.mapboxToken, ref extraTiles);
 
             if (mSettings.elevationSource == ElevationSource.Mapbox)
@@ -120,12 +120,12 @@ namespace EarthGeodataImporter
                 // The extra vector tiles are converted to zoom 15 so they match the terrain tile
                 // zoom.
                 var tilesCover16To15 = EeGeoMath.GetTilesAtDifferentZoom(extraTiles, EeVectorTiles.Zoom, EeTerrainRgbTiles.Zoom);
-                success_3 = EeTerrainRgbTiles.GetTiles(mSettings.targetAreaBounds,
+                terrainSuccess = EeTerrainRgbTiles.GetTiles(mSettings.targetAreaBounds,
                     mSettings.mapboxToken, tilesCover16To15);
             }
 
             // Any single successful part counts as success for the whole import.
-            if (success_1 || success_2 || success_3)
+            if (imageSuccess || vectorTilesSuccess || terrainSuccess)
             {
                 return true;
             }
