@@ -690,7 +690,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static ErrorStatus tbutUpdString(char* pInput, string pOutput)
+	internal unsafe static ErrorStatus tbutUpdString(char* pInput, ref string pOutput)
 	{
 		IntPtr intPtr = new IntPtr((void*)pInput);
 		pOutput = Marshal.PtrToStringUni(intPtr);

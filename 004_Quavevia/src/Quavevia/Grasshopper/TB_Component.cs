@@ -831,7 +831,6 @@ public abstract partial class TB_Component
     // the check exists because users can use only one curve as a list
     if (pCurveList.Count == 1 && pCurveList[0].IsLinear() == true)
     {
-      pCurveList.Clear();
       GC.KeepAlive(this);
       return true;
     }
